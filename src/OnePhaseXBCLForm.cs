@@ -1,4 +1,3 @@
-using MyToolLibrary;
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
@@ -218,7 +217,7 @@ namespace DALMETRA
                                 this.ComRcvTimer.Enabled = false;//关闭计时
 
                                 //CRC-8校验
-                                iReceiveCRC8 = MyToolLibrary.CRC_8.CRC8(this.Com_dataframe, (int)this.framelength);
+                                iReceiveCRC8 = CRC_8.CRC8(this.Com_dataframe, (int)this.framelength);
                                 // CRC8 runs over the whole frame including its trailing CRC byte,
                                 // and a result of zero is taken as a good frame. Frames that fail,
                                 // or whose length matches no case, are dropped without notice.

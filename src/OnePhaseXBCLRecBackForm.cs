@@ -693,7 +693,7 @@ namespace DALMETRA
                 try
                 {
                     MenuForm.BackCmd(serialPort1);
-                    MenuForm.RecbackForm.RecBackFormFlag = true;
+                    RecbackForm.RecBackFormFlag = true;
                 }
                 catch (Exception)
                 {

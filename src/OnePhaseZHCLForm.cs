@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using ScottPlot;
-using ScottPlot.WinForms;
 using System.IO.Ports;
 using System.Runtime.InteropServices;
 using System.Timers;

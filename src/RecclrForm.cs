@@ -137,7 +137,7 @@ namespace DALMETRA
         /// This table is indexed by the two digits at positions 12-13 of each row name, so its
         /// order must not change.
         /// </summary>
-        string[] RecTypNam = {"1P_Compre", "1P_THD\t\t", "1P_Wave\t", "1P_Tenden", "1P_PQTend", "3P4W_Comp", "3P4W_Phas", "3P4W_UnBa", "3P4W_THD ", "3P4W_Wave", "3P4W_Tend", "3P4W_PQTe", "3P3W_Comp", "3P3W_Phas", "3P3W_UnBa", "3P3W_THD ", "3P3W_Wave", "3P3W_Tend", "3P3W_PQTe", "1P_Evecap", "3P3W_THD ", "3P4W_Eventcap", "3P3W_Eventcap", "3P3W_Wave", "3P3W_Comp", "3P3W_Phas", "3P4W_EECal", "3P3W_EECal", "1P_EECal", "3P4W_Flicker", "3P3W_Flicker", "1P_Flicker", "3P4W_ParaRec", "3P3W_ParaRec", "1P_ParaRec"};
+        internal static string[] RecTypNam = {"1P_Compre", "1P_THD\t\t", "1P_Wave\t", "1P_Tenden", "1P_PQTend", "3P4W_Comp", "3P4W_Phas", "3P4W_UnBa", "3P4W_THD ", "3P4W_Wave", "3P4W_Tend", "3P4W_PQTe", "3P3W_Comp", "3P3W_Phas", "3P3W_UnBa", "3P3W_THD ", "3P3W_Wave", "3P3W_Tend", "3P3W_PQTe", "1P_Evecap", "3P3W_THD ", "3P4W_Eventcap", "3P3W_Eventcap", "3P3W_Wave", "3P3W_Comp", "3P3W_Phas", "3P4W_EECal", "3P3W_EECal", "1P_EECal", "3P4W_Flicker", "3P3W_Flicker", "1P_Flicker", "3P4W_ParaRec", "3P3W_ParaRec", "1P_ParaRec"};
 
         #region FormInit
 

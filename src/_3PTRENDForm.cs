@@ -4,7 +4,6 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using ScottPlot.WinForms;
 using ScottPlot;
 
 namespace DALMETRA

@@ -1,4 +1,3 @@
-using EasyDownConLib;
 using System;
 using System.ComponentModel;
 using System.Drawing;

@@ -3,8 +3,6 @@ using System.IO.Ports;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using FileIniDataTest;
-using CommonMethod;
 
 namespace DALMETRA
 {
