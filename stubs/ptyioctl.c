@@ -1,0 +1,32 @@
+/* Stand-in for the modem-signal lines of a real serial port: loaded with LD_PRELOAD, it answers
+ * the modem-signal ioctls (TIOCMBIS, TIOCMBIC, TIOCMSET, TIOCMGET) with success where the device
+ * refuses them, as a pseudo-terminal does, so that Mono's SerialPort.Open() accepts the pty that
+ * stands in for the cable. Every other call goes to the C library unchanged. */
+#define _GNU_SOURCE
+#include <dlfcn.h>
+#include <errno.h>
+#include <stdarg.h>
+#include <sys/ioctl.h>
+
+int ioctl(int fd, unsigned long request, ...)
+{
+    static int (*real_ioctl)(int, unsigned long, ...);
+    va_list ap;
+    void *arg;
+    int result;
+
+    va_start(ap, request);
+    arg = va_arg(ap, void *);
+    va_end(ap);
+    if (!real_ioctl)
+        real_ioctl = (int (*)(int, unsigned long, ...))dlsym(RTLD_NEXT, "ioctl");
+    result = real_ioctl(fd, request, arg);
+    if (result == -1 && (errno == ENOTTY || errno == EINVAL) &&
+        (request == TIOCMBIS || request == TIOCMBIC || request == TIOCMSET || request == TIOCMGET)) {
+        if (request == TIOCMGET && arg)
+            *(int *)arg = 0;
+        errno = 0;
+        return 0;
+    }
+    return result;
+}
