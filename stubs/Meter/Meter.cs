@@ -160,6 +160,11 @@ namespace MeterStandIn
         public virtual void Key(Meter meter, ushort address, byte[] data) { }
         /// <summary>A meter command (AA AA length command data).</summary>
         public virtual void Command(Meter meter, byte command, byte[] data) { }
+        /// <summary>
+        /// The kind of record the REC key (0x604B) makes on this screen: the index of RecclrForm's
+        /// type table (RecTypNam), or -1 where the screen records nothing.
+        /// </summary>
+        public virtual int RecordType(Meter meter) { return -1; }
 
         public static ushort Value16(byte[] data) { return (ushort)(data.Length >= 2 ? (data[0] << 8) | data[1] : 0); }
     }
@@ -174,8 +179,30 @@ namespace MeterStandIn
         public ShownByAttribute(ushort key) { Key = key; }
     }
 
+    /// <summary>A record kept on the meter: its kind (RecTypNam index), when it ran and the values it holds.</summary>
+    public class Record
+    {
+        public int Type;
+        public DateTime Start, End;
+        public SignalModel Values;
+        public byte Wiring;
+    }
+
     public partial class Meter
     {
+        /// <summary>Voltage (V) and current (mA) below which the screens blank a phase.</summary>
+        public const float VOLMIN = 2f, CURMIN = 8f;
+
+        /// <summary>WCType: 2 four-wire, 3 three-wire with three CTs, 4 with two.</summary>
+        public byte Wiring = 2;
+
+        /// <summary>The recording the REC key runs, and the records made.</summary>
+        public bool Recording;
+        public DateTime RecordStart;
+        public readonly List<Record> Records = new List<Record>();
+
+        public int RecordSeconds() { return Recording ? (int)(DateTime.Now - RecordStart).TotalSeconds : 0; }
+
         public readonly SignalModel Model;
         readonly Stream link;
         readonly object writeLock = new object();
@@ -301,6 +328,9 @@ namespace MeterStandIn
                     Console.WriteLine("back to the menu");
                     Current = new MenuScreen();
                     return;
+                case 0x604B:
+                    Rec(Screen.Value16(value) != 0);
+                    break;
             }
             Type screen;
             if (bytes[3] == 0x82 && ScreenKeys.TryGetValue(address, out screen))
@@ -311,6 +341,24 @@ namespace MeterStandIn
                 return;
             }
             Current.Key(this, address, value);
+        }
+
+        /// <summary>REC 1 starts a recording of the open screen's kind, 0 stops it and keeps the record.</summary>
+        void Rec(bool start)
+        {
+            int type = Current.RecordType(this);
+            if (start && !Recording)
+            {
+                Recording = true;
+                RecordStart = DateTime.Now;
+            }
+            else if (!start && Recording)
+            {
+                Recording = false;
+                if (type >= 0)
+                    Records.Add(new Record { Type = type, Start = RecordStart, End = DateTime.Now, Values = Model, Wiring = Wiring });
+                Console.WriteLine("record " + type + " kept");
+            }
         }
 
         /// <summary>The keys MenuForm sends to show a screen, from the screens' ShownBy attributes.</summary>

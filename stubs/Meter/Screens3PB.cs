@@ -1,15 +1,6 @@
 // Part of the meter stand-in (see Meter.cs): the frames of the three-phase live screens.
 namespace MeterStandIn
 {
-    public partial class Meter
-    {
-        /// <summary>Voltage (V) and current (mA) below which the screens blank a phase.</summary>
-        public const float VOLMIN = 2f, CURMIN = 8f;
-
-        /// <summary>WCType: 2 four-wire, 3 three-wire with three CTs, 4 with two.</summary>
-        public byte Wiring = 2;
-    }
-
     /// <summary>Three-phase flicker (_3PSBCSForm), header 0x00F8.</summary>
     [ShownBy(0x4F18)]
     class Flicker3P : Screen
