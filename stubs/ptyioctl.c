@@ -1,12 +1,18 @@
 /* Stand-in for the modem-signal lines of a real serial port: loaded with LD_PRELOAD, it answers
  * the modem-signal ioctls (TIOCMBIS, TIOCMBIC, TIOCMSET, TIOCMGET) with success where the device
  * refuses them, as a pseudo-terminal does, so that Mono's SerialPort.Open() accepts the pty that
- * stands in for the cable. Every other call goes to the C library unchanged. */
+ * stands in for the cable. Bytes written to a pty wait there until socat passes them on, where a real
+ * port has already sent them: so a discard of unsent output (tcflush TCOFLUSH, as SerialPort's
+ * DiscardOutBuffer does when a screen reopens the port) leaves a pty's bytes on their way. Every other
+ * call goes to the C library unchanged. */
 #define _GNU_SOURCE
 #include <dlfcn.h>
 #include <errno.h>
 #include <stdarg.h>
 #include <sys/ioctl.h>
+#include <sys/stat.h>
+#include <sys/sysmacros.h>
+#include <termios.h>
 
 int ioctl(int fd, unsigned long request, ...)
 {
@@ -29,4 +35,17 @@ int ioctl(int fd, unsigned long request, ...)
         return 0;
     }
     return result;
+}
+
+int tcflush(int fd, int queue)
+{
+    static int (*real_tcflush)(int, int);
+    struct stat st;
+
+    if (!real_tcflush)
+        real_tcflush = (int (*)(int, int))dlsym(RTLD_NEXT, "tcflush");
+    /* Unix98 pty slaves have the major numbers 136 to 143. */
+    if (queue == TCOFLUSH && fstat(fd, &st) == 0 && major(st.st_rdev) >= 136 && major(st.st_rdev) <= 143)
+        return 0;
+    return real_tcflush(fd, queue);
 }

@@ -28,6 +28,8 @@ namespace DALMETRA.Tests
 
         public MeterLink(params string[] meterArgs)
         {
+            File.Delete(ProgramPort);
+            File.Delete(MeterPort);
             cable = Process.Start(new ProcessStartInfo("socat", $"pty,raw,echo=0,link={ProgramPort} pty,raw,echo=0,link={MeterPort}") { UseShellExecute = false });
             for (int i = 0; i < 100 && !(File.Exists(ProgramPort) && File.Exists(MeterPort)); i++) Thread.Sleep(50);
             StartMeter(meterArgs);
@@ -54,8 +56,11 @@ namespace DALMETRA.Tests
             if (!cable.HasExited) { cable.Kill(); cable.WaitForExit(); }
         }
 
+        /// <summary>Closes what a failed test left open, then pulls the cable.</summary>
         public void Dispose()
         {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+                form.Close();
             Unplug();
         }
     }
@@ -87,6 +92,7 @@ namespace DALMETRA.Tests
             MenuForm.MenuFormFlag = false;
             MenuForm.ChildFormErrorFlag = false;
             MenuForm menu = new MenuForm();
+            menu.FormClosed += (s, e) => Field<System.Windows.Forms.Timer>(menu, "FlagTimer").Stop();
             menu.Show();
             ComboBox ports = Field<ComboBox>(menu, "portcomboBox");
             ports.SelectedItem = link.ProgramPort;
