@@ -34,7 +34,7 @@ namespace DALMETRA
         public Byte ListPage = 66;
         public Byte Channel = 66;
         /// <summary>
-        /// Indexed by PackNum 0 to 49. Values are kept between packets so the chart can be drawn
+        /// Indexed by PackNum - 2, 0 to 49. Values are kept between packets so the chart can be drawn
         /// once all have arrived.
         /// </summary>
         public float[] thdvper = new float[50];
@@ -491,14 +491,14 @@ namespace DALMETRA
                                         {
                                             object msg = BytesTOStruct(Com_dataframe, typeof(_9Bytes_union), 4);
                                             _9Bytes_union bytestruct = (_9Bytes_union)msg;
-                                            // PackNum indexes both arrays, which hold 50 entries,
-                                            // 0 to 49.
-                                            thdvper[bytestruct.PackNum] = bytestruct.thdvpercent;
-                                            thdiper[bytestruct.PackNum] = bytestruct.thdipercent;
-                                            // The bar chart is redrawn only when packet 49
+                                            // PackNum is the order, 2 to 51, as in the list below;
+                                            // order 2 goes to index 0 and order 51 to index 49.
+                                            thdvper[bytestruct.PackNum - 2] = bytestruct.thdvpercent;
+                                            thdiper[bytestruct.PackNum - 2] = bytestruct.thdipercent;
+                                            // The bar chart is redrawn only when packet 51
                                             // arrives, so it shows the whole set once the last
                                             // packet is in.
-                                            if (bytestruct.PackNum == 49)
+                                            if (bytestruct.PackNum == 51)
                                             {
                                                 Graphics g = barpictureBox.CreateGraphics();
                                                 g.SmoothingMode = SmoothingMode.AntiAlias;

@@ -10,7 +10,8 @@ namespace DALMETRA
     /// with header 0x0069) and keys them the same way (0xF10B kind, 0xF10C page). A pressed row
     /// tells the meter its number with 0xF10E and opens the playback screen of the record's kind,
     /// which reads the row from pressbuttonNO, namestr1..5 and timestr1..5 and sets
-    /// RecBackFormFlag on closing so the list shows again.
+    /// RecBackFormFlag on closing so the list shows again (and sends the meter its key 0x4F40 again,
+    /// as the playback screen's back key took the meter to its menu).
     /// </summary>
     public class RecbackForm : Form
     {
@@ -191,6 +192,7 @@ namespace DALMETRA
             try
             {
                 serialPort1.Open();
+                MenuForm.ClickBtnCmd(0x4F40, 1, serialPort1);
                 ConnectTimer.Start();
                 Show();
             }

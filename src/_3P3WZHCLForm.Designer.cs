@@ -670,6 +670,7 @@ namespace DALMETRA
             this.quanbutton.Size = new System.Drawing.Size(41, 26);
             this.quanbutton.TabIndex = 242;
             this.quanbutton.UseVisualStyleBackColor = false;
+            this.quanbutton.Click += new System.EventHandler(this.quanbutton_Click);
             // 
             // jibutton
             // 
@@ -683,6 +684,7 @@ namespace DALMETRA
             this.jibutton.Size = new System.Drawing.Size(41, 26);
             this.jibutton.TabIndex = 241;
             this.jibutton.UseVisualStyleBackColor = false;
+            this.jibutton.Click += new System.EventHandler(this.jibutton_Click);
             // 
             // anticlockwise3
             // 

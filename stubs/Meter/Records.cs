@@ -50,7 +50,7 @@ namespace MeterStandIn
         /// <summary>The meter's inner temperature (°C), which the signal model does not give.</summary>
         public const float TEMPERATURE = 25f;
         /// <summary>Ticks after Enter that send the frame again.</summary>
-        const int SETTLE = 4;
+        const int SETTLE = 6;
 
         public Record Record;
         public int Frame;
