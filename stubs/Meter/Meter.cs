@@ -186,6 +186,8 @@ namespace MeterStandIn
         public DateTime Start, End;
         public SignalModel Values;
         public byte Wiring;
+        /// <summary>The channel (phase 0..2) a single-phase record holds.</summary>
+        public int Channel;
     }
 
     public partial class Meter
@@ -356,7 +358,7 @@ namespace MeterStandIn
             {
                 Recording = false;
                 if (type >= 0)
-                    Records.Add(new Record { Type = type, Start = RecordStart, End = DateTime.Now, Values = Model, Wiring = Wiring });
+                    Records.Add(new Record { Type = type, Start = RecordStart, End = DateTime.Now, Values = Model, Wiring = Wiring, Channel = Channel1P });
                 Console.WriteLine("record " + type + " kept");
             }
         }

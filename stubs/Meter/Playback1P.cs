@@ -1,13 +1,13 @@
 // Part of the meter stand-in (see Meter.cs, Records.cs): the frames of the single-phase playback
-// screens. A single-phase record holds channel 1 (CH1, phase A) of its signal.
+// screens. A single-phase record holds the channel that was shown when it was made.
 using System;
 
 namespace MeterStandIn
 {
-    /// <summary>The single-phase values of a record: channel 1 of its signal model.</summary>
+    /// <summary>The single-phase values of a record: its channel of its signal model.</summary>
     abstract class Playback1P : PlaybackScreen
     {
-        protected const int CH = 0;
+        protected int CH { get { return Record.Channel; } }
 
         protected float Cos { get { return (float)Math.Cos(Values.Phi[CH] * Math.PI / 180); } }
         protected float Sin { get { return (float)Math.Sin(Values.Phi[CH] * Math.PI / 180); } }
@@ -49,7 +49,7 @@ namespace MeterStandIn
             SignalModel m = Values;
             meter.Send(0x007E, new Payload().B((byte)page));
             meter.Send(0x007E, new Payload().F(m.Vfund(CH), m.Ifund(CH) * 1000, m.Harmonic, m.Harmonic, TEMPERATURE)
-                .U16(PlayingFrame(), FrameCount()).B(CH).PadTo(26));
+                .U16(PlayingFrame(), FrameCount()).B((byte)CH).PadTo(26));
             for (int n = 2; n <= 51; n++)
                 meter.Send(0x007E, new Payload().F(m.HarmonicContent(n), m.HarmonicContent(n)).B((byte)n));
         }
