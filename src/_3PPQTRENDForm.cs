@@ -333,6 +333,7 @@ namespace DALMETRA
                                                 Q3Channel.Checked = true;
                                             else
                                                 Q3Channel.Checked = false;
+                                            SChannel.Checked = _17Bytes.Tendency_3P_S == 0x01;
 
 
                                             // Values 0 and 1 match the order of comboBox1's items,

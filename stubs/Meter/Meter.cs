@@ -152,7 +152,10 @@ namespace MeterStandIn
     /// <summary>A screen of the meter: what it sends while shown and the keys it follows.</summary>
     public abstract class Screen
     {
-        /// <summary>Once, when the program opens the screen.</summary>
+        /// <summary>
+        /// Once, when the program opens the screen; the screen drops what arrives before it opens
+        /// its port, so the frames it needs go out on Tick.
+        /// </summary>
         public virtual void Enter(Meter meter) { }
         /// <summary>Every half second while the screen is shown.</summary>
         public virtual void Tick(Meter meter) { }
