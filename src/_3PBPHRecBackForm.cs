@@ -297,6 +297,7 @@ namespace DALMETRA
         /// Payload of the 79-byte frame. The ByValArray sizes fix how many floats are read inline
         /// for each array, so they must match the number of values the instrument sends.
         /// </summary>
+        [StructLayout( LayoutKind.Sequential, Pack = 1 )]
         public struct _74Bytes_union
             {
             [MarshalAs( UnmanagedType.ByValArray, SizeConst = 3, ArraySubType = UnmanagedType.R4 )]

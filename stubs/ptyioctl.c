@@ -2,8 +2,8 @@
  * the modem-signal ioctls (TIOCMBIS, TIOCMBIC, TIOCMSET, TIOCMGET) with success where the device
  * refuses them, as a pseudo-terminal does, so that Mono's SerialPort.Open() accepts the pty that
  * stands in for the cable. Bytes written to a pty wait there until socat passes them on, where a real
- * port has already sent them: so a discard of unsent output (tcflush TCOFLUSH, as SerialPort's
- * DiscardOutBuffer does when a screen reopens the port) leaves a pty's bytes on their way. Every other
+ * port has already sent them: so a discard of unsent output (tcflush TCOFLUSH or TCIOFLUSH, as when a
+ * screen reopens the port and discards its buffers) leaves a pty's bytes on their way. Every other
  * call goes to the C library unchanged. */
 #define _GNU_SOURCE
 #include <dlfcn.h>
@@ -45,7 +45,7 @@ int tcflush(int fd, int queue)
     if (!real_tcflush)
         real_tcflush = (int (*)(int, int))dlsym(RTLD_NEXT, "tcflush");
     /* Unix98 pty slaves have the major numbers 136 to 143. */
-    if (queue == TCOFLUSH && fstat(fd, &st) == 0 && major(st.st_rdev) >= 136 && major(st.st_rdev) <= 143)
-        return 0;
+    if (queue != TCIFLUSH && fstat(fd, &st) == 0 && major(st.st_rdev) >= 136 && major(st.st_rdev) <= 143)
+        return queue == TCOFLUSH ? 0 : real_tcflush(fd, TCIFLUSH);
     return real_tcflush(fd, queue);
 }

@@ -21,7 +21,10 @@ namespace DALMETRA.Tests
         [Fact]
         public void ClickBtnCmdWritesTheKeyFrameAndAFailedWriteThrows()
         {
-            string program = "/dev/ttyUSB6" + System.Diagnostics.Process.GetCurrentProcess().Id, meter = "/tmp/dalmetra-key-test";
+            int id = System.Diagnostics.Process.GetCurrentProcess().Id;
+            string program = "/dev/ttyUSB6" + id, meter = "/tmp/dalmetra-key-test-" + id;
+            File.Delete(program);
+            File.Delete(meter);
             using (System.Diagnostics.Process cable = System.Diagnostics.Process.Start("socat", $"pty,raw,echo=0,link={program} pty,raw,echo=0,link={meter}"))
             {
                 Ui.Pump(() => File.Exists(program) && File.Exists(meter), 3000);
