@@ -83,16 +83,7 @@ namespace MeterStandIn
         {
             SignalModel m = Values;
             meter.Send(0x009B, new Payload().B(Record.Wiring, Live3P.Orientation(meter), 0));
-            float[] angles = new float[15];
-            for (int k = 0; k < 3; k++)
-            {
-                int next = (k + 1) % 3;
-                angles[3 * k] = m.VoltageLag(k);
-                angles[3 * k + 1] = m.CurrentLag(k);
-                angles[3 * k + 2] = SignalModel.Wrap(m.Phi[k]);
-                angles[9 + k] = SignalModel.Wrap(m.VoltageLag(next) - m.VoltageLag(k));
-                angles[12 + k] = SignalModel.Wrap(m.CurrentLag(next) - m.CurrentLag(k));
-            }
+            float[] angles = Live3P.PhaseAngles(m);
             meter.Send(0x009B, new Payload().F(m.V).F(Live3P.Each(m.Ima)).F(angles).F(m.Angles())
                 .F(TEMPERATURE, Meter.VOLMIN, Meter.CURMIN).U16(Live3P.Sequence(m), PlayingFrame(), FrameCount()));
         }

@@ -76,6 +76,25 @@ namespace MeterStandIn
 
         public static float Length(float[] phasor) { return (float)Math.Sqrt(phasor[0] * phasor[0] + phasor[1] * phasor[1]); }
 
+        /// <summary>
+        /// Per phase its voltage angle, current angle and their difference; then the voltage
+        /// pairs 1-2, 2-3, 3-1 and the current pairs, each the lag of the second.
+        /// </summary>
+        public static float[] PhaseAngles(SignalModel m)
+        {
+            float[] angles = new float[15];
+            for (int k = 0; k < 3; k++)
+            {
+                int next = (k + 1) % 3;
+                angles[3 * k] = m.VoltageLag(k);
+                angles[3 * k + 1] = m.CurrentLag(k);
+                angles[3 * k + 2] = SignalModel.Wrap(m.Phi[k]);
+                angles[9 + k] = SignalModel.Wrap(m.VoltageLag(next) - m.VoltageLag(k));
+                angles[12 + k] = SignalModel.Wrap(m.CurrentLag(next) - m.CurrentLag(k));
+            }
+            return angles;
+        }
+
         public static float[] CurrentLags(SignalModel m) { return Each(m.CurrentLag); }
         public static float[] VoltageLags(SignalModel m) { return Each(m.VoltageLag); }
 
@@ -196,18 +215,7 @@ namespace MeterStandIn
         protected override void Values(Meter meter)
         {
             SignalModel m = meter.Model;
-            // Per phase its voltage angle, current angle and their difference; then the voltage
-            // pairs 1-2, 2-3, 3-1 and the current pairs, each the lag of the second.
-            float[] angles = new float[15];
-            for (int k = 0; k < 3; k++)
-            {
-                int next = (k + 1) % 3;
-                angles[3 * k] = m.VoltageLag(k);
-                angles[3 * k + 1] = m.CurrentLag(k);
-                angles[3 * k + 2] = SignalModel.Wrap(m.Phi[k]);
-                angles[9 + k] = SignalModel.Wrap(m.VoltageLag(next) - m.VoltageLag(k));
-                angles[12 + k] = SignalModel.Wrap(m.CurrentLag(next) - m.CurrentLag(k));
-            }
+            float[] angles = Live3P.PhaseAngles(m);
             meter.Send(0x0098, new Payload().F(m.V).F(Live3P.Each(m.Ima)).F(angles).F(m.Angles())
                 .F(Live3P.Temperature).U16(Live3P.Sequence(m)));
             Live3P.SendRecDuration(meter, 0x0099);
