@@ -1,10 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
 using DALMETRA;
 using DataReceivedLauncher;
 using Xunit;
@@ -129,6 +131,96 @@ namespace DALMETRA.Tests
             Label l = Field<Label>(form, label);
             Pump(() => l.Text == text);
             return l.Text;
+        }
+
+        /// <summary>Presses a button of the form.</summary>
+        public static void Press(Form form, string button) { Field<Button>(form, button).PerformClick(); }
+
+        /// <summary>Clicks a check box or radio button as the user does: it toggles, then Click runs.</summary>
+        public static void Click(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+            Pump(() => false, 200);
+        }
+
+        /// <summary>Picks an item of a drop-down list as the user does: the item, then SelectionChangeCommitted.</summary>
+        public static void Commit(ComboBox box, int index)
+        {
+            box.SelectedIndex = index;
+            typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { EventArgs.Empty });
+            Pump(() => false, 200);
+        }
+
+        /// <summary>Runs a handler the user's action raises (a combo box pick, a slider move).</summary>
+        public static void Call(Form form, string handler)
+        {
+            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
+        }
+
+        /// <summary>The Y values a chart series has plotted.</summary>
+        public static List<double> Ys(Series series)
+        {
+            return (List<double>)typeof(DataPointCollection).GetProperty("Ys", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(series.Points);
+        }
+    }
+
+    /// <summary>The meter's records: the Record Playback and Record Cleaning lists and the playback screens.</summary>
+    public static class Records
+    {
+        /// <summary>Makes a record on a live screen as the user does (REC, a second and a half, REC) and closes the screen.</summary>
+        public static void Make(Form live)
+        {
+            Ui.Press(live, "REC");
+            Ui.Pump(() => false, 1500);
+            Ui.Press(live, "REC");
+            Ui.Pump(() => false, 300);
+            Ui.Close(live);
+        }
+
+        /// <summary>Picks the kind in the list's box as the user does, once the first page came.</summary>
+        public static void Pick(Form list, int kind)
+        {
+            ComboBox kinds = Ui.Field<ComboBox>(list, "comboBox1");
+            Assert.True(Ui.Pump(() => kinds.SelectedIndex >= 0));
+            kinds.SelectedIndex = kind;
+            Ui.Call(list, "comboBox1_SelectionChangeCommitted");
+            Ui.Pump(() => false, 300);
+        }
+
+        /// <summary>
+        /// Opens Record Playback, picks the kind, presses the first row of that record type (the
+        /// last, the newest, with last) and returns the playback screen it opened, with the row's
+        /// start time.
+        /// </summary>
+        public static T Play<T>(MenuForm menu, int kind, string type, out DateTime start, bool last = false) where T : Form
+        {
+            RecbackForm list = Ui.Open<RecbackForm>(menu, "Record Playback");
+            Pick(list, kind);
+            Button row = null;
+            Button[] rows = Ui.Field<Button[]>(list, "rowbuttons");
+            Func<Button, bool> isType = b => b.Text.TrimEnd().EndsWith(" " + type);
+            Assert.True(Ui.Pump(() => (row = last ? rows.LastOrDefault(isType) : rows.FirstOrDefault(isType)) != null));
+            start = DateTime.Parse(row.Text.Substring(0, 19));
+            row.PerformClick();
+            T screen = null;
+            Ui.Pump(() => (screen = Application.OpenForms.OfType<T>().FirstOrDefault()) != null);
+            return screen;
+        }
+
+        /// <summary>The playback label's text for the frame that many seconds after the record's start.</summary>
+        public static string Rec(DateTime start, int seconds)
+        {
+            return "Rec@ " + start.AddSeconds(seconds).ToString("yy-MM-dd HH:mm:ss");
+        }
+
+        /// <summary>Closes the playback screen, then the list it went back to, then the menu.</summary>
+        public static void CloseAll(Form screen, MenuForm menu)
+        {
+            Ui.Close(screen);
+            RecbackForm list = Application.OpenForms.OfType<RecbackForm>().Single();
+            Assert.True(Ui.Pump(() => list.Visible));
+            Ui.Close(list);
+            menu.Close();
         }
     }
 }

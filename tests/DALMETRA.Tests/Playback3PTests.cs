@@ -1,8 +1,6 @@
 using System;
-using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using Xunit;
@@ -16,88 +14,38 @@ namespace DALMETRA.Tests
     /// </summary>
     public class Playback3PTests
     {
-        /// <summary>
-        /// Opens Record Playback, picks the kind (the combo box's item) once the first page came,
-        /// presses the first row of that record type (the last, the newest, with last) and returns
-        /// the playback screen it opened, with the row's start time.
-        /// </summary>
-        static T Play<T>(MenuForm menu, int kind, string type, out DateTime start, bool last = false) where T : Form
-        {
-            RecbackForm list = Ui.Open<RecbackForm>(menu, "Record Playback");
-            ComboBox kinds = Ui.Field<ComboBox>(list, "comboBox1");
-            Assert.True(Ui.Pump(() => kinds.SelectedIndex >= 0));
-            kinds.SelectedIndex = kind;
-            Call(list, "comboBox1_SelectionChangeCommitted");
-            Button row = null;
-            Button[] rows = Ui.Field<Button[]>(list, "rowbuttons");
-            Func<Button, bool> isType = b => b.Text.TrimEnd().EndsWith(" " + type);
-            Assert.True(Ui.Pump(() => (row = last ? rows.LastOrDefault(isType) : rows.FirstOrDefault(isType)) != null));
-            start = DateTime.Parse(row.Text.Substring(0, 19));
-            row.PerformClick();
-            T screen = null;
-            Ui.Pump(() => (screen = Application.OpenForms.OfType<T>().FirstOrDefault()) != null);
-            return screen;
-        }
-
-        /// <summary>Closes the playback screen, then the list it went back to, then the menu.</summary>
-        static void CloseAll(Form screen, MenuForm menu)
-        {
-            Ui.Close(screen);
-            RecbackForm list = Application.OpenForms.OfType<RecbackForm>().Single();
-            Assert.True(Ui.Pump(() => list.Visible));
-            Ui.Close(list);
-            menu.Close();
-        }
-
-        static string Rec(DateTime start, int seconds) { return "Rec@ " + start.AddSeconds(seconds).ToString("yy-MM-dd HH:mm:ss"); }
-
-        static void Press(Form screen, string button) { Ui.Field<Button>(screen, button).PerformClick(); }
-
-        /// <summary>Runs a handler the user's action raises (a combo box pick, a slider move).</summary>
-        static void Call(Form form, string handler)
-        {
-            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
-        }
-
-        /// <summary>The Y values a chart series has plotted.</summary>
-        static List<double> Plotted(Chart chart, int series)
-        {
-            DataPointCollection points = chart.Series[series].Points;
-            return (List<double>)typeof(DataPointCollection).GetProperty("Ys", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(points);
-        }
-
         [Fact]
         public void FourWireSynthesisShowsTheRecordAndPlaysForwardBackwardAndSkips()
         {
             using (MeterLink link = new MeterLink("--v", "231,230,229", "--i", "1.5,2.5,3.5", "--phi", "60", "--f", "50.5"))
             {
                 MenuForm menu = Ui.Connect(link);
-                _3P4WZHCLRecBackForm s = Play<_3P4WZHCLRecBackForm>(menu, 0, "3P4W_Comp", out DateTime start);
+                _3P4WZHCLRecBackForm s = Records.Play<_3P4WZHCLRecBackForm>(menu, 0, "3P4W_Comp", out DateTime start);
                 Assert.Equal("Four-wire Synthesis Parameter Replay", s.Text);
                 Assert.Equal("231.000V", Ui.WaitText(s, "U1label", "231.000V"));
                 Assert.Equal("2.500A", Ui.Field<Label>(s, "I2label").Text);
                 Assert.Equal("173.250W", Ui.Field<Label>(s, "P1label").Text);
                 Assert.Equal("50.500Hz", Ui.Field<Label>(s, "f3label").Text);
                 Assert.Equal("1.732A", Ui.Field<Label>(s, "I4label1").Text);
-                Assert.Equal(Rec(start, 0), Ui.Field<Label>(s, "Rectextlabel").Text);
+                Assert.Equal(Records.Rec(start, 0), Ui.Field<Label>(s, "Rectextlabel").Text);
 
                 // Forward moves a frame (a second) each half second until stopped.
-                Press(s, "forwardbutton");
-                Assert.Equal(Rec(start, 2), Ui.WaitText(s, "Rectextlabel", Rec(start, 2)));
-                Press(s, "forwardbutton");
+                Ui.Press(s, "forwardbutton");
+                Assert.Equal(Records.Rec(start, 2), Ui.WaitText(s, "Rectextlabel", Records.Rec(start, 2)));
+                Ui.Press(s, "forwardbutton");
                 Assert.Equal(Color.Black, Ui.Field<Button>(s, "forwardbutton").ForeColor);
                 // Backward runs back to the start, where the meter stops it and the slider is at 0.
-                Press(s, "backwardbutton");
+                Ui.Press(s, "backwardbutton");
                 Assert.Equal(Color.Red, Ui.Field<Button>(s, "backwardbutton").ForeColor);
-                Assert.Equal(Rec(start, 0), Ui.WaitText(s, "Rectextlabel", Rec(start, 0)));
+                Assert.Equal(Records.Rec(start, 0), Ui.WaitText(s, "Rectextlabel", Records.Rec(start, 0)));
                 Assert.True(Ui.Pump(() => Ui.Field<Button>(s, "backwardbutton").ForeColor == Color.Black));
                 Assert.Equal(0, Ui.Field<TrackBar>(s, "trackBar1").Value);
                 // The slider skips: half way through the 61 frames of the minute-long record.
                 TrackBar slider = Ui.Field<TrackBar>(s, "trackBar1");
                 slider.Value = 500;
-                Call(s, "trackBar1_Scroll");
-                Assert.Equal(Rec(start, 30), Ui.WaitText(s, "Rectextlabel", Rec(start, 30)));
-                CloseAll(s, menu);
+                Ui.Call(s, "trackBar1_Scroll");
+                Assert.Equal(Records.Rec(start, 30), Ui.WaitText(s, "Rectextlabel", Records.Rec(start, 30)));
+                Records.CloseAll(s, menu);
             }
         }
 
@@ -107,12 +55,12 @@ namespace DALMETRA.Tests
             using (MeterLink link = new MeterLink("--v", "231,230,229", "--i", "1.5,2.5,3.5", "--phi", "60"))
             {
                 MenuForm menu = Ui.Connect(link);
-                _3P3WZHCLRecBackForm s = Play<_3P3WZHCLRecBackForm>(menu, 0, "3P3W_Comp", out DateTime start);
+                _3P3WZHCLRecBackForm s = Records.Play<_3P3WZHCLRecBackForm>(menu, 0, "3P3W_Comp", out DateTime start);
                 Assert.Equal("574.000W", Ui.WaitText(s, "totalplabel1", "574.000W"));
                 Assert.Equal("231.000V", Ui.Field<Label>(s, "U1label").Text);
                 Assert.Equal("3.500A", Ui.Field<Label>(s, "I3label").Text);
-                Assert.Equal(Rec(start, 0), Ui.Field<Label>(s, "Rectextlabel").Text);
-                CloseAll(s, menu);
+                Assert.Equal(Records.Rec(start, 0), Ui.Field<Label>(s, "Rectextlabel").Text);
+                Records.CloseAll(s, menu);
             }
         }
 
@@ -127,15 +75,11 @@ namespace DALMETRA.Tests
             {
                 MenuForm menu = Ui.Connect(link);
                 Form live = Ui.Open<_3P3WZHCLForm>(menu, "Three-wire Synthesis");
-                Ui.Field<Button>(live, "REC").PerformClick();
-                Ui.Pump(() => false, 1500);
-                Ui.Field<Button>(live, "REC").PerformClick();
-                Ui.Pump(() => false, 300);
-                Ui.Close(live);
-                _3P3WZHCLRecBackForm s = Play<_3P3WZHCLRecBackForm>(menu, 0, "3P3W_Comp", out DateTime start, true);
+                Records.Make(live);
+                _3P3WZHCLRecBackForm s = Records.Play<_3P3WZHCLRecBackForm>(menu, 0, "3P3W_Comp", out DateTime start, true);
                 Assert.Equal("3.041A", Ui.WaitText(s, "I2label", "3.041A"));
                 Assert.Equal("574.000W", Ui.Field<Label>(s, "totalplabel1").Text);
-                CloseAll(s, menu);
+                Records.CloseAll(s, menu);
             }
         }
 
@@ -145,13 +89,13 @@ namespace DALMETRA.Tests
             using (MeterLink link = new MeterLink("--i", "1.5,2.5,3.5", "--phi", "10,20,30"))
             {
                 MenuForm menu = Ui.Connect(link);
-                _3PPHCLRecBackForm s = Play<_3PPHCLRecBackForm>(menu, 1, "3P4W_Phas", out DateTime start);
+                _3PPHCLRecBackForm s = Records.Play<_3PPHCLRecBackForm>(menu, 1, "3P4W_Phas", out DateTime start);
                 Assert.Equal("140.000°", Ui.WaitText(s, "phasei2label", "140.000°"));
                 Assert.Equal("Phase Replay-4 wire", s.Text);
                 Assert.Equal("20.000°", Ui.Field<Label>(s, "UI2label").Text);
                 Assert.Equal("130.000°", Ui.Field<Label>(s, "i12label").Text);
                 Assert.Equal("3.500A", Ui.Field<Label>(s, "amplitudei3label").Text);
-                CloseAll(s, menu);
+                Records.CloseAll(s, menu);
             }
         }
 
@@ -161,13 +105,13 @@ namespace DALMETRA.Tests
             using (MeterLink link = new MeterLink("--v", "240,210,210", "--i", "1,2,3"))
             {
                 MenuForm menu = Ui.Connect(link);
-                _3PBPHRecBackForm s = Play<_3PBPHRecBackForm>(menu, 2, "3P4W_UnBa", out DateTime start);
+                _3PBPHRecBackForm s = Records.Play<_3PBPHRecBackForm>(menu, 2, "3P4W_UnBa", out DateTime start);
                 Assert.Equal("9.09%", Ui.WaitText(s, "VUlabel1", "9.09%"));
                 Assert.Equal("4.55%", Ui.Field<Label>(s, "VNSUlabel1").Text);
                 Assert.Equal("220.000V", Ui.Field<Label>(s, "VPSClabel1").Text);
                 Assert.Equal("50.00%", Ui.Field<Label>(s, "IUlabel1").Text);
                 Assert.Equal("Unbalance Replay-4 wire", s.Text);
-                CloseAll(s, menu);
+                Records.CloseAll(s, menu);
             }
         }
 
@@ -181,12 +125,12 @@ namespace DALMETRA.Tests
             using (MeterLink link = new MeterLink("--v", "1.5", "--i", "0.005"))
             {
                 MenuForm menu = Ui.Connect(link);
-                _3PBPHRecBackForm s = Play<_3PBPHRecBackForm>(menu, 2, "3P4W_UnBa", out DateTime start);
+                _3PBPHRecBackForm s = Records.Play<_3PBPHRecBackForm>(menu, 2, "3P4W_UnBa", out DateTime start);
                 Assert.Equal("", Ui.WaitText(s, "VUlabel1", ""));
                 Assert.Equal("", Ui.WaitText(s, "IUlabel1", ""));
                 Assert.Equal("", Ui.Field<Label>(s, "VPSClabel1").Text);
                 Assert.Equal("Phase sequence", Ui.Field<Label>(s, "SEQlabel").Text);
-                CloseAll(s, menu);
+                Records.CloseAll(s, menu);
             }
         }
 
@@ -196,14 +140,14 @@ namespace DALMETRA.Tests
             using (MeterLink link = new MeterLink("--v", "231,230,229", "--i", "1.5", "--harmonic", "5"))
             {
                 MenuForm menu = Ui.Connect(link);
-                _3PXBCLRecBackForm s = Play<_3PXBCLRecBackForm>(menu, 3, "3P4W_THD", out DateTime start);
+                _3PXBCLRecBackForm s = Records.Play<_3PXBCLRecBackForm>(menu, 3, "3P4W_THD", out DateTime start);
                 Assert.Equal("230.712V", Ui.WaitText(s, "jibolabel1", "230.712V"));
                 Assert.Equal("5.000%", Ui.Field<Label>(s, "THDlabel1").Text);
                 Assert.Equal("3.524%", Ui.WaitText(s, "no2label1", "3.524%"));
                 // Up from UⅠ is IⅢ: a current's fundamental, in A.
-                Press(s, "listitemupbutton");
+                Ui.Press(s, "listitemupbutton");
                 Assert.Equal("1.498A", Ui.WaitText(s, "jibolabel1", "1.498A"));
-                CloseAll(s, menu);
+                Records.CloseAll(s, menu);
             }
         }
 
@@ -213,14 +157,14 @@ namespace DALMETRA.Tests
             using (MeterLink link = new MeterLink("--v", "231,230,229", "--i", "1.5,2.5,3.5", "--phi", "60", "--harmonic", "0"))
             {
                 MenuForm menu = Ui.Connect(link);
-                _3PSJBHRecBackForm s = Play<_3PSJBHRecBackForm>(menu, 4, "3P4W_Wave", out DateTime start);
+                _3PSJBHRecBackForm s = Records.Play<_3PSJBHRecBackForm>(menu, 4, "3P4W_Wave", out DateTime start);
                 Assert.Equal("231.000V", Ui.WaitText(s, "U1label", "231.000V"));
                 Assert.Equal("1.732A", Ui.Field<Label>(s, "Inlabel").Text);
                 Assert.Equal("Three-phase Event Capture Screenshot-4 wire", s.Text);
                 // 256 samples of U1 in 0.1 V: the peak is √2 × 231 V.
                 Assert.True(Ui.Pump(() => s.U1Y.Max() == 3267));
                 Assert.Equal(-3267, s.U1Y.Min());
-                CloseAll(s, menu);
+                Records.CloseAll(s, menu);
             }
         }
 
@@ -230,15 +174,15 @@ namespace DALMETRA.Tests
             using (MeterLink link = new MeterLink("--v", "231,230,229", "--i", "1.5,2.5,3.5"))
             {
                 MenuForm menu = Ui.Connect(link);
-                _3PTRENDRecBackForm s = Play<_3PTRENDRecBackForm>(menu, 5, "3P4W_Tend", out DateTime start);
+                _3PTRENDRecBackForm s = Records.Play<_3PTRENDRecBackForm>(menu, 5, "3P4W_Tend", out DateTime start);
                 Assert.True(Ui.Pump(() => s.Text == "Three-phase VI Trend Replay-4 wire"));
                 Chart chart = Ui.Field<Chart>(s, "chart1");
-                Assert.Empty(Plotted(chart, 0));
-                Press(s, "forwardbutton");
-                Assert.Equal(Rec(start, 2), Ui.WaitText(s, "Rectextlabel", Rec(start, 2)));
-                Assert.Equal(new[] { 231.0, 231.0 }, Plotted(chart, 0).Take(2));
-                Assert.Equal(3.5, Plotted(chart, 5)[0], 3);
-                CloseAll(s, menu);
+                Assert.Empty(Ui.Ys(chart.Series[0]));
+                Ui.Press(s, "forwardbutton");
+                Assert.Equal(Records.Rec(start, 2), Ui.WaitText(s, "Rectextlabel", Records.Rec(start, 2)));
+                Assert.Equal(new[] { 231.0, 231.0 }, Ui.Ys(chart.Series[0]).Take(2));
+                Assert.Equal(3.5, Ui.Ys(chart.Series[5])[0], 3);
+                Records.CloseAll(s, menu);
             }
         }
 
@@ -248,14 +192,14 @@ namespace DALMETRA.Tests
             using (MeterLink link = new MeterLink("--v", "231,230,229", "--i", "1.5,2.5,3.5", "--phi", "60"))
             {
                 MenuForm menu = Ui.Connect(link);
-                _3PPQTRENDRecBackForm s = Play<_3PPQTRENDRecBackForm>(menu, 5, "3P4W_PQTe", out DateTime start);
+                _3PPQTRENDRecBackForm s = Records.Play<_3PPQTRENDRecBackForm>(menu, 5, "3P4W_PQTe", out DateTime start);
                 Assert.True(Ui.Pump(() => s.Text == "Three-phase Power Trend Replay-4 wire"));
                 Chart chart = Ui.Field<Chart>(s, "chart1");
-                Press(s, "forwardbutton");
-                Assert.Equal(Rec(start, 1), Ui.WaitText(s, "Rectextlabel", Rec(start, 1)));
-                Assert.Equal(173.25, Plotted(chart, 0)[0], 2);
-                Assert.Equal(400.75, Plotted(chart, 2)[0], 2);
-                CloseAll(s, menu);
+                Ui.Press(s, "forwardbutton");
+                Assert.Equal(Records.Rec(start, 1), Ui.WaitText(s, "Rectextlabel", Records.Rec(start, 1)));
+                Assert.Equal(173.25, Ui.Ys(chart.Series[0])[0], 2);
+                Assert.Equal(400.75, Ui.Ys(chart.Series[2])[0], 2);
+                Records.CloseAll(s, menu);
             }
         }
 
@@ -265,13 +209,13 @@ namespace DALMETRA.Tests
             using (MeterLink link = new MeterLink("--v", "231,230,229", "--pst", "0.61,0.72,0.83", "--plt", "0.51,0.52,0.53"))
             {
                 MenuForm menu = Ui.Connect(link);
-                _3PSBCSRecBackForm s = Play<_3PSBCSRecBackForm>(menu, 8, "3P4W_Flicker", out DateTime start);
+                _3PSBCSRecBackForm s = Records.Play<_3PSBCSRecBackForm>(menu, 8, "3P4W_Flicker", out DateTime start);
                 Assert.Equal("0.720", Ui.WaitText(s, "pst2label", "0.720"));
                 Assert.Equal("0.530", Ui.Field<Label>(s, "plt3label").Text);
                 Assert.Equal("231.000V", Ui.Field<Label>(s, "U1label").Text);
                 Assert.Equal("Three-phase Flicker Test Replay-4 wire", s.Text);
-                Assert.Equal(Rec(start, 0), Ui.Field<Label>(s, "Rectextlabel").Text);
-                CloseAll(s, menu);
+                Assert.Equal(Records.Rec(start, 0), Ui.Field<Label>(s, "Rectextlabel").Text);
+                Records.CloseAll(s, menu);
             }
         }
 
@@ -281,7 +225,7 @@ namespace DALMETRA.Tests
             using (MeterLink link = new MeterLink("--v", "240", "--i", "3", "--phi", "60"))
             {
                 MenuForm menu = Ui.Connect(link);
-                _3PDNJSRecBackForm s = Play<_3PDNJSRecBackForm>(menu, 7, "3P4W_EECal", out DateTime start);
+                _3PDNJSRecBackForm s = Records.Play<_3PDNJSRecBackForm>(menu, 7, "3P4W_EECal", out DateTime start);
                 // 360 W for the record's minute.
                 Assert.Equal("6.000Wh", Ui.WaitText(s, "watth1label", "6.000Wh"));
                 Assert.Equal("18.000Wh", Ui.Field<Label>(s, "watthsumlabel1").Text);
@@ -289,7 +233,7 @@ namespace DALMETRA.Tests
                 DateTime end = start.AddSeconds(60);
                 Assert.Equal($"{start.Year % 100}-{start.Month}-{start.Day} {start.Hour}:{start.Minute}:{start.Second}", Ui.Field<Label>(s, "starttimelabel").Text);
                 Assert.Equal($"{end.Year % 100}-{end.Month}-{end.Day} {end.Hour}:{end.Minute}:{end.Second}", Ui.Field<Label>(s, "endtimelabel").Text);
-                CloseAll(s, menu);
+                Records.CloseAll(s, menu);
             }
         }
     }

@@ -1,7 +1,5 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using Xunit;
@@ -67,18 +65,14 @@ namespace DALMETRA.Tests
                 MenuForm menu = Ui.Connect(link);
                 Form live = Ui.Open<OnePhaseZHCLForm>(menu, "Single-phase Synthesis");
                 DateTime before = DateTime.Now.AddSeconds(-1);
-                Ui.Field<Button>(live, "REC").PerformClick();
-                Ui.Pump(() => false, 1500);
-                Ui.Field<Button>(live, "REC").PerformClick();
-                Ui.Pump(() => false, 300);
-                Ui.Close(live);
+                Records.Make(live);
                 RecbackForm list = Ui.Open<RecbackForm>(menu, "Record Playback");
                 string made = Rows(list, 0, "1P_Compre", "3P4W_Comp", "3P3W_Comp", "3P3W_Comp", "1P_Compre")[4].Text;
                 DateTime start = DateTime.Parse(made.Substring(0, 19));
                 Assert.InRange(start, before, DateTime.Now);
                 Ui.Close(list);
                 RecclrForm clr = Ui.Open<RecclrForm>(menu, "Record Cleaning");
-                Pick(clr, 0);
+                Records.Pick(clr, 0);
                 Assert.Equal(made, Ui.WaitText(clr, "text5label", made));
                 Ui.Close(clr);
                 menu.Close();
@@ -92,15 +86,14 @@ namespace DALMETRA.Tests
             {
                 MenuForm menu = Ui.Connect(link);
                 DateTime start;
-                OnePhaseZHCLRecBackForm s = Play<OnePhaseZHCLRecBackForm>(menu, 0, "1P_Compre", out start);
+                OnePhaseZHCLRecBackForm s = Records.Play<OnePhaseZHCLRecBackForm>(menu, 0, "1P_Compre", out start);
                 Assert.Equal("231.000V", Ui.WaitText(s, "U2label", "231.000V"));
                 Assert.Equal("4.500A", Ui.Field<Label>(s, "I2label").Text);
                 Assert.Equal("519.750W", Ui.Field<Label>(s, "P2label").Text);
                 Assert.Equal("49.500Hz", Ui.Field<Label>(s, "flabel1").Text);
                 Assert.Equal("60.000°", Ui.Field<Label>(s, "angleslabel1").Text);
                 Moves(s, start);
-                Done(s);
-                menu.Close();
+                Records.CloseAll(s, menu);
             }
         }
 
@@ -111,7 +104,7 @@ namespace DALMETRA.Tests
             {
                 MenuForm menu = Ui.Connect(link);
                 DateTime start;
-                OnePhaseXBCLRecBackForm s = Play<OnePhaseXBCLRecBackForm>(menu, 3, "1P_THD", out start);
+                OnePhaseXBCLRecBackForm s = Records.Play<OnePhaseXBCLRecBackForm>(menu, 3, "1P_THD", out start);
                 Assert.Equal("5.000%", Ui.WaitText(s, "THDvlabel1", "5.000%"));
                 Assert.Equal("230.712V", Ui.Field<Label>(s, "jibovlabel1").Text);
                 // Order 3 is the second row of the first page.
@@ -120,8 +113,7 @@ namespace DALMETRA.Tests
                 Assert.Equal("51", Ui.WaitText(s, "no10label", "51"));
                 Assert.Equal("0.207%", Ui.WaitText(s, "no10label1", "0.207%"));
                 Moves(s, start);
-                Done(s);
-                menu.Close();
+                Records.CloseAll(s, menu);
             }
         }
 
@@ -132,14 +124,13 @@ namespace DALMETRA.Tests
             {
                 MenuForm menu = Ui.Connect(link);
                 DateTime start;
-                OnePhaseTRENDRecBackForm s = Play<OnePhaseTRENDRecBackForm>(menu, 5, "1P_Tenden", out start);
+                OnePhaseTRENDRecBackForm s = Records.Play<OnePhaseTRENDRecBackForm>(menu, 5, "1P_Tenden", out start);
                 Assert.Equal("25.00℃", Ui.WaitText(s, "templabel", "25.00℃"));
                 Moves(s, start);
                 Chart ui = Ui.Field<Chart>(s, "uichart");
-                Assert.Equal(231, Ys(ui.Series[0]).Last(), 3);
-                Assert.Equal(4.5, Ys(ui.Series[1]).Last(), 3);
-                Done(s);
-                menu.Close();
+                Assert.Equal(231, Ui.Ys(ui.Series[0]).Last(), 3);
+                Assert.Equal(4.5, Ui.Ys(ui.Series[1]).Last(), 3);
+                Records.CloseAll(s, menu);
             }
         }
 
@@ -150,13 +141,12 @@ namespace DALMETRA.Tests
             {
                 MenuForm menu = Ui.Connect(link);
                 DateTime start;
-                OnePhasePQTRENDRecBackForm s = Play<OnePhasePQTRENDRecBackForm>(menu, 5, "1P_PQTend", out start);
+                OnePhasePQTRENDRecBackForm s = Records.Play<OnePhasePQTRENDRecBackForm>(menu, 5, "1P_PQTend", out start);
                 Moves(s, start);
                 Chart chart = Ui.Field<Chart>(s, "chart1");
-                Assert.Equal(519.75, Ys(chart.Series[0]).Last(), 2);
-                Assert.Equal(1039.5, Ys(chart.Series[2]).Last(), 2);
-                Done(s);
-                menu.Close();
+                Assert.Equal(519.75, Ui.Ys(chart.Series[0]).Last(), 2);
+                Assert.Equal(1039.5, Ui.Ys(chart.Series[2]).Last(), 2);
+                Records.CloseAll(s, menu);
             }
         }
 
@@ -167,15 +157,14 @@ namespace DALMETRA.Tests
             {
                 MenuForm menu = Ui.Connect(link);
                 DateTime start;
-                OnePhaseDNJSRecBackForm s = Play<OnePhaseDNJSRecBackForm>(menu, 7, "1P_EECal", out start);
+                OnePhaseDNJSRecBackForm s = Records.Play<OnePhaseDNJSRecBackForm>(menu, 7, "1P_EECal", out start);
                 Assert.Equal("240.000V", Ui.WaitText(s, "U2label", "240.000V"));
                 // 540 W for the record's minute.
                 Assert.Equal("9.000Wh", Ui.Field<Label>(s, "watth2label").Text);
                 DateTime end = start.AddMinutes(1);
                 Assert.Equal($"{start.Year % 100}-{start.Month}-{start.Day} {start.Hour}:{start.Minute}:{start.Second}", Ui.Field<Label>(s, "starttimelabel").Text);
                 Assert.Equal($"{end.Year % 100}-{end.Month}-{end.Day} {end.Hour}:{end.Minute}:{end.Second}", Ui.Field<Label>(s, "endtimelabel").Text);
-                Done(s);
-                menu.Close();
+                Records.CloseAll(s, menu);
             }
         }
 
@@ -186,13 +175,12 @@ namespace DALMETRA.Tests
             {
                 MenuForm menu = Ui.Connect(link);
                 DateTime start;
-                OnePhaseSBCSRecBackForm s = Play<OnePhaseSBCSRecBackForm>(menu, 8, "1P_Flicker", out start);
+                OnePhaseSBCSRecBackForm s = Records.Play<OnePhaseSBCSRecBackForm>(menu, 8, "1P_Flicker", out start);
                 Assert.Equal("0.610", Ui.WaitText(s, "pst1label", "0.610"));
                 Assert.Equal("0.520", Ui.Field<Label>(s, "plt1label").Text);
                 Assert.Equal("231.000V", Ui.Field<Label>(s, "U1label").Text);
                 Moves(s, start);
-                Done(s);
-                menu.Close();
+                Records.CloseAll(s, menu);
             }
         }
 
@@ -210,7 +198,7 @@ namespace DALMETRA.Tests
                 Page(clr, 5, "1P_Tenden");
                 CheckBox all = Ui.Field<CheckBox>(clr, "allcheckBox");
                 all.Checked = true;
-                Call(clr, "allcheckBox_Click");
+                Ui.Call(clr, "allcheckBox_Click");
                 Assert.True(Ui.Pump(() => Enumerable.Range(1, 5).All(i => Ui.Field<CheckBox>(clr, "text" + i + "checkBox").Checked)));
                 Ui.Field<Button>(clr, "downpagebutton").PerformClick();
                 Assert.True(Ui.Pump(() => Ui.Field<Label>(clr, "text1label").Text.EndsWith("3P3W_PQTe") && Ui.Field<CheckBox>(clr, "text1checkBox").Checked && all.Checked));
@@ -239,21 +227,21 @@ namespace DALMETRA.Tests
             {
                 MenuForm menu = Ui.Connect(link);
                 DateTime start;
-                OnePhaseSBCSRecBackForm s = Play<OnePhaseSBCSRecBackForm>(menu, 8, "1P_Flicker", out start);
-                Ui.WaitText(s, "Rectextlabel", Rec(start, 0));
+                OnePhaseSBCSRecBackForm s = Records.Play<OnePhaseSBCSRecBackForm>(menu, 8, "1P_Flicker", out start);
+                Ui.WaitText(s, "Rectextlabel", Records.Rec(start, 0));
                 TrackBar slider = Ui.Field<TrackBar>(s, "trackBar1");
                 Button forward = Ui.Field<Button>(s, "forwardbutton");
                 slider.Value = 950;
-                Call(s, "trackBar1_Scroll");
-                Assert.Equal(Rec(start, 57), Ui.WaitText(s, "Rectextlabel", Rec(start, 57)));
+                Ui.Call(s, "trackBar1_Scroll");
+                Assert.Equal(Records.Rec(start, 57), Ui.WaitText(s, "Rectextlabel", Records.Rec(start, 57)));
                 forward.PerformClick();
                 Assert.Equal(System.Drawing.Color.Red, forward.ForeColor);
-                Assert.Equal(Rec(start, 60), Ui.WaitText(s, "Rectextlabel", Rec(start, 60)));
+                Assert.Equal(Records.Rec(start, 60), Ui.WaitText(s, "Rectextlabel", Records.Rec(start, 60)));
                 Assert.True(Ui.Pump(() => forward.ForeColor == System.Drawing.Color.Black));
                 Assert.Equal(1000, slider.Value);
                 // Forward at the end plays from the start; a stop by the key keeps the frame.
                 forward.PerformClick();
-                Assert.Equal(Rec(start, 1), Ui.WaitText(s, "Rectextlabel", Rec(start, 1)));
+                Assert.Equal(Records.Rec(start, 1), Ui.WaitText(s, "Rectextlabel", Records.Rec(start, 1)));
                 forward.PerformClick();
                 Ui.Pump(() => false, 700);
                 int stopped = slider.Value;
@@ -266,25 +254,9 @@ namespace DALMETRA.Tests
                 Ui.Field<Button[]>(list, "rowbuttons").First(b => Type(b) == "1P_Flicker").PerformClick();
                 OnePhaseSBCSRecBackForm again = null;
                 Assert.True(Ui.Pump(() => (again = Application.OpenForms.OfType<OnePhaseSBCSRecBackForm>().FirstOrDefault(f => f != s)) != null));
-                Assert.Equal(Rec(start, 0), Ui.WaitText(again, "Rectextlabel", Rec(start, 0)));
-                Done(again);
-                menu.Close();
+                Assert.Equal(Records.Rec(start, 0), Ui.WaitText(again, "Rectextlabel", Records.Rec(start, 0)));
+                Records.CloseAll(again, menu);
             }
-        }
-
-        /// <summary>Closes the playback screen, and the list that shows again.</summary>
-        static void Done(Form s)
-        {
-            Ui.Close(s);
-            RecbackForm list = Application.OpenForms.OfType<RecbackForm>().Single();
-            Assert.True(Ui.Pump(() => list.Visible));
-            Ui.Close(list);
-        }
-
-        /// <summary>The playback label's text for a frame: the record's start plus a second a frame.</summary>
-        static string Rec(DateTime start, int frame)
-        {
-            return "Rec@ " + start.AddSeconds(frame).ToString("yyyy-MM-dd HH:mm:ss").Substring(2);
         }
 
         /// <summary>
@@ -295,39 +267,24 @@ namespace DALMETRA.Tests
         {
             Button forward = Ui.Field<Button>(s, "forwardbutton"), backward = Ui.Field<Button>(s, "backwardbutton");
             TrackBar slider = Ui.Field<TrackBar>(s, "trackBar1");
-            Assert.Equal(Rec(start, 0), Ui.WaitText(s, "Rectextlabel", Rec(start, 0)));
+            Assert.Equal(Records.Rec(start, 0), Ui.WaitText(s, "Rectextlabel", Records.Rec(start, 0)));
             forward.PerformClick();
-            Assert.Equal(Rec(start, 2), Ui.WaitText(s, "Rectextlabel", Rec(start, 2)));
+            Assert.Equal(Records.Rec(start, 2), Ui.WaitText(s, "Rectextlabel", Records.Rec(start, 2)));
             Assert.Equal(33, slider.Value);
             forward.PerformClick();
             slider.Value = 500;
-            Call(s, "trackBar1_Scroll");
-            Assert.Equal(Rec(start, 30), Ui.WaitText(s, "Rectextlabel", Rec(start, 30)));
+            Ui.Call(s, "trackBar1_Scroll");
+            Assert.Equal(Records.Rec(start, 30), Ui.WaitText(s, "Rectextlabel", Records.Rec(start, 30)));
             backward.PerformClick();
-            Assert.Equal(Rec(start, 28), Ui.WaitText(s, "Rectextlabel", Rec(start, 28)));
+            Assert.Equal(Records.Rec(start, 28), Ui.WaitText(s, "Rectextlabel", Records.Rec(start, 28)));
             Assert.Equal(467, slider.Value);
             backward.PerformClick();
-        }
-
-        /// <summary>Opens Record Playback, shows the kind and presses the row of the record type.</summary>
-        static T Play<T>(MenuForm menu, int kind, string type, out DateTime start) where T : Form
-        {
-            RecbackForm list = Ui.Open<RecbackForm>(menu, "Record Playback");
-            Pick(list, kind);
-            Button[] rows = Ui.Field<Button[]>(list, "rowbuttons");
-            Ui.Pump(() => rows.Any(b => Type(b) == type));
-            Button row = rows.First(b => Type(b) == type);
-            start = DateTime.Parse(row.Text.Substring(0, 19));
-            row.PerformClick();
-            T screen = null;
-            Ui.Pump(() => (screen = Application.OpenForms.OfType<T>().FirstOrDefault()) != null);
-            return screen;
         }
 
         /// <summary>Shows the kind on the list and checks the record types of its first page.</summary>
         static Button[] Rows(RecbackForm list, int kind, params string[] types)
         {
-            Pick(list, kind);
+            Records.Pick(list, kind);
             Button[] rows = Ui.Field<Button[]>(list, "rowbuttons");
             Ui.Pump(() => rows.Select(Type).SequenceEqual(types));
             Assert.Equal(types, rows.Select(Type));
@@ -340,20 +297,10 @@ namespace DALMETRA.Tests
             return row.Text.Split(' ').Last().Trim();
         }
 
-        /// <summary>Picks the kind in the list's box as the user does, once the first page came.</summary>
-        static void Pick(Form list, int kind)
-        {
-            ComboBox combo = Ui.Field<ComboBox>(list, "comboBox1");
-            Ui.Pump(() => combo.SelectedIndex >= 0);
-            combo.SelectedIndex = kind;
-            Call(list, "comboBox1_SelectionChangeCommitted");
-            Ui.Pump(() => false, 300);
-        }
-
         /// <summary>Shows the kind on RecclrForm and waits for its first page, which starts with that type.</summary>
         static void Page(RecclrForm clr, int kind, string first)
         {
-            Pick(clr, kind);
+            Records.Pick(clr, kind);
             Assert.True(Ui.Pump(() => Ui.Field<Label>(clr, "text1label").Text.EndsWith(first)));
         }
 
@@ -361,17 +308,7 @@ namespace DALMETRA.Tests
         static void Mark(RecclrForm clr, int row, bool marked)
         {
             Ui.Field<CheckBox>(clr, "text" + row + "checkBox").Checked = marked;
-            Call(clr, "text" + row + "checkBox_Click");
-        }
-
-        static void Call(Form form, string handler)
-        {
-            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
-        }
-
-        static List<double> Ys(Series series)
-        {
-            return (List<double>)typeof(DataPointCollection).GetProperty("Ys", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(series.Points);
+            Ui.Call(clr, "text" + row + "checkBox_Click");
         }
     }
 }

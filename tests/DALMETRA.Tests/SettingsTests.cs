@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using Thread = System.Threading.Thread;
 using System.Windows.Forms;
 using Xunit;
@@ -28,8 +27,8 @@ namespace DALMETRA.Tests
                 Ui.Field<NumericUpDown>(screen, "I2numericUpDown").Value = 5;
                 Ui.Field<NumericUpDown>(screen, "U1numericUpDown").Value = 10000;
                 Ui.Field<NumericUpDown>(screen, "U2numericUpDown").Value = 100;
-                Click(Ui.Field<CheckBox>(screen, "IBPHcheckBox3"));
-                Click(Ui.Field<CheckBox>(screen, "UBPHcheckBox2"));
+                Ui.Click(Ui.Field<CheckBox>(screen, "IBPHcheckBox3"));
+                Ui.Click(Ui.Field<CheckBox>(screen, "UBPHcheckBox2"));
                 Ui.Pump(() => false, 300);
                 Ui.Close(screen);
 
@@ -60,10 +59,10 @@ namespace DALMETRA.Tests
                 Assert.Equal(5, clamp.Items.Count);
                 Assert.Equal("60Hz", Ui.Field<ComboBox>(screen, "frequencycomboBox").Text);
                 Assert.Equal("Version: Meter stand-in V1.00", MessageAfter(Ui.Field<Button>(screen, "VersionButton")));
-                Commit(Ui.Field<ComboBox>(screen, "shutdowncomboBox"), 2);
-                Commit(clamp, 4);
-                Commit(Ui.Field<ComboBox>(screen, "frequencycomboBox"), 0);
-                Commit(Ui.Field<ComboBox>(screen, "languagecomboBox"), 0);
+                Ui.Commit(Ui.Field<ComboBox>(screen, "shutdowncomboBox"), 2);
+                Ui.Commit(clamp, 4);
+                Ui.Commit(Ui.Field<ComboBox>(screen, "frequencycomboBox"), 0);
+                Ui.Commit(Ui.Field<ComboBox>(screen, "languagecomboBox"), 0);
                 Assert.Equal("选项设置", screen.Text);
                 Assert.Equal("60分钟", Ui.Field<ComboBox>(screen, "shutdowncomboBox").Text);
                 Ui.Pump(() => false, 300);
@@ -227,19 +226,6 @@ namespace DALMETRA.Tests
                 File.Delete(port);
                 File.Delete(end);
             }
-        }
-
-        /// <summary>A user's click on a check box: it toggles and raises Click.</summary>
-        static void Click(CheckBox box)
-        {
-            typeof(CheckBox).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { EventArgs.Empty });
-        }
-
-        /// <summary>A user's pick in a drop-down list: the selection, then SelectionChangeCommitted.</summary>
-        static void Commit(ComboBox box, int index)
-        {
-            box.SelectedIndex = index;
-            typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { EventArgs.Empty });
         }
 
         /// <summary>Presses the button and returns the caption and text of the message box that follows, closing it.</summary>

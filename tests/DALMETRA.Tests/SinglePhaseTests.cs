@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using Xunit;
@@ -16,18 +15,10 @@ namespace DALMETRA.Tests
     {
         static readonly string[] Signal = { "--v", "231,232,233", "--i", "1.5,2.5,3.5", "--phi", "10,60,30", "--harmonic", "75", "--f", "49.5" };
 
-        /// <summary>Picks a channel as the user does: the item, then SelectionChangeCommitted.</summary>
-        static void Pick(ComboBox box, int index)
-        {
-            box.SelectedIndex = index;
-            typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { EventArgs.Empty });
-        }
-
         /// <summary>Waits for the chart series' newest point to be the value.</summary>
         static double WaitPoint(Chart chart, int series, double value)
         {
-            DataPointCollection points = chart.Series[series].Points;
-            List<double> ys = (List<double>)typeof(DataPointCollection).GetProperty("Ys", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(points);
+            List<double> ys = Ui.Ys(chart.Series[series]);
             Ui.Pump(() => ys.Count > 0 && Math.Abs(ys[ys.Count - 1] - value) < 1e-3);
             return ys.Count > 0 ? ys[ys.Count - 1] : double.NaN;
         }
@@ -39,7 +30,7 @@ namespace DALMETRA.Tests
             {
                 MenuForm menu = Ui.Connect(link);
                 OnePhaseZHCLForm s = Ui.Open<OnePhaseZHCLForm>(menu, "Single-phase Synthesis");
-                Pick(Ui.Field<ComboBox>(s, "comboBox1"), 1);
+                Ui.Commit(Ui.Field<ComboBox>(s, "comboBox1"), 1);
                 Assert.Equal("232.000V", Ui.WaitText(s, "U2label", "232.000V"));
                 Assert.Equal("185.600V", Ui.WaitText(s, "U1label", "185.600V"));
                 Assert.Equal("2.500A", Ui.WaitText(s, "I2label", "2.500A"));
@@ -63,7 +54,7 @@ namespace DALMETRA.Tests
             {
                 MenuForm menu = Ui.Connect(link);
                 OnePhaseXBCLForm s = Ui.Open<OnePhaseXBCLForm>(menu, "Single-phase Harmonics");
-                Pick(Ui.Field<ComboBox>(s, "comboBox1"), 1);
+                Ui.Commit(Ui.Field<ComboBox>(s, "comboBox1"), 1);
                 Assert.Equal("185.600V", Ui.WaitText(s, "jibovlabel1", "185.600V"));
                 Assert.Equal("2.000A", Ui.WaitText(s, "jiboilabel1", "2.000A"));
                 Assert.Equal("75.000%", Ui.WaitText(s, "THDilabel1", "75.000%"));
@@ -83,7 +74,7 @@ namespace DALMETRA.Tests
             {
                 MenuForm menu = Ui.Connect(link);
                 OnePhaseTRENDForm s = Ui.Open<OnePhaseTRENDForm>(menu, "Single-phase V/I Trend");
-                Pick(Ui.Field<ComboBox>(s, "ChannelcomboBox"), 1);
+                Ui.Commit(Ui.Field<ComboBox>(s, "ChannelcomboBox"), 1);
                 Chart ui = Ui.Field<Chart>(s, "uichart"), thd = Ui.Field<Chart>(s, "thdchart");
                 Assert.Equal(232.0, WaitPoint(ui, 0, 232.0), 3);
                 Assert.Equal(2.5, WaitPoint(ui, 1, 2.5), 3);
@@ -101,7 +92,7 @@ namespace DALMETRA.Tests
             {
                 MenuForm menu = Ui.Connect(link);
                 OnePhasePQTRENDForm s = Ui.Open<OnePhasePQTRENDForm>(menu, "Single-phase Power Trend");
-                Pick(Ui.Field<ComboBox>(s, "ChannelcomboBox"), 1);
+                Ui.Commit(Ui.Field<ComboBox>(s, "ChannelcomboBox"), 1);
                 Chart chart = Ui.Field<Chart>(s, "chart1");
                 Assert.Equal(290.0, WaitPoint(chart, 0, 290.0), 3);
                 Assert.Equal(502.295, WaitPoint(chart, 1, 502.2947), 3);
@@ -154,7 +145,7 @@ namespace DALMETRA.Tests
                 MenuForm menu = Ui.Connect(link);
                 OnePhaseSBCSForm s = Ui.Open<OnePhaseSBCSForm>(menu, "Single-phase Flicker");
                 ComboBox channel = Ui.Field<ComboBox>(s, "comboBox1");
-                Pick(channel, 1);
+                Ui.Commit(channel, 1);
                 Assert.Equal("232.000V", Ui.WaitText(s, "U1label", "232.000V"));
                 Assert.Equal("49.500Hz", Ui.WaitText(s, "f1label", "49.500Hz"));
                 Assert.Equal("0.720", Ui.WaitText(s, "pst1label", "0.720"));
@@ -179,7 +170,7 @@ namespace DALMETRA.Tests
                 MenuForm menu = Ui.Connect(link);
                 // The flicker screen's channel key sets the channel the trend then shows.
                 OnePhaseSBCSForm flicker = Ui.Open<OnePhaseSBCSForm>(menu, "Single-phase Flicker");
-                Pick(Ui.Field<ComboBox>(flicker, "comboBox1"), 2);
+                Ui.Commit(Ui.Field<ComboBox>(flicker, "comboBox1"), 2);
                 Ui.WaitText(flicker, "U1label", "233.000V");
                 Ui.Close(flicker);
                 OnePhaseTRENDForm trend = Ui.Open<OnePhaseTRENDForm>(menu, "Single-phase V/I Trend");
@@ -187,8 +178,8 @@ namespace DALMETRA.Tests
                 Assert.True(Ui.Pump(() => channel.Text == "CH3"));
                 Assert.Equal(233.0, WaitPoint(Ui.Field<Chart>(trend, "uichart"), 0, 233.0), 3);
                 // The trend's own channel key and time base key hold for the power trend.
-                Pick(channel, 0);
-                Pick(tbase, 1);
+                Ui.Commit(channel, 0);
+                Ui.Commit(tbase, 1);
                 Assert.Equal(231.0, WaitPoint(Ui.Field<Chart>(trend, "uichart"), 0, 231.0), 3);
                 Ui.Close(trend);
                 OnePhasePQTRENDForm power = Ui.Open<OnePhasePQTRENDForm>(menu, "Single-phase Power Trend");
@@ -209,13 +200,13 @@ namespace DALMETRA.Tests
                 OnePhaseZHCLForm s = Ui.Open<OnePhaseZHCLForm>(menu, "Single-phase Synthesis");
                 Assert.Equal("10.000°", Ui.WaitText(s, "angleslabel1", "10.000°"));
                 ComboBox channel = Ui.Field<ComboBox>(s, "comboBox1");
-                Pick(channel, 1);
+                Ui.Commit(channel, 1);
                 Assert.Equal("0.005A", Ui.WaitText(s, "I2label", "0.005A"));
                 Assert.Equal("", Ui.WaitText(s, "angleslabel1", ""));
                 // 232 V × 5 mA is above the power factor's threshold (VOLMIN × CURMIN mVA).
                 Assert.Equal("0.500", Ui.WaitText(s, "coslabel1", "0.500"));
                 Assert.Equal("50.000Hz", Ui.WaitText(s, "flabel1", "50.000Hz"));
-                Pick(channel, 2);
+                Ui.Commit(channel, 2);
                 Assert.Equal("0.000V", Ui.WaitText(s, "U2label", "0.000V"));
                 Assert.Equal("", Ui.WaitText(s, "flabel1", ""));
                 Assert.Equal("", Ui.WaitText(s, "coslabel1", ""));

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -14,12 +13,6 @@ namespace DALMETRA.Tests
     public class ThreePhaseATests
     {
         const string Volts = "231,230,229", Amps = "5.1,4.2,3.3", Lags = "20,30,40";
-
-        /// <summary>Clicks a check box or radio button as the user does: it toggles, then Click runs.</summary>
-        static void Click(Control control)
-        {
-            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
-        }
 
         [Fact]
         public void FourWireSynthesisShowsThePhasesAndFollowsTheWaveRecordingAndDialKeys()
@@ -129,7 +122,7 @@ namespace DALMETRA.Tests
                 Assert.Equal("6.000%", Ui.Field<Label>(s, "THDlabel1").Text);
                 Ui.Field<Button>(s, "listitemdownbutton").PerformClick();
                 Ui.Field<Button>(s, "pagedownbutton").PerformClick();
-                Click(Ui.Field<CheckBox>(s, "U1Channel"));
+                Ui.Click(Ui.Field<CheckBox>(s, "U1Channel"));
                 Assert.Equal("0.470%", Ui.WaitText(s, "no1label1", "0.470%"));
                 Ui.Close(s);
                 s = Ui.Open<_3PXBCLForm>(menu, "Three-phase Harmonics");
@@ -157,7 +150,7 @@ namespace DALMETRA.Tests
                 Assert.True(Ui.Pump(() => upper.Value == 264m && Ui.Field<CheckBox>(s, "UNHOLD").Checked));
                 upper.Value = 230m;
                 CheckBox capture = Ui.Field<CheckBox>(s, "capturecheckBox");
-                Click(capture);
+                Ui.Click(capture);
                 Assert.True(Ui.Pump(() => Ui.Field<CheckBox>(s, "HOLD").Checked && !capture.Checked));
                 Ui.Close(s);
                 menu.Close();

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Globalization;
-using System.Reflection;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using Xunit;
@@ -22,14 +21,14 @@ namespace DALMETRA.Tests
                 MenuForm menu = Ui.Connect(link);
                 _3PTRENDForm screen = Ui.Open<_3PTRENDForm>(menu, "Three-phase V/I Trend");
                 Chart chart = Ui.Field<Chart>(screen, "chart1");
-                Assert.True(Ui.Pump(() => Ys(chart.Series["In"]).Length > 0));
+                Assert.True(Ui.Pump(() => Ui.Ys(chart.Series["In"]).Count > 0));
                 Assert.Equal("Three-phase VI Trend-4 wire", screen.Text);
-                Assert.Equal(231, Ys(chart.Series["U1"])[0], 3);
-                Assert.Equal(4, Ys(chart.Series["I2"])[0], 3);
+                Assert.Equal(231, Ui.Ys(chart.Series["U1"])[0], 3);
+                Assert.Equal(4, Ui.Ys(chart.Series["I2"])[0], 3);
                 // 5, 4 and 3 A, each 30 degrees behind its voltage, leave sqrt(3) A in the neutral.
-                Assert.Equal(Math.Sqrt(3), Ys(chart.Series["In"])[0], 3);
-                Click(Ui.Field<CheckBox>(screen, "U2Channel"));
-                Commit(Ui.Field<ComboBox>(screen, "comboBox1"), 1);
+                Assert.Equal(Math.Sqrt(3), Ui.Ys(chart.Series["In"])[0], 3);
+                Ui.Click(Ui.Field<CheckBox>(screen, "U2Channel"));
+                Ui.Commit(Ui.Field<ComboBox>(screen, "comboBox1"), 1);
                 Ui.Close(screen);
                 screen = Ui.Open<_3PTRENDForm>(menu, "Three-phase V/I Trend");
                 ComboBox unit = Ui.Field<ComboBox>(screen, "comboBox1");
@@ -49,12 +48,12 @@ namespace DALMETRA.Tests
                 MenuForm menu = Ui.Connect(link);
                 _3PPQTRENDForm screen = Ui.Open<_3PPQTRENDForm>(menu, "Three-phase Power Trend");
                 Chart chart = Ui.Field<Chart>(screen, "chart1");
-                Assert.True(Ui.Pump(() => Ys(chart.Series[6]).Length > 0));
+                Assert.True(Ui.Pump(() => Ui.Ys(chart.Series[6]).Count > 0));
                 Assert.True(Ui.Field<CheckBox>(screen, "SChannel").Checked);
-                Assert.Equal(1155, Ys(chart.Series[0])[0], 2);
-                Assert.Equal(920, Ys(chart.Series[4])[0], 2);
-                Assert.Equal(343.5, Ys(chart.Series[2])[0], 2);
-                Assert.Equal(1155 + 920 + 687, Ys(chart.Series[6])[0], 2);
+                Assert.Equal(1155, Ui.Ys(chart.Series[0])[0], 2);
+                Assert.Equal(920, Ui.Ys(chart.Series[4])[0], 2);
+                Assert.Equal(343.5, Ui.Ys(chart.Series[2])[0], 2);
+                Assert.Equal(1155 + 920 + 687, Ui.Ys(chart.Series[6])[0], 2);
                 Ui.Field<Button>(screen, "REC").PerformClick();
                 Assert.Equal("2s", Ui.WaitText(screen, "Reclabel", "2s"));
                 Ui.Field<Button>(screen, "REC").PerformClick();
@@ -159,28 +158,6 @@ namespace DALMETRA.Tests
                 Ui.Close(screen);
                 menu.Close();
             }
-        }
-
-        /// <summary>The Y values of a series of the chart stand-in.</summary>
-        static double[] Ys(Series series)
-        {
-            object ys = typeof(DataPointCollection).GetProperty("Ys", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(series.Points);
-            return ((System.Collections.Generic.List<double>)ys).ToArray();
-        }
-
-        /// <summary>Clicks a control as the user does: a check box toggles and raises Click.</summary>
-        static void Click(Control control)
-        {
-            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
-            Ui.Pump(() => false, 200);
-        }
-
-        /// <summary>Picks an item of a drop-down list as the user does.</summary>
-        static void Commit(ComboBox box, int index)
-        {
-            box.SelectedIndex = index;
-            typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { EventArgs.Empty });
-            Ui.Pump(() => false, 200);
         }
     }
 }
