@@ -203,8 +203,9 @@ namespace DALMETRA
 
         /// <summary>
         /// Three-wire, three CTs: channel A holds Uab and Ia, channel C Ucb and Ic. V becomes
-        /// Uab, Ucb, Uca. Returns the angles of the three voltages (0-2) and currents (3-5) as the
-        /// dial clkwise numbers them; the caller negates them for the layouts 0 and 1.
+        /// Uab, Ucb, Uca. Returns the angles of the three voltages (0-2) and currents (3-5) in the
+        /// direction the vectors are drawn: negated for layouts 0 and 1, which the caller negates
+        /// back for its labels.
         /// </summary>
         public static float[] DrawVector_3P3W3CT(PictureBox pictureBox, ref float[] V, float[] I_ma, float[] angles, byte clkwise, float x0, float y0, float r)
         {

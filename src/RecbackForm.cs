@@ -41,7 +41,9 @@ namespace DALMETRA
             null, null, null
         };
 
-        readonly char[][] rowNames = new char[5][];
+        /// <summary>Each row's record type (RecTypNam index, -1 for an empty row) and time.</summary>
+        readonly int[] rowTypes = { -1, -1, -1, -1, -1 };
+        readonly string[] rowTimes = new string[5];
 
         public RecbackForm()
         {
@@ -130,14 +132,15 @@ namespace DALMETRA
                 char[] n = names[row];
                 if (n[0] >= '0' && n[0] <= '9')
                 {
-                    rowNames[row] = n;
-                    string time = "20" + n[0] + n[1] + "-" + n[2] + n[3] + "-" + n[4] + n[5] + " " + n[6] + n[7] + ":" + n[8] + n[9] + ":" + n[10] + n[11];
-                    rowbuttons[row].Text = time + " " + n[15] + n[16] + n[17] + " " + RecclrForm.RecTypNam[(n[12] - 48) * 10 + (n[13] - 48)];
+                    rowTypes[row] = (n[12] - 48) * 10 + (n[13] - 48);
+                    rowTimes[row] = "20" + n[0] + n[1] + "-" + n[2] + n[3] + "-" + n[4] + n[5] + " " + n[6] + n[7] + ":" + n[8] + n[9] + ":" + n[10] + n[11];
+                    rowbuttons[row].Text = rowTimes[row] + " " + n[15] + n[16] + n[17] + " " + RecclrForm.RecTypNam[rowTypes[row]];
                     rowbuttons[row].Enabled = true;
                 }
                 else
                 {
-                    rowNames[row] = null;
+                    rowTypes[row] = -1;
+                    rowTimes[row] = "";
                     rowbuttons[row].Text = "";
                     rowbuttons[row].Enabled = false;
                 }
@@ -161,20 +164,10 @@ namespace DALMETRA
         private void rowbutton_Click(object sender, EventArgs e)
         {
             int row = Array.IndexOf(rowbuttons, sender);
-            char[] n = rowNames[row];
-            if (n == null) return;
-            Func<Form> open = PlaybackForms[(n[12] - 48) * 10 + (n[13] - 48)];
-            if (open == null) return;
-            string time = "20" + n[0] + n[1] + "-" + n[2] + n[3] + "-" + n[4] + n[5] + " " + n[6] + n[7] + ":" + n[8] + n[9] + ":" + n[10] + n[11];
-            string[] texts = new string[5];
-            string[] times = new string[5];
-            for (int i = 0; i < 5; i++)
-            {
-                texts[i] = rowbuttons[i].Text;
-                times[i] = rowNames[i] == null ? "" : rowbuttons[i].Text.Substring(0, time.Length);
-            }
-            namestr1 = texts[0]; namestr2 = texts[1]; namestr3 = texts[2]; namestr4 = texts[3]; namestr5 = texts[4];
-            timestr1 = times[0]; timestr2 = times[1]; timestr3 = times[2]; timestr4 = times[3]; timestr5 = times[4];
+            if (rowTypes[row] < 0 || PlaybackForms[rowTypes[row]] == null) return;
+            Func<Form> open = PlaybackForms[rowTypes[row]];
+            namestr1 = rowbuttons[0].Text; namestr2 = rowbuttons[1].Text; namestr3 = rowbuttons[2].Text; namestr4 = rowbuttons[3].Text; namestr5 = rowbuttons[4].Text;
+            timestr1 = rowTimes[0]; timestr2 = rowTimes[1]; timestr3 = rowTimes[2]; timestr4 = rowTimes[3]; timestr5 = rowTimes[4];
             pressbuttonNO = row;
             MenuForm.ClickBtnCmd(0xF10E, (ushort)row, serialPort1);
             ConnectTimer.Stop();
