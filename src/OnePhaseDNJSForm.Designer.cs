@@ -244,12 +244,12 @@ namespace DALMETRA
                                             {
                                                 object _25 = BytesTOStruct(Com_dataframe, typeof(_25Bytes_union), 4);
                                                 _25Bytes_union _25Bytes_Union = (_25Bytes_union)_25;
-                                                MenuForm.overloadingResetData.ResetData(watth1label, _25Bytes_Union.watta_wh, 7);
-                                                MenuForm.overloadingResetData.ResetData(watth2label, _25Bytes_Union.wattf_wh, 7);
-                                                MenuForm.overloadingResetData.ResetData(varh1label, _25Bytes_Union.vara_varh, 7);
-                                                MenuForm.overloadingResetData.ResetData(varh2label, _25Bytes_Union.varf_varh, 7);
-                                                MenuForm.overloadingResetData.ResetData(vah1label, _25Bytes_Union.vaa_vah, 7);
-                                                MenuForm.overloadingResetData.ResetData(vah2label, _25Bytes_Union.vaf_vah, 7);
+                                                MenuForm.overloadingResetData.ResetData(watth1label, _25Bytes_Union.wattf_wh, 7);
+                                                MenuForm.overloadingResetData.ResetData(watth2label, _25Bytes_Union.watta_wh, 7);
+                                                MenuForm.overloadingResetData.ResetData(varh1label, _25Bytes_Union.varf_varh, 7);
+                                                MenuForm.overloadingResetData.ResetData(varh2label, _25Bytes_Union.vara_varh, 7);
+                                                MenuForm.overloadingResetData.ResetData(vah1label, _25Bytes_Union.vaf_vah, 7);
+                                                MenuForm.overloadingResetData.ResetData(vah2label, _25Bytes_Union.vaa_vah, 7);
 
                                             }));
                                         break;

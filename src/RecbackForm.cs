@@ -166,7 +166,9 @@ namespace DALMETRA
             int row = Array.IndexOf(rowbuttons, sender);
             if (rowTypes[row] < 0 || PlaybackForms[rowTypes[row]] == null) return;
             Func<Form> open = PlaybackForms[rowTypes[row]];
-            namestr1 = rowbuttons[0].Text; namestr2 = rowbuttons[1].Text; namestr3 = rowbuttons[2].Text; namestr4 = rowbuttons[3].Text; namestr5 = rowbuttons[4].Text;
+            // The playback screens read a name as "yy-MM-dd HH:mm:ss ...", the form of their own "Rec@" times.
+            string[] names = Array.ConvertAll(rowbuttons, b => b.Text.Length > 2 ? b.Text.Substring(2) : "");
+            namestr1 = names[0]; namestr2 = names[1]; namestr3 = names[2]; namestr4 = names[3]; namestr5 = names[4];
             timestr1 = rowTimes[0]; timestr2 = rowTimes[1]; timestr3 = rowTimes[2]; timestr4 = rowTimes[3]; timestr5 = rowTimes[4];
             pressbuttonNO = row;
             MenuForm.ClickBtnCmd(0xF10E, (ushort)row, serialPort1);

@@ -64,6 +64,7 @@ namespace DALMETRA.Tests
             foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
                 form.Close();
             Unplug();
+            Ui.FailOnBoxMet();
         }
     }
 
@@ -76,15 +77,68 @@ namespace DALMETRA.Tests
         /// </summary>
         public static bool Pump(Func<bool> until, int milliseconds = 5000)
         {
+            WatchBoxes();
             Stopwatch watch = Stopwatch.StartNew();
             while (watch.ElapsedMilliseconds < milliseconds)
             {
                 Launcher.RaiseDataReceived();
                 Application.DoEvents();
+                FailOnBoxMet();
                 if (until()) return true;
                 Thread.Sleep(10);
             }
             return until();
+        }
+
+        static Func<Form, bool> answer;
+        static string boxMet;
+        [ThreadStatic] static System.Windows.Forms.Timer boxWatch;
+
+        /// <summary>
+        /// Answers the modal boxes (message boxes, dialogs) the program shows until disposed: the
+        /// answer closes a box it expects and returns true. Any other box is closed and fails the test.
+        /// </summary>
+        public static IDisposable Expect(Func<Form, bool> answerBox)
+        {
+            WatchBoxes();
+            answer = answerBox;
+            return new Answering();
+        }
+
+        sealed class Answering : IDisposable { public void Dispose() { answer = null; } }
+
+        /// <summary>The caption and text of a message box.</summary>
+        public static string Message(Form box)
+        {
+            return box.GetType().Name == "MessageBoxForm" ? box.Text + ": " + Field<string>(box, "msgbox_text") : null;
+        }
+
+        /// <summary>
+        /// A timer on the test's thread: it ticks inside a box's own message loop too, where nobody
+        /// would press the box, and closes what the answer does not take.
+        /// </summary>
+        static void WatchBoxes()
+        {
+            if (boxWatch != null) return;
+            boxWatch = new System.Windows.Forms.Timer { Interval = 50 };
+            boxWatch.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                {
+                    if (answer != null && answer(box)) continue;
+                    boxMet = boxMet ?? $"The program showed a box nobody expected: {box.GetType().Name} \"{Message(box) ?? box.Text}\"";
+                    box.Close();
+                }
+            };
+            boxWatch.Start();
+        }
+
+        /// <summary>Fails the test that met a box nobody expected, once.</summary>
+        public static void FailOnBoxMet()
+        {
+            string met = boxMet;
+            boxMet = null;
+            if (met != null) throw new Xunit.Sdk.XunitException(met);
         }
 
         /// <summary>Starts the main window in English, picks the link's port and connects.</summary>

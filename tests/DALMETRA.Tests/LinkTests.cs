@@ -33,9 +33,14 @@ namespace DALMETRA.Tests
             {
                 MenuForm menu = Ui.Connect(link);
                 _3PSBCSForm screen = Ui.Open<_3PSBCSForm>(menu, "Three-phase Flicker");
-                link.Unplug();
-                Assert.True(Ui.Pump(() => screen.IsDisposed && MenuForm.ChildFormErrorFlag && MenuForm.MenuFormFlag, 6000));
-                MenuForm.ChildFormErrorFlag = false;
+                string shown = null;
+                using (Ui.Expect(box => { shown = Ui.Message(box); box.Close(); return true; }))
+                {
+                    link.Unplug();
+                    Assert.True(Ui.Pump(() => screen.IsDisposed && shown != null, 6000));
+                }
+                Assert.Equal(": Communication with the meter failed", shown);
+                Assert.True(menu.Visible);
                 menu.Close();
             }
         }

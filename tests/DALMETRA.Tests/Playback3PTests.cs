@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
@@ -164,6 +165,21 @@ namespace DALMETRA.Tests
                 // 256 samples of U1 in 0.1 V: the peak is √2 × 231 V.
                 Assert.True(Ui.Pump(() => s.U1Y.Max() == 3267));
                 Assert.Equal(-3267, s.U1Y.Min());
+                // Save screenshot: a folder, then the box that says it saved; the file is named by the record's start.
+                string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()), saved = null;
+                Directory.CreateDirectory(folder);
+                using (Ui.Expect(box =>
+                {
+                    if ((saved = Ui.Message(box)) != null) { box.Close(); return true; }
+                    FolderBrowserDialog dialog = Ui.Field<FolderBrowserDialog>(box, "owner");
+                    dialog.SelectedPath = folder;
+                    Ui.Field<Button>(dialog, "okButton").PerformClick();
+                    return true;
+                }))
+                    Ui.Press(s, "SaveScreenBtn");
+                Assert.Equal("Tips: Save the file successfully and open the folder.", saved);
+                Assert.Equal(new[] { start.ToString("yyMMddHHmmss") + ".png" }, Directory.GetFiles(folder).Select(Path.GetFileName));
+                Directory.Delete(folder, true);
                 Records.CloseAll(s, menu);
             }
         }

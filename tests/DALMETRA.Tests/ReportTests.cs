@@ -20,11 +20,8 @@ namespace DALMETRA.Tests
 
             // The help button opens the standard limits; close it once it shows.
             string help = null;
-            Timer closer = new Timer { Interval = 50 };
-            closer.Tick += (s, e) => { foreach (SimpleHelpDialog d in Application.OpenForms.OfType<SimpleHelpDialog>().ToList()) { help = d.Controls[0].Text; d.Close(); } };
-            closer.Start();
-            Button("More").PerformClick();
-            closer.Dispose();
+            using (Ui.Expect(box => { help = box.Controls[0].Text; box.Close(); return box is SimpleHelpDialog; }))
+                Button("More").PerformClick();
             Assert.Contains("Voltage Deviation", help);
 
             Button("Unselect All").PerformClick();

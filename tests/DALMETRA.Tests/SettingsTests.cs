@@ -232,16 +232,8 @@ namespace DALMETRA.Tests
         static string MessageAfter(Button button)
         {
             string shown = null;
-            using (Timer timer = new Timer { Interval = 50 })
+            using (Ui.Expect(box => { shown = Ui.Message(box); box.Close(); return true; }))
             {
-                timer.Tick += (s, e) =>
-                {
-                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
-                    if (box == null) return;
-                    shown = box.Text + ": " + Ui.Field<string>(box, "msgbox_text");
-                    box.Close();
-                };
-                timer.Start();
                 button.PerformClick();
                 Ui.Pump(() => shown != null);
             }

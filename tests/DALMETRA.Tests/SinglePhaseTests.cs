@@ -130,6 +130,8 @@ namespace DALMETRA.Tests
                 Assert.InRange(wh, 20000 * 1.0 / 3600, 20000 * 3.0 / 3600);
                 Assert.InRange(energy("varh1label") / wh, 1.72, 1.74);
                 Assert.InRange(energy("vah1label") / wh, 1.99, 2.01);
+                // "T" (second column) counts the total, "F" the fundamental: 3 % harmonics add 0.09 %.
+                Assert.InRange(energy("watth2label") / wh, 1.0006, 1.0012);
                 Ui.Pump(() => false, 700);
                 Assert.Equal(wh, energy("watth1label"));
                 Ui.Close(s);
