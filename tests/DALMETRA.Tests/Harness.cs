@@ -147,6 +147,7 @@ namespace DALMETRA.Tests
             MenuForm.CHINESEorENGLISH = 1;
             MenuForm.MenuFormFlag = false;
             MenuForm.ChildFormErrorFlag = false;
+            RecbackForm.RecBackFormFlag = false;
             MenuForm menu = new MenuForm();
             menu.FormClosed += (s, e) => Field<System.Windows.Forms.Timer>(menu, "FlagTimer").Stop();
             menu.Show();

@@ -92,7 +92,7 @@ namespace DALMETRA.Tests
                 MenuForm menu = Ui.Connect(link);
                 _3PPHCLRecBackForm s = Records.Play<_3PPHCLRecBackForm>(menu, 1, "3P4W_Phas", out DateTime start);
                 Assert.Equal("140.000°", Ui.WaitText(s, "phasei2label", "140.000°"));
-                Assert.Equal("Phase Replay-4 wire", s.Text);
+                Assert.True(Ui.Pump(() => s.Text == "Phase Replay-4 wire"));
                 Assert.Equal("20.000°", Ui.Field<Label>(s, "UI2label").Text);
                 Assert.Equal("130.000°", Ui.Field<Label>(s, "i12label").Text);
                 Assert.Equal("3.500A", Ui.Field<Label>(s, "amplitudei3label").Text);
@@ -111,7 +111,7 @@ namespace DALMETRA.Tests
                 Assert.Equal("4.55%", Ui.Field<Label>(s, "VNSUlabel1").Text);
                 Assert.Equal("220.000V", Ui.Field<Label>(s, "VPSClabel1").Text);
                 Assert.Equal("50.00%", Ui.Field<Label>(s, "IUlabel1").Text);
-                Assert.Equal("Unbalance Replay-4 wire", s.Text);
+                Assert.True(Ui.Pump(() => s.Text == "Unbalance Replay-4 wire"));
                 Records.CloseAll(s, menu);
             }
         }
@@ -161,7 +161,7 @@ namespace DALMETRA.Tests
                 _3PSJBHRecBackForm s = Records.Play<_3PSJBHRecBackForm>(menu, 4, "3P4W_Wave", out DateTime start);
                 Assert.Equal("231.000V", Ui.WaitText(s, "U1label", "231.000V"));
                 Assert.Equal("1.732A", Ui.Field<Label>(s, "Inlabel").Text);
-                Assert.Equal("Three-phase Event Capture Screenshot-4 wire", s.Text);
+                Assert.True(Ui.Pump(() => s.Text == "Three-phase Event Capture Screenshot-4 wire"));
                 // 256 samples of U1 in 0.1 V: the peak is √2 × 231 V.
                 Assert.True(Ui.Pump(() => s.U1Y.Max() == 3267));
                 Assert.Equal(-3267, s.U1Y.Min());
@@ -229,7 +229,7 @@ namespace DALMETRA.Tests
                 Assert.Equal("0.720", Ui.WaitText(s, "pst2label", "0.720"));
                 Assert.Equal("0.530", Ui.Field<Label>(s, "plt3label").Text);
                 Assert.Equal("231.000V", Ui.Field<Label>(s, "U1label").Text);
-                Assert.Equal("Three-phase Flicker Test Replay-4 wire", s.Text);
+                Assert.True(Ui.Pump(() => s.Text == "Three-phase Flicker Test Replay-4 wire"));
                 Assert.Equal(Records.Rec(start, 0), Ui.Field<Label>(s, "Rectextlabel").Text);
                 Records.CloseAll(s, menu);
             }
@@ -245,7 +245,7 @@ namespace DALMETRA.Tests
                 // 360 W for the record's minute.
                 Assert.Equal("6.000Wh", Ui.WaitText(s, "watth1label", "6.000Wh"));
                 Assert.Equal("18.000Wh", Ui.Field<Label>(s, "watthsumlabel1").Text);
-                Assert.Equal("Three-phase Electric Energy Calculation Screenshot-4 wire", s.Text);
+                Assert.True(Ui.Pump(() => s.Text == "Three-phase Electric Energy Calculation Screenshot-4 wire"));
                 DateTime end = start.AddSeconds(60);
                 Assert.Equal($"{start.Year % 100}-{start.Month}-{start.Day} {start.Hour}:{start.Minute}:{start.Second}", Ui.Field<Label>(s, "starttimelabel").Text);
                 Assert.Equal($"{end.Year % 100}-{end.Month}-{end.Day} {end.Hour}:{end.Minute}:{end.Second}", Ui.Field<Label>(s, "endtimelabel").Text);

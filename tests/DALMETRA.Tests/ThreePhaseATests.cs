@@ -77,7 +77,7 @@ namespace DALMETRA.Tests
                 MenuForm menu = Ui.Connect(link);
                 _3PPHCLForm s = Ui.Open<_3PPHCLForm>(menu, "Three-phase Phase");
                 Assert.Equal("150.000°", Ui.WaitText(s, "phasei2label", "150.000°"));
-                Assert.Equal("Phase-4 wire", s.Text);
+                Assert.True(Ui.Pump(() => s.Text == "Phase-4 wire"));
                 Assert.Equal("100.000°", Ui.Field<Label>(s, "i31label").Text);
                 Assert.Equal("40.000°", Ui.Field<Label>(s, "UI3label").Text);
                 Assert.Equal("231.000V", Ui.Field<Label>(s, "amplitudeu1label").Text);
@@ -85,7 +85,7 @@ namespace DALMETRA.Tests
                 Ui.Close(Ui.Open<_3P3WZHCLForm>(menu, "Three-wire Synthesis"));
                 s = Ui.Open<_3PPHCLForm>(menu, "Three-phase Phase");
                 Assert.Equal("240.000°", Ui.WaitText(s, "u12u23label1", "240.000°"));
-                Assert.Equal("Phase-3 wire", s.Text);
+                Assert.True(Ui.Pump(() => s.Text == "Phase-3 wire"));
                 Ui.Close(s);
                 menu.Close();
             }
