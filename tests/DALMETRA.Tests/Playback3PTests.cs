@@ -130,7 +130,7 @@ namespace DALMETRA.Tests
                 Assert.Equal("", Ui.WaitText(s, "VUlabel1", ""));
                 Assert.Equal("", Ui.WaitText(s, "IUlabel1", ""));
                 Assert.Equal("", Ui.Field<Label>(s, "VPSClabel1").Text);
-                Assert.Equal("Phase sequence", Ui.Field<Label>(s, "SEQlabel").Text);
+                Assert.Equal("Phase sequence", Ui.WaitText(s, "SEQlabel", "Phase sequence"));
                 Records.CloseAll(s, menu);
             }
         }
