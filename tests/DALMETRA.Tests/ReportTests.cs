@@ -20,7 +20,13 @@ namespace DALMETRA.Tests
 
             // The help button opens the standard limits; close it once it shows.
             string help = null;
-            using (Ui.Expect(box => { help = box.Controls[0].Text; box.Close(); return box is SimpleHelpDialog; }))
+            using (Ui.Expect(box =>
+            {
+                if (!(box is SimpleHelpDialog)) return false;
+                help = box.Controls[0].Text;
+                box.Close();
+                return true;
+            }))
                 Button("More").PerformClick();
             Assert.Contains("Voltage Deviation", help);
 
