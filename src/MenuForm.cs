@@ -103,6 +103,21 @@ namespace DALMETRA
         {
             ClickBtnCmd((ushort)Com_Enum.Back, 1, port);
         }
+
+        /// <summary>
+        /// Runs show on the screen's UI thread without waiting for it. A receive handler posts its
+        /// frames and its receive timer through here: a handler that waited on the UI thread would
+        /// hold the port while the UI thread closes it, and the forms timer runs only on the UI
+        /// thread. A frame that cannot be shown is dropped, as the handlers' own catch drops it.
+        /// </summary>
+        public static void PostToUi(Control screen, EventHandler show)
+        {
+            screen.BeginInvoke(new MethodInvoker(delegate
+            {
+                try { show(screen, EventArgs.Empty); }
+                catch (Exception) { }
+            }));
+        }
         #endregion
 
         #region Values
