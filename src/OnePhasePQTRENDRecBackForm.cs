@@ -258,17 +258,23 @@ namespace DALMETRA
                         if ((revbyte == ((byte)HeadValue)) && (Com_fillidx == 0))
                         {
                             Com_dataframe[Com_fillidx++] = revbyte;
-                            ComRcvTimer.Enabled = true;
-                            ComRcvTimer.Stop();
-                            ComRcvTimer.Start();
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                ComRcvTimer.Enabled = true;
+                                ComRcvTimer.Stop();
+                                ComRcvTimer.Start();
+                            });
                         }
                         else if ((revbyte == ((byte)(HeadValue >> 8))) && (Com_fillidx == 1))
                         {
                             bFilling = true;
                             Com_dataframe[Com_fillidx++] = revbyte;
-                            ComRcvTimer.Enabled = true;
-                            ComRcvTimer.Stop();
-                            ComRcvTimer.Start();
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                ComRcvTimer.Enabled = true;
+                                ComRcvTimer.Stop();
+                                ComRcvTimer.Start();
+                            });
                         }
                         else
                         {
@@ -293,22 +299,28 @@ namespace DALMETRA
                         // the catch below.
                         if (framelength == Com_fillidx)
                         {
-                            ComRcvTimer.Stop();
-                            ComRcvTimer.Enabled = false;
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                ComRcvTimer.Stop();
+                                ComRcvTimer.Enabled = false;
+                            });
                             // The CRC runs over all framelength bytes, including the check byte;
                             // only a zero result accepts the frame. Lengths other than 7 and 29
                             // are ignored.
                             CrcValue = CRC_8.CRC8(Com_dataframe, framelength);
                             if (CrcValue == 0)
                             {
+                                byte[] frame = (byte[])Com_dataframe.Clone();
                                 switch (framelength)
                                 {
                                     case (7):
-                                        // Invoke is synchronous. The parser waits here, so
-                                        // Com_dataframe is copied out before the reset below.
-                                        this.Invoke(new EventHandler((invokeSender, invokeArgs) =>
+                                        // DataReceived runs on a worker thread. MenuForm.PostToUi
+                                        // runs the delegate on the UI thread without waiting, so
+                                        // the delegate reads its own copy of the frame while
+                                        // Com_dataframe takes the next one.
+                                        MenuForm.PostToUi(this, new EventHandler((invokeSender, invokeArgs) =>
                                         {
-                                            Object Comstruct = BytesTOStruct(Com_dataframe, typeof(_2Bytes_union), 4);
+                                            Object Comstruct = BytesTOStruct(frame, typeof(_2Bytes_union), 4);
                                             _2Bytes_union ComDataframe = (_2Bytes_union)Comstruct;
                                             // With bit 15 clear, position 0 moves the slider to
                                             // the start and any other position moves it to the
@@ -330,9 +342,9 @@ namespace DALMETRA
                                         }));
                                         break;
                                     case (29):
-                                        this.Invoke(new EventHandler((invokeSender, invokeArgs) =>
+                                        MenuForm.PostToUi(this, new EventHandler((invokeSender, invokeArgs) =>
                                         {
-                                            Object Comstruct = BytesTOStruct(Com_dataframe, typeof(_24Bytes_union), 4);
+                                            Object Comstruct = BytesTOStruct(frame, typeof(_24Bytes_union), 4);
                                             _24Bytes_union ComDataframe = (_24Bytes_union)Comstruct;
                                             // X is the negated point count (0, -1, -2, ...), so
                                             // each new sample lands left of the previous one.
