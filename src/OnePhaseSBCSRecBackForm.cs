@@ -16,8 +16,17 @@ namespace DALMETRA
             // it opened.
             if (!serialPort1.IsOpen)
             {
-                serialPort1.PortName = MenuForm.ComStr;
-                serialPort1.Open();
+                try
+                {
+                    serialPort1.PortName = MenuForm.ComStr;
+                    serialPort1.Open();
+                }
+                catch (Exception)
+                {
+                    MenuForm.ChildFormErrorFlag = true;
+                    MenuForm.MenuFormFlag = true;
+                    this.Dispose();
+                }
                 if (serialPort1.IsOpen)
                 {
                     try
@@ -193,18 +202,24 @@ namespace DALMETRA
                         if ((readtemp == (Byte)('\xFE')) && (Com_fillidx == 0))
                         {
                             Com_dataframe[Com_fillidx++] = readtemp;
-                            ComRcvTimer.Enabled = true;
-                            // Stop then Start restarts the countdown from this header byte.
-                            ComRcvTimer.Stop();
-                            ComRcvTimer.Start();
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                ComRcvTimer.Enabled = true;
+                                // Stop then Start restarts the countdown from this header byte.
+                                ComRcvTimer.Stop();
+                                ComRcvTimer.Start();
+                            });
                         }
                         else if ((readtemp == (Byte)(FRAME_HEADER >> 8)) && (Com_fillidx == 1))
                         {
                             bFilling = true;
                             Com_dataframe[Com_fillidx++] = readtemp;
-                            ComRcvTimer.Enabled = true;
-                            ComRcvTimer.Stop();
-                            ComRcvTimer.Start();
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                ComRcvTimer.Enabled = true;
+                                ComRcvTimer.Stop();
+                                ComRcvTimer.Start();
+                            });
                         }
                         else Com_fillidx = 0;
                     }
@@ -218,35 +233,38 @@ namespace DALMETRA
                         if (framelength == Com_fillidx)
                         {
                             //接收完成
-                            ComRcvTimer.Stop();
-                            ComRcvTimer.Enabled = false;
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                ComRcvTimer.Stop();
+                                ComRcvTimer.Enabled = false;
+                            });
                             CRC_Val = CRC_8.CRC8(Com_dataframe, framelength);
                             // A frame is accepted only when CRC8 over all framelength bytes comes
                             // out zero. Frames that fail are dropped silently, but the state is
                             // still reset below.
                             if (CRC_Val == 0)//校验成功
                             {
+                                byte[] frame = (byte[])Com_dataframe.Clone();
                                 switch (framelength)
                                 {
                                     // 33 bytes are 4 header and length bytes, the 28-byte
                                     // _28Bytes_union read from offset 4, and one trailing byte.
                                     case 33:
-                                        // DataReceived runs off the UI thread, so control updates
-                                        // are marshalled here. Invoke blocks until the delegate
-                                        // has parsed Com_dataframe, so the buffer is not reset
-                                        // underneath it.
-                                        this.Invoke(new EventHandler(delegate
+                                        // DataReceived runs on a worker thread. MenuForm.PostToUi
+                                        // runs the delegate on the UI thread without waiting, so
+                                        // the delegate reads its own copy of the frame while
+                                        // Com_dataframe takes the next one.
+                                        MenuForm.PostToUi(this, new EventHandler(delegate
                                         {
                                             _28Bytes_union entity = new _28Bytes_union();
-                                            object a = BytesTOStruct(Com_dataframe, typeof(_28Bytes_union), 4);
+                                            object a = BytesTOStruct(frame, typeof(_28Bytes_union), 4);
                                             entity = (_28Bytes_union)a;
                                             // The minimum is refreshed before the comparison
                                             // below, so this frame's own threshold applies.
                                             ADE9000_VOLMIN = entity.VOLMIN;
                                             // Only three channel items exist, so indices 0..2 are
-                                            // the expected range. Exceptions raised inside Invoke
-                                            // come back to this thread and land in the catch
-                                            // below.
+                                            // the expected range. Another value throws, and
+                                            // PostToUi drops the rest of the frame.
                                             comboBox1.SelectedIndex = entity.Channel_1P;
                                             // At or below the minimum voltage the frequency is
                                             // blanked instead of shown.
@@ -284,10 +302,10 @@ namespace DALMETRA
                                     // 7 bytes are 4 header and length bytes, the 2-byte
                                     // _2Bytes_union, and one trailing byte.
                                     case 7:
-                                        this.Invoke(new EventHandler(delegate
+                                        MenuForm.PostToUi(this, new EventHandler(delegate
                                         {
                                             _2Bytes_union entity = new _2Bytes_union();
-                                            object a = BytesTOStruct(Com_dataframe, typeof(_2Bytes_union), 4);
+                                            object a = BytesTOStruct(frame, typeof(_2Bytes_union), 4);
                                             entity = (_2Bytes_union)a;
                                             // This branch handles the end-of-playback report. The
                                             // slider snaps to 0 when the position is zero and to
