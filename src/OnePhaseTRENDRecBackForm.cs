@@ -48,8 +48,19 @@ namespace DALMETRA
             // Labels, titles and channel items are only set when this form opens the port itself.
             if (!serialPort1.IsOpen)
             {
-                serialPort1.PortName = MenuForm.ComStr;
-                serialPort1.Open();
+                try
+                {
+                    serialPort1.PortName = MenuForm.ComStr;
+                    serialPort1.Open();
+                }
+                catch (Exception)
+                {
+                    MenuForm.ChildFormErrorFlag = true;
+                    ConnectTimer.Stop();
+                    ConnectTimer.Enabled = false;
+                    MenuForm.MenuFormFlag = true;//通知父窗口显示menuform
+                    this.Dispose();
+                }
                 if (serialPort1.IsOpen)
                 {
                     try
