@@ -426,8 +426,8 @@ namespace DALMETRA
                                                                     // thdvper[i] = 2.0 with a maximum of 4.0 draws from
                                                                     // y=280 up to y=140. The last pair, at x=984/987,
                                                                     // stays inside the 1000-px box.
-                                                                    g.DrawLine(ODpen, 4 + i * 20, 280, 4 + i * 20, 280 - (thdvper[i] / thdvpermax) * 280);
-                                                                    g.DrawLine(STpen, 7 + i * 20, 280, 7 + i * 20, 280 - (thdiper[i] / thdipermax) * 280);
+                                                                    g.DrawLine(ODpen, 4 + i * 20, 280, 4 + i * 20, 280 - (thdvpermax != 0 ? thdvper[i] / thdvpermax : 0) * 280);
+                                                                    g.DrawLine(STpen, 7 + i * 20, 280, 7 + i * 20, 280 - (thdipermax != 0 ? thdiper[i] / thdipermax : 0) * 280);
                                                                 }
                                                             }
                                                             // Only packets on the shown page are listed: page p
