@@ -58,7 +58,18 @@ namespace DALMETRA
             if (!serialPort1.IsOpen)
             {
                 serialPort1.PortName = MenuForm.ComStr;
-                serialPort1.Open();
+                try
+                {
+                    serialPort1.Open();
+                }
+                catch (Exception)
+                {
+                    // An open failure flags the error and hands control back to the menu.
+                    MenuForm.ChildFormErrorFlag = true;
+                    MenuForm.MenuFormFlag = true;
+                    Dispose();
+                    return;
+                }
                 if (serialPort1.IsOpen)
                 {
                     try
@@ -381,14 +392,14 @@ namespace DALMETRA
                                           // of the VA scale, hence the *1000. With defaults 2 * 8
                                           // = 16, the power factor is blanked at or below 0.016
                                           // VA.
-                                          if (bb.vaa_va * 1000 <= (ADE9000_VOLMIN) * ADE9000_CURMIN)
+                                          if (bb.vaf_va * 1000 <= (ADE9000_VOLMIN) * ADE9000_CURMIN)
                                             coslabel1.Text = "";
                                           else
-                                            coslabel1.Text = string.Format("{0:#,##0.000}", Convert.ToDouble(bb.pf));
-                                          if (bb.vaf_va*1000<= (ADE9000_VOLMIN) * ADE9000_CURMIN)
+                                            coslabel1.Text = string.Format("{0:#,##0.000}", Convert.ToDouble(bb.fpf));
+                                          if (bb.vaa_va*1000<= (ADE9000_VOLMIN) * ADE9000_CURMIN)
                                              coslabel2.Text = "";
                                           else
-                                             coslabel2.Text = string.Format("{0:#,##0.000}", Convert.ToDouble(bb.fpf)) ;
+                                             coslabel2.Text = string.Format("{0:#,##0.000}", Convert.ToDouble(bb.pf)) ;
                                             // The f fields fill the first column headed F, and the
                                             // a fields fill the second headed T.
                                             MenuForm.overloadingResetData.ResetData( P1label, bb.wattf_w, (byte)3);
