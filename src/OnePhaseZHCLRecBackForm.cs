@@ -286,17 +286,23 @@ namespace DALMETRA
                         if ((retransmitbyte == (byte)crc16init) && (Com_fillidx == 0))
                         {
                             Com_dataframe[Com_fillidx++] = retransmitbyte;
-                            ComRcvTimer.Enabled = true;
-                            ComRcvTimer.Stop();
-                            ComRcvTimer.Start();
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                ComRcvTimer.Enabled = true;
+                                ComRcvTimer.Stop();
+                                ComRcvTimer.Start();
+                            });
                         }
                         else if ((retransmitbyte == (byte)(crc16init >> 8)) && (Com_fillidx == 1))
                         {
                             bFilling = true;
                             Com_dataframe[Com_fillidx++] = retransmitbyte;
-                            ComRcvTimer.Enabled = true;
-                            ComRcvTimer.Stop();
-                            ComRcvTimer.Start();
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                ComRcvTimer.Enabled = true;
+                                ComRcvTimer.Stop();
+                                ComRcvTimer.Start();
+                            });
                         }
                         else
                             Com_fillidx = 0;
@@ -312,26 +318,29 @@ namespace DALMETRA
                             framelength = (short)((Com_dataframe[2] | (Com_dataframe[3] << 8)));
                         if (framelength == Com_fillidx)
                         {
-                            ComRcvTimer.Stop();
-                            ComRcvTimer.Enabled = false;
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                ComRcvTimer.Stop();
+                                ComRcvTimer.Enabled = false;
+                            });
                             // A result of 0 means the frame passed its check. A failed frame falls
                             // through to the reset below and is dropped without notice.
                             checksum = CRC_8.CRC8(Com_dataframe, framelength);
                             if (checksum == 0)
                             {
+                                byte[] frame = (byte[])Com_dataframe.Clone();
                                 switch (framelength)
                                 {
                                     // 97 = 2 header + 2 length + 92 payload + 1 check byte. The
                                     // payload starts at offset 4, matching the 92-byte struct.
                                     case 97:    //92bytes
-                                        // DataReceived runs on a pool thread, so the labels are
-                                        // updated through Invoke. Invoke waits for the delegate,
-                                        // so Com_dataframe is not reset or refilled while it is
-                                        // parsed. An exception thrown inside comes back here and
-                                        // lands in the outer catch.
-                                        this.Invoke(new EventHandler(delegate
+                                        // DataReceived runs on a worker thread. MenuForm.PostToUi
+                                        // runs the delegate on the UI thread without waiting, so
+                                        // the delegate reads its own copy of the frame while
+                                        // Com_dataframe takes the next one.
+                                        MenuForm.PostToUi(this, new EventHandler(delegate
                                         {
-                                            object measuredataobject = BytesTOStruct(Com_dataframe, typeof(_92Bytes_union), 4);
+                                            object measuredataobject = BytesTOStruct(frame, typeof(_92Bytes_union), 4);
                                             _92Bytes_union measuredata = (_92Bytes_union)measuredataobject;
 
                                             // The limits sent with each frame replace the 2 V and
@@ -415,9 +424,9 @@ namespace DALMETRA
                                     // 7 = 4 bytes of header and length + 2-byte PlayingFrame + 1
                                     // check byte.
                                     case 7:
-                                        this.Invoke(new EventHandler(delegate
+                                        MenuForm.PostToUi(this, new EventHandler(delegate
                                         {
-                                            object measuredataobject = BytesTOStruct(Com_dataframe, typeof(_2Bytes_union), 4);
+                                            object measuredataobject = BytesTOStruct(frame, typeof(_2Bytes_union), 4);
                                             _2Bytes_union measuredata = (_2Bytes_union)measuredataobject;
                                             // With bit 15 clear, playback has reached an end.
                                             // Frame 0 means the start, so the slider goes to 0;
