@@ -214,17 +214,23 @@ namespace DALMETRA
                             // frame must arrive before it ticks, or ComRcvTimer_Tick throws the
                             // partial frame away. The designer sets no Interval, so the Timer
                             // default of 100 ms applies.
-                            ComRcvTimer.Enabled = true;
-                            ComRcvTimer.Stop();
-                            ComRcvTimer.Start();
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                ComRcvTimer.Enabled = true;
+                                ComRcvTimer.Stop();
+                                ComRcvTimer.Start();
+                            });
                         }
                         else if ((c == (Byte)(FrameHeader >> 8)) && (Com_fillidx == 1))
                         {
                             bFilling = true;
                             Com_dataframe[Com_fillidx++] = c;
-                            ComRcvTimer.Enabled = true;
-                            ComRcvTimer.Stop();
-                            ComRcvTimer.Start();
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                ComRcvTimer.Enabled = true;
+                                ComRcvTimer.Stop();
+                                ComRcvTimer.Start();
+                            });
                         }
                         else Com_fillidx = 0;
                     }
@@ -238,8 +244,11 @@ namespace DALMETRA
 
                         if (framelength == Com_fillidx)
                         {
-                            ComRcvTimer.Stop();
-                            ComRcvTimer.Enabled = false;
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                ComRcvTimer.Stop();
+                                ComRcvTimer.Enabled = false;
+                            });
                             // The CRC taken over all framelength bytes, including the last one,
                             // must come out as zero. A frame that fails is dropped, but the parser
                             // is still reset below.
@@ -247,17 +256,18 @@ namespace DALMETRA
                             if (CRCCheck == 0)
                             {
 
+                                byte[] frame = (byte[])Com_dataframe.Clone();
                                 switch (framelength)
                                 {
                                     case 136:
                                         
-                                        // DataReceived runs on a worker thread, so controls are
-                                        // touched only through Invoke. Invoke also waits until the
-                                        // update is done, so Com_dataframe is not overwritten
-                                        // while the UI is still reading it.
-                                        this.Invoke(new EventHandler(delegate
+                                        // DataReceived runs on a worker thread. MenuForm.PostToUi
+                                        // runs the delegate on the UI thread without waiting, so
+                                        // the delegate reads its own copy of the frame while
+                                        // Com_dataframe takes the next one.
+                                        MenuForm.PostToUi(this, new EventHandler(delegate
                                         {
-                                        Object obj = BytesTOStruct(Com_dataframe, typeof(_131Bytes_union), 4);
+                                        Object obj = BytesTOStruct(frame, typeof(_131Bytes_union), 4);
                                         _131Bytes_union data = (_131Bytes_union)obj;
                                         int[] nam = new int[5];
                                         // Characters 12 and 13 are two ASCII digits that index
@@ -327,9 +337,9 @@ namespace DALMETRA
                                         
                                         break;
                                     case 10:
-                                        this.Invoke(new EventHandler(delegate
+                                        MenuForm.PostToUi(this, new EventHandler(delegate
                                         {
-                                            Object obj = BytesTOStruct(Com_dataframe, typeof(_5Bytes_union), 4);
+                                            Object obj = BytesTOStruct(frame, typeof(_5Bytes_union), 4);
                                         _5Bytes_union data = (_5Bytes_union)obj;
 
                                         if (data.marks[0] == 0) text1checkBox.Checked = false; else text1checkBox.Checked = true;
@@ -354,8 +364,7 @@ namespace DALMETRA
             catch (System.Exception ex)
             {
                 // Any exception here drops the partial frame and restarts the header search. That
-                // includes a length field larger than the 140-byte Com_dataframe, and an exception
-                // thrown inside an Invoke delegate, because Invoke rethrows it on this thread.
+                // includes a length field larger than the 140-byte Com_dataframe.
                 Com_fillidx = 0;
                 framelength = 0;
                 bFilling = false;
