@@ -199,8 +199,8 @@ namespace DALMETRA
 
 		/// <summary>
 		/// Runs on the serial port's worker thread, so every control update below goes through
-		/// Invoke. Only the bytes waiting when the event fires are read; the rest arrive with later
-		/// events, and the parser state in the fields carries a frame across calls.
+		/// MenuForm.PostToUi. Only the bytes waiting when the event fires are read; the rest arrive
+		/// with later events, and the parser state in the fields carries a frame across calls.
 		/// </summary>
 		private void serialPort1_DataReceived(object sender, SerialDataReceivedEventArgs e)
 		{
@@ -226,20 +226,26 @@ namespace DALMETRA
                         {
                             this.Com_dataframe[this.Com_fillidx++] = b;
 
-                            this.ComRcvTimer.Enabled = true;
-                            // Stop then Start restarts the countdown, so ComRcvTimer_Tick only
-                            // drops a partial frame when the bytes stop coming.
-                            this.ComRcvTimer.Stop();
-                            this.ComRcvTimer.Start();
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                this.ComRcvTimer.Enabled = true;
+                                // Stop then Start restarts the countdown, so ComRcvTimer_Tick only
+                                // drops a partial frame when the bytes stop coming.
+                                this.ComRcvTimer.Stop();
+                                this.ComRcvTimer.Start();
+                            });
                         }
                         else if (b == 0 && this.Com_fillidx == 1)
                         {
                             this.bFilling = true;
                             this.Com_dataframe[this.Com_fillidx++] = b;
 
-                            this.ComRcvTimer.Enabled = true;
-                            this.ComRcvTimer.Stop();
-                            this.ComRcvTimer.Start();
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                this.ComRcvTimer.Enabled = true;
+                                this.ComRcvTimer.Stop();
+                                this.ComRcvTimer.Start();
+                            });
                         }
                         else
                         {
@@ -259,8 +265,11 @@ namespace DALMETRA
                         }
                         if (this.framelength == this.Com_fillidx)
                         {
-                            this.ComRcvTimer.Stop();
-                            this.ComRcvTimer.Enabled = false;
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                this.ComRcvTimer.Stop();
+                                this.ComRcvTimer.Enabled = false;
+                            });
                             // The CRC runs over the whole frame including its trailing CRC byte,
                             // so a result of 0 means the frame is intact.
                             b = CRC_8.CRC8(this.Com_dataframe, this.framelength);
@@ -268,26 +277,26 @@ namespace DALMETRA
                             {
                                 int framelength = (int)this.framelength;
 
+                                byte[] frame = (byte[])Com_dataframe.Clone();
                                 switch (framelength)
                                 {
                                     // 19 = 4 header bytes + 14-byte _14Bytes_union + 1 CRC byte.
                                     // The struct is read from offset 4.
                                     case 19:
-                                        base.Invoke(new EventHandler(delegate (object a, EventArgs args)
+                                        MenuForm.PostToUi(this, new EventHandler(delegate (object a, EventArgs args)
                                         {
-                                            object obj = BytesTOStruct(this.Com_dataframe, typeof(_14Bytes_union), 4);
+                                            object obj = BytesTOStruct(frame, typeof(_14Bytes_union), 4);
                                             _14Bytes_union _14Bytesobj = (_14Bytes_union)obj;
-                                            // Clearing the flags first makes each ValueChanged
-                                            // handler skip one event, so values loaded from the
-                                            // device are not sent straight back to it. Each
+                                            // Clearing a flag when its value will change makes that
+                                            // ValueChanged handler skip one event, so values loaded
+                                            // from the device are not sent straight back to it. Each
                                             // handler sets its flag back to true when it skips.
-                                            this.I1numericUpDown_flag = false;
-                                            this.I2numericUpDown_flag = false;
-                                            this.U1numericUpDown_flag = false;
-                                            this.U2numericUpDown_flag = false;
-                                            // Setting a value above the control's Maximum throws.
-                                            // The exception passes back through Invoke to the
-                                            // catch at the end, which resets the parser.
+                                            this.I1numericUpDown_flag = this.I1numericUpDown.Value == _14Bytesobj.CTr_pI;
+                                            this.I2numericUpDown_flag = this.I2numericUpDown.Value == _14Bytesobj.CTr_sI;
+                                            this.U1numericUpDown_flag = this.U1numericUpDown.Value == _14Bytesobj.PTr_pV;
+                                            this.U2numericUpDown_flag = this.U2numericUpDown.Value == _14Bytesobj.PTr_sV;
+                                            // Setting a value above the control's Maximum throws,
+                                            // and PostToUi drops the rest of the frame.
                                             this.I1numericUpDown.Value = _14Bytesobj.CTr_pI;
                                             this.I2numericUpDown.Value = _14Bytesobj.CTr_sI;
                                             this.U1numericUpDown.Value = _14Bytesobj.PTr_pV;
@@ -328,9 +337,9 @@ namespace DALMETRA
                                     // left set here, so these updates do reach the ValueChanged
                                     // handlers.
                                     case 18:
-                                        base.Invoke(new EventHandler(delegate (object a, EventArgs args)
+                                        MenuForm.PostToUi(this, new EventHandler(delegate (object a, EventArgs args)
                                         {
-                                            object obj = BytesTOStruct(this.Com_dataframe, typeof(_13Bytes_union), 4);
+                                            object obj = BytesTOStruct(frame, typeof(_13Bytes_union), 4);
                                             _13Bytes_union _13Bytesobj = (_13Bytes_union)obj;
                                             switch (_13Bytesobj.whichpara)
                                             {

@@ -106,6 +106,11 @@ namespace DALMETRA.Tests
                 ctPrimary.Value = 2.5m;
                 Assert.True(Ui.Pump(() => meter.Saw(WithCrc(0x5A, 0xA5, 0x07, 0x82, 0x50, 0x06, 0, 0, 0, 3)
                     .Concat(WithCrc(0x5A, 0xA5, 0x08, 0x83, 0x50, 0x06, 0x02, 0, 0, 0, 3)).ToArray())));
+                // A full frame whose CT secondary equals the one shown leaves that field's next edit going out.
+                meter.Send(0x0070, 0x58, 0x02, 0, 0, 0x10, 0x27, 0, 0, 1, 0, 100, 0, 2, 1);
+                Assert.True(Ui.Pump(() => ctPrimary.Value == 600));
+                ctSecondary.Value = 2;
+                Assert.True(Ui.Pump(() => meter.Saw(WithCrc(0x5A, 0xA5, 0x05, 0x82, 0x50, 0x0A, 0, 2))));
             }
         }
 
