@@ -229,18 +229,24 @@ namespace DALMETRA
 								Com_dataframe[Com_fillidx++] = Com_data;//Com_dataframe是串口数据数组,找到数组中，传送数据数组最后一位的地址，Com_fillidx原来从0开始
 								// The timer restarts on header bytes only, so the rest of the
 								// frame must arrive within one interval.
-								ComRcvTimer.Enabled = true;             //打开定时器
-								ComRcvTimer.Stop();
-								ComRcvTimer.Start();
+								MenuForm.PostToUi(this, delegate
+								{
+    								ComRcvTimer.Enabled = true;             //打开定时器
+    								ComRcvTimer.Stop();
+    								ComRcvTimer.Start();
+								});
 								break;
 							}
 							else if ((Com_data == ((startframe[j] & 0xff00) >> 8)) && (Com_fillidx == 1))
 							{
 								bFilling = true;                        //在接收数据的过程中为True
 								Com_dataframe[Com_fillidx++] = Com_data;
-								ComRcvTimer.Enabled = true;             //打开定时器
-								ComRcvTimer.Stop();
-								ComRcvTimer.Start();
+								MenuForm.PostToUi(this, delegate
+								{
+    								ComRcvTimer.Enabled = true;             //打开定时器
+    								ComRcvTimer.Stop();
+    								ComRcvTimer.Start();
+								});
 								break;
 							}
 							else
@@ -264,27 +270,31 @@ namespace DALMETRA
 
 						if (framelength == Com_fillidx)
 						{
-							ComRcvTimer.Stop();
-							ComRcvTimer.Enabled = false;
+							MenuForm.PostToUi(this, delegate
+							{
+    							ComRcvTimer.Stop();
+    							ComRcvTimer.Enabled = false;
+							});
 							// The frame is accepted only when CRC_8.CRC8 over all framelength
 							// bytes gives 0.
 							FrameCheck = CRC_8.CRC8(Com_dataframe, framelength);
 							if (0 == FrameCheck)
 							{
+								byte[] frame = (byte[])Com_dataframe.Clone();
 								// Frames are told apart by length alone: 15 carries the settings
 								// and 26 the version text.
 								switch (framelength)
 								{
 									case 15: //选项设置
 										{
-											// DataReceived runs off the UI thread, so controls are
-											// touched through Invoke. Invoke waits for the
-											// delegate, so Com_dataframe is read before the reset
-											// below lets it be reused.
-											this.Invoke(new EventHandler(delegate
+											// DataReceived runs on a worker thread.
+											// MenuForm.PostToUi runs the delegate on the UI thread
+											// without waiting, so the delegate reads its own copy
+											// of the frame while Com_dataframe takes the next one.
+											MenuForm.PostToUi(this, new EventHandler(delegate
 											{
 												object obj;
-												obj = BytesTOStruct(Com_dataframe, typeof(_10Bytes_union), 4);
+												obj = BytesTOStruct(frame, typeof(_10Bytes_union), 4);
 												_10Bytes_union _10Bytes = (_10Bytes_union)obj;
 
 												shutdowntime = _10Bytes.shutdowntime;
@@ -293,7 +303,9 @@ namespace DALMETRA
 												// A byte masked with 0xff00 is always 0, so
 												// startData equals the first header byte, which
 												// picks the clamp list.
-												startData = (UInt16)(Com_dataframe[0] + ((Com_dataframe[1] & 0xff00) >> 8));
+												startData = (UInt16)(frame[0] + ((frame[1] & 0xff00) >> 8));
+
+												clampcomboBox.Items.Clear();
 
 												if (0x6b == startData)
 												{
@@ -413,10 +425,10 @@ namespace DALMETRA
 
 									case 26://版本号		1
 										{
-											this.Invoke(new EventHandler(delegate
+											MenuForm.PostToUi(this, new EventHandler(delegate
 											{
 												object obj;
-												obj = BytesTOStruct(Com_dataframe, typeof(_20Bytes_union), 4);
+												obj = BytesTOStruct(frame, typeof(_20Bytes_union), 4);
 												_20Bytes_union _20Bytes = (_20Bytes_union)obj;
 
 												string VerStr = "";

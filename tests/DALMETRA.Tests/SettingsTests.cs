@@ -129,6 +129,10 @@ namespace DALMETRA.Tests
                 Assert.Equal("Never", Ui.Field<ComboBox>(screen, "shutdowncomboBox").Text);
                 Assert.Equal("60Hz", Ui.Field<ComboBox>(screen, "frequencycomboBox").Text);
                 Assert.Equal("English", Ui.Field<ComboBox>(screen, "languagecomboBox").Text);
+                // A second frame (a setting changed on the meter) fills the list anew.
+                meter.Send(0x006B, 25, 1, 2, 3, 4, 5, 3, 2, 1, 1);
+                Assert.True(Ui.Pump(() => clamp.Text == "1000A"));
+                Assert.Equal(4, clamp.Items.Count);
                 // Set time: AA AA 0C D1, the year high byte first, month, day, hour, minute, second, check byte.
                 Ui.Field<Button>(screen, "SetTimeButton").PerformClick();
                 byte[] frame = null;
