@@ -13,7 +13,17 @@ namespace DALMETRA
             if (this.serialPort1.IsOpen == false)
             {
                 this.serialPort1.PortName = MenuForm.ComStr;
-                this.serialPort1.Open();
+                try
+                {
+                    this.serialPort1.Open();
+                }
+                catch (Exception)
+                {
+                    MenuForm.ChildFormErrorFlag = true;
+                    MenuForm.MenuFormFlag = true;
+                    this.Dispose();
+                    return;
+                }
                 if (this.serialPort1.IsOpen == true)
                 {
                     try
@@ -183,17 +193,23 @@ namespace DALMETRA
                         {
                             this.Com_dataframe[this.Com_fillidx++] = temp;
                             // Stop then Start restarts the gap countdown from zero.
-                            this.ComRcvTimer.Enabled = true;
-                            this.ComRcvTimer.Stop();
-                            this.ComRcvTimer.Start();
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                this.ComRcvTimer.Enabled = true;
+                                this.ComRcvTimer.Stop();
+                                this.ComRcvTimer.Start();
+                            });
                         }
                         else if (temp == ((byte)(pretocal >> 8)) && this.Com_fillidx == 1)//收到第2字节
                         {
                             this.bFilling = true;
                             this.Com_dataframe[this.Com_fillidx++] = temp;
-                            this.ComRcvTimer.Enabled = true;
-                            this.ComRcvTimer.Stop();
-                            this.ComRcvTimer.Start();  //重新计时
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                this.ComRcvTimer.Enabled = true;
+                                this.ComRcvTimer.Stop();
+                                this.ComRcvTimer.Start();  //重新计时
+                            });
                         }
                         else
                             this.Com_fillidx = 0;
@@ -206,13 +222,17 @@ namespace DALMETRA
 
                         if (this.framelength == this.Com_fillidx)//收到当前指令规定的总字节数
                         {
-                            this.ComRcvTimer.Stop();
-                            this.ComRcvTimer.Enabled = false;
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                this.ComRcvTimer.Stop();
+                                this.ComRcvTimer.Enabled = false;
+                            });
                             // A result of 0 over the whole frame, with the trailing CRC byte
                             // included, marks the frame as valid.
                             checksum = CRC_8.CRC8(Com_dataframe, this.framelength);
                             if (checksum == 0)   //CRC8校验正确
                             {
+                                byte[] frame = (byte[])Com_dataframe.Clone();
                                 switch (this.framelength)  //判断指令状态，根据具体指令校验数据
                                 {
                                     // Frames of any other length are consumed and dropped.
@@ -221,14 +241,14 @@ namespace DALMETRA
                                     // 设备与上位机连接指令 
                                     case 8 + 5:   //4 flag+1 CRC8+8 content
                                         {
-                                            // DataReceived runs off the UI thread. Invoke waits
-                                            // for the delegate to finish, so Com_dataframe still
-                                            // holds this frame while it is parsed and is cleared
-                                            // only afterwards.
-                                            this.Invoke(new EventHandler(delegate
+                                            // DataReceived runs on a worker thread.
+                                            // MenuForm.PostToUi runs the delegate on the UI thread
+                                            // without waiting, so the delegate reads its own copy
+                                            // of the frame while Com_dataframe takes the next one.
+                                            MenuForm.PostToUi(this, new EventHandler(delegate
                                             {
 
-                                                object content = BytesTOStruct(Com_dataframe, typeof(_8Bytes_union), 4);
+                                                object content = BytesTOStruct(frame, typeof(_8Bytes_union), 4);
                                                 _8Bytes_union UNION8;
                                                 UNION8 = (_8Bytes_union)content;
                                                 this.ADE9000_VOLMIN = UNION8.VOLMIN;
@@ -240,9 +260,9 @@ namespace DALMETRA
                                     // 电流、相位测试指令返回的数据
                                     case 12 + 5:   //4 flag+1 CRC8+12 content
                                         {
-                                            this.Invoke(new EventHandler(delegate
+                                            MenuForm.PostToUi(this, new EventHandler(delegate
                                             {
-                                                object content = BytesTOStruct(Com_dataframe, typeof(_12Bytes_union), 4);
+                                                object content = BytesTOStruct(frame, typeof(_12Bytes_union), 4);
                                                 _12Bytes_union UNION12;
                                                 UNION12 = (_12Bytes_union)content;
                                                 // Currents arrive in mA, so 12500 becomes 12.5 for
