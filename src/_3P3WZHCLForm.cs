@@ -40,8 +40,18 @@ namespace DALMETRA
 
             if (!serialPort1.IsOpen)
             {
-                serialPort1.PortName = MenuForm.ComStr;
-                serialPort1.Open();
+                try
+                {
+                    serialPort1.PortName = MenuForm.ComStr;
+                    serialPort1.Open();
+                }
+                catch (Exception)
+                {
+                    MenuForm.ChildFormErrorFlag = true;
+                    MenuForm.MenuFormFlag = true;
+                    Dispose();          //关闭窗口
+                    return;
+                }
                 if (serialPort1.IsOpen)
                 {
                     try
