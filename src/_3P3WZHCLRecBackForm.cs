@@ -292,9 +292,12 @@ namespace DALMETRA
                                     // ComRcvTimer_Tick throws the partial frame away. Its Interval
                                     // is never set, so the Windows Forms default of 100 ms
                                     // applies.
-                                    ComRcvTimer.Enabled = true;
-                                    ComRcvTimer.Stop();
-                                    ComRcvTimer.Start();
+                                    MenuForm.PostToUi(this, delegate
+                                    {
+                                        ComRcvTimer.Enabled = true;
+                                        ComRcvTimer.Stop();
+                                        ComRcvTimer.Start();
+                                    });
                                     break;
                                 }
                             }
@@ -304,9 +307,12 @@ namespace DALMETRA
                                 {
                                     bFilling = true;
                                     Com_dataframe[Com_fillidx++] = a;
-                                    ComRcvTimer.Enabled = true;
-                                    ComRcvTimer.Stop();
-                                    ComRcvTimer.Start();
+                                    MenuForm.PostToUi(this, delegate
+                                    {
+                                        ComRcvTimer.Enabled = true;
+                                        ComRcvTimer.Stop();
+                                        ComRcvTimer.Start();
+                                    });
                                     break;
                                 }
                             }
@@ -334,8 +340,11 @@ namespace DALMETRA
                         }
                         if (framelength == Com_fillidx)
                         {
-                            ComRcvTimer.Stop();
-                            ComRcvTimer.Enabled = false;
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                ComRcvTimer.Stop();
+                                ComRcvTimer.Enabled = false;
+                            });
                             // CRC8 runs over the whole frame, its last byte included, and only a
                             // result of zero is accepted. Any other result drops the frame without
                             // a message; the reset after the switch still runs.
@@ -343,6 +352,7 @@ namespace DALMETRA
                             if (ret == 0)
                             {
 
+                                byte[] frame = (byte[])Com_dataframe.Clone();
                                 short length;
                                 length = framelength;
                                 switch (length)
@@ -353,15 +363,16 @@ namespace DALMETRA
                                     // alone picks the vector routine further down.
                                     case 158:
                                     case 159:
-                                        // Invoke blocks this serial thread until the UI delegate
-                                        // returns. Com_dataframe is therefore not refilled while
-                                        // the delegate reads it, and the reset after the switch
-                                        // only runs afterwards.
-                                        this.Invoke(new EventHandler(delegate (object obj, EventArgs args)
+                                        // DataReceived runs on a worker thread. MenuForm.PostToUi
+                                        // runs the delegate on the UI thread without waiting, so
+                                        // the delegate reads its own copy of the frame while
+                                        // Com_dataframe takes the next one; it reads the frame's
+                                        // own length too.
+                                        MenuForm.PostToUi(this, new EventHandler(delegate (object obj, EventArgs args)
                                         {
                                             // The payload starts at offset 4, after the two header
                                             // bytes and the two length bytes.
-                                            object o = BytesTOStruct(Com_dataframe, typeof(_153Bytes_union), 4);
+                                            object o = BytesTOStruct(frame, typeof(_153Bytes_union), 4);
                                             _153Bytes_union recback13bytes = (_153Bytes_union)o;
                                             float TstatTotalP, var_varpara, varatest, angle123u,angle123i;
 
@@ -516,7 +527,7 @@ namespace DALMETRA
                                             // 159-byte frame the 2CT one. Of the six returned
                                             // angles, indices 0–2 are used below as the three
                                             // voltage angles and 3–5 as the three current angles.
-                                            if (framelength == 158)
+                                            if (length == 158)
                                             {
                                                 unicstrtosig1AryData = MenuForm.DrawVector_3P3W3CT(VectorpictureBox, ref recback13bytes.V, recback13bytes.I_ma, recback13bytes.angles,recback13bytes.Vectorgraph_cs, 25, 25, 100);
                                             }
@@ -719,9 +730,9 @@ namespace DALMETRA
                                     // Acknowledgement frame: 4 header bytes + the 2-byte
                                     // _2Bytes_union + 1 check byte = 7.
                                     case 7://應答幀
-                                        this.Invoke(new EventHandler(delegate (object obj, EventArgs args)
+                                        MenuForm.PostToUi(this, new EventHandler(delegate (object obj, EventArgs args)
                                         {
-                                            object o = BytesTOStruct(Com_dataframe, typeof(_2Bytes_union), 4);
+                                            object o = BytesTOStruct(frame, typeof(_2Bytes_union), 4);
                                             _2Bytes_union ackey = (_2Bytes_union)o;
 
                                             // With bit 15 clear, index 0 moves the slider to the
@@ -760,9 +771,9 @@ namespace DALMETRA
             }
             catch (Exception ex)
             {
-                // Any exception while reading or handling a frame, including one passed back
-                // through Invoke, drops the partial frame. The loop is abandoned for this event,
-                // and the header hunt starts again with the next byte read.
+                // Any exception while reading or handling a frame drops the partial frame. The loop
+                // is abandoned for this event, and the header hunt starts again with the next byte
+                // read.
                 Com_fillidx = 0;//重填幀
                 framelength = 0;
                 bFilling = false;
