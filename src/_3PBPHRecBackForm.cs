@@ -42,8 +42,18 @@ namespace DALMETRA
             InitializeComponent();
             if ( !serialPort1.IsOpen )
                 {
-                serialPort1.PortName = MenuForm.ComStr;
-                serialPort1.Open( );
+                try
+                    {
+                    serialPort1.PortName = MenuForm.ComStr;
+                    serialPort1.Open( );
+                    }
+                catch ( Exception )
+                    {
+                    MenuForm.ChildFormErrorFlag = true;
+                    MenuForm.MenuFormFlag = true;
+                    this.Dispose( );
+                    return;
+                    }
                 if ( serialPort1.IsOpen )
                     {
 
@@ -422,8 +432,8 @@ namespace DALMETRA
 
         /// <summary>
         /// Runs on a serial-port worker thread, not the UI thread, so every control update below
-        /// goes through Invoke. Invoke blocks this thread until the UI delegate returns, so
-        /// Com_dataframe cannot be overwritten or reset while a frame is being decoded.
+        /// goes through MenuForm.PostToUi, which does not wait: each delegate decodes its own copy
+        /// of the frame while Com_dataframe takes the next one.
         /// </summary>
         private void serialPort1_DataReceived( object sender, SerialDataReceivedEventArgs e )
             {
@@ -453,9 +463,12 @@ namespace DALMETRA
                             {
                             Com_dataframe[ Com_fillidx++ ] = ch;
                             //Do timer's job
-                            ComRcvTimer.Enabled = true;
-                            ComRcvTimer.Stop( );
-                            ComRcvTimer.Start( );
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                ComRcvTimer.Enabled = true;
+                                ComRcvTimer.Stop( );
+                                ComRcvTimer.Start( );
+                            });
                             break;
                             }
                         else if ( ch == ( byte )( RecFrameHeader[ kk ] >> 8 ) && Com_fillidx == 1 )
@@ -463,9 +476,12 @@ namespace DALMETRA
                             bFilling = true;
                             Com_dataframe[ Com_fillidx++ ] = ch;
                             //Do timer's job
-                            ComRcvTimer.Enabled = true;
-                            ComRcvTimer.Stop( );
-                            ComRcvTimer.Start( );
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                ComRcvTimer.Enabled = true;
+                                ComRcvTimer.Stop( );
+                                ComRcvTimer.Start( );
+                            });
                             break;
                             }
                         // Any byte that matches neither header rule drops the index back to 0, so
@@ -486,12 +502,16 @@ namespace DALMETRA
                     // Until then, only ComRcvTimer or the catch below clears the parser.
                     if ( framelength == Com_fillidx )
                         {
-                        ComRcvTimer.Stop( );
-                        ComRcvTimer.Enabled = false;
+                        MenuForm.PostToUi(this, delegate
+                        {
+                            ComRcvTimer.Stop( );
+                            ComRcvTimer.Enabled = false;
+                        });
                         //check sum 
                         byte fs = CRC_8.CRC8( Com_dataframe, framelength );
                         if ( fs == 0x00 )
                             {
+                            byte[] frame = (byte[])Com_dataframe.Clone();
                             // The length selects the payload type. Each length is 4 header bytes
                             // plus the payload plus 1 check byte: 8 = 4+3+1, 7 = 4+2+1, 79 =
                             // 4+74+1, 81 = 4+76+1. Any other length is dropped silently.
@@ -502,10 +522,10 @@ namespace DALMETRA
                                 // initial value 66.
                                 case 8:
 
-                                this.Invoke( new EventHandler( ( a, b ) =>
+                                MenuForm.PostToUi(this,  new EventHandler( ( a, b ) =>
                                                                  {
 
-                                                                     object temp9 = BytesTOStruct( Com_dataframe, typeof( _3Bytes_union ), 4 );
+                                                                     object temp9 = BytesTOStruct( frame, typeof( _3Bytes_union ), 4 );
                                                                      _3Bytes_union _3F = ( _3Bytes_union )temp9;
 
                                                                      clkwise = _3F.Vectorgraph_cs;//clock wise direction flag
@@ -592,11 +612,11 @@ namespace DALMETRA
 
                                 case 7:
                                 //7bytes
-                                this.Invoke( new EventHandler( ( a, b ) =>
+                                MenuForm.PostToUi(this,  new EventHandler( ( a, b ) =>
                                                                  {
 
 
-                                                                     object temp2 = BytesTOStruct( Com_dataframe, typeof( _2Bytes_union ), 4 );
+                                                                     object temp2 = BytesTOStruct( frame, typeof( _2Bytes_union ), 4 );
                                                                      _2Bytes_union _2F = ( _2Bytes_union )temp2;
 
                                                                      // The low 15 bits of PlayingFrame are the frame
@@ -626,10 +646,10 @@ namespace DALMETRA
                                 break;
                                 //79bytes 0x4f
                                 case 79:
-                                this.Invoke( new EventHandler( ( a, b ) =>
+                                MenuForm.PostToUi(this,  new EventHandler( ( a, b ) =>
                                                                  {
 
-                                                                     object temp79 = BytesTOStruct( Com_dataframe, typeof( _74Bytes_union ), 4 );
+                                                                     object temp79 = BytesTOStruct( frame, typeof( _74Bytes_union ), 4 );
                                                                      _74Bytes_union _79 = ( _74Bytes_union )temp79;
 
                                                                      for ( UInt16 mm = 0; mm < 3; mm++ )
@@ -726,9 +746,9 @@ namespace DALMETRA
                                 //81bytes 0x51
                                 case 81:
 
-                                this.Invoke( new EventHandler( ( a, b ) =>
+                                MenuForm.PostToUi(this,  new EventHandler( ( a, b ) =>
                                                                  {
-                                                                     object temp81 = BytesTOStruct( Com_dataframe, typeof( _76Bytes_union ), 4 );
+                                                                     object temp81 = BytesTOStruct( frame, typeof( _76Bytes_union ), 4 );
                                                                      _76Bytes_union _81 = ( _76Bytes_union )temp81;
                                                                      // The 81-byte frame carries no magnitudes of its
                                                                      // own, so blanking depends on Vtmp and Itmp from the
