@@ -161,17 +161,23 @@ namespace DALMETRA
                             // Stop followed by Start restarts the countdown. The timer is
                             // restarted only at header bytes, so after the second byte one
                             // interval has to cover the whole rest of the frame.
-                            ComRcvTimer.Enabled = true;
-                            ComRcvTimer.Stop();
-                            ComRcvTimer.Start();
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                ComRcvTimer.Enabled = true;
+                                ComRcvTimer.Stop();
+                                ComRcvTimer.Start();
+                            });
                         }
                         else if (Com_datashow == (byte)(length >> 8) && 1 == Com_fillidx) //帧头正确
                         {
                             bFilling = true;
                             Com_dataframe[Com_fillidx++] = Com_datashow;
-                            ComRcvTimer.Enabled = true;
-                            ComRcvTimer.Stop();
-                            ComRcvTimer.Start();
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                ComRcvTimer.Enabled = true;
+                                ComRcvTimer.Stop();
+                                ComRcvTimer.Start();
+                            });
                         }
                         else
                             Com_fillidx = 0;
@@ -187,14 +193,18 @@ namespace DALMETRA
                         // then resets the parser.
                         if (framelength == Com_fillidx)     //完整接收一帧数据 该次指令解析完成
                         {
-                            ComRcvTimer.Stop();
-                            ComRcvTimer.Enabled = false;
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                ComRcvTimer.Stop();
+                                ComRcvTimer.Enabled = false;
+                            });
                             // The check runs over the whole frame, header included. Only a result
                             // of 0 is accepted, and a frame that fails is dropped without any
                             // reply.
                             CRC8_tmp = CRC_8.CRC8(Com_dataframe, framelength);
                             if (0 == CRC8_tmp)
                             {
+                                byte[] frame = (byte[])Com_dataframe.Clone();
                                 // The total frame length doubles as the command code, so each
                                 // Meter_communication_cmd value handled here must equal the exact
                                 // length of its frame.
@@ -202,14 +212,15 @@ namespace DALMETRA
                                 {
                                     case (short)Meter_communication_cmd.READ_3PDNJSREC_BACK:
                                         {
-                                            // Invoke is synchronous, so this thread waits while
-                                            // the UI thread reads Com_dataframe. No later byte can
-                                            // overwrite the buffer while it is being decoded.
-                                            this.Invoke(new EventHandler(delegate
+                                            // DataReceived runs on a worker thread.
+                                            // MenuForm.PostToUi runs the delegate on the UI thread
+                                            // without waiting, so the delegate reads its own copy
+                                            // of the frame while Com_dataframe takes the next one.
+                                            MenuForm.PostToUi(this, new EventHandler(delegate
                                             {
                                                 // Offset 4 skips the two fixed header bytes and the
                                                 // two length bytes.
-                                                Object arTempResult = BytesTOStruct(Com_dataframe, typeof(_158Bytes_union), 4);
+                                                Object arTempResult = BytesTOStruct(frame, typeof(_158Bytes_union), 4);
                                                 _158Bytes_union episode_data = (_158Bytes_union)arTempResult;
                                                 float sumVAR = 0;
                                                 float sumWATT = 0;
@@ -375,9 +386,9 @@ namespace DALMETRA
                                         }
                                     case ((short)Meter_communication_cmd.READ_WCTYPE):
                                         {
-                                            this.Invoke(new EventHandler(delegate
+                                            MenuForm.PostToUi(this, new EventHandler(delegate
                                             {
-                                                Object arTempResult = BytesTOStruct(Com_dataframe, typeof(_1Bytes_union), 4);
+                                                Object arTempResult = BytesTOStruct(frame, typeof(_1Bytes_union), 4);
                                                 _1Bytes_union episode_data = (_1Bytes_union)arTempResult;
                                                 // Storing the type here changes the layout of every
                                                 // record decoded afterwards. Only WC.wc3 shows phase
