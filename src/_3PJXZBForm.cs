@@ -54,7 +54,17 @@ namespace DALMETRA
             if (this.serialPort1.IsOpen == false)    //启动后判断端口是否开启，如果没有开启则执行如下
             {
                 this.serialPort1.PortName = MenuForm.ComStr;
-                this.serialPort1.Open();
+                try
+                {
+                    this.serialPort1.Open();
+                }
+                catch (Exception)
+                {
+                    MenuForm.ChildFormErrorFlag = true;
+                    MenuForm.MenuFormFlag = true;
+                    this.Dispose();
+                    return;
+                }
                 if (this.serialPort1.IsOpen == true)    //启动后判断端口是否开启，如果开启执行如下
                 {
                     try
@@ -186,9 +196,12 @@ namespace DALMETRA
                             if (rcvdat == (byte)synbyte[j] && (this.Com_fillidx == 0))
                             {
                                 this.Com_dataframe[this.Com_fillidx++] = (byte)rcvdat;
-                                this.ComRcvTimer.Enabled = true;
-                                this.ComRcvTimer.Stop();
-                                this.ComRcvTimer.Start();
+                                MenuForm.PostToUi(this, delegate
+                                {
+                                    this.ComRcvTimer.Enabled = true;
+                                    this.ComRcvTimer.Stop();
+                                    this.ComRcvTimer.Start();
+                                });
                                 break;
                             }
                             else if (rcvdat == (byte)(synbyte[j] >> 8) && this.Com_fillidx == 1)
@@ -196,9 +209,12 @@ namespace DALMETRA
                                 this.bFilling = true;
                                 this.Com_dataframe[this.Com_fillidx++] = (byte)rcvdat;
                                 //此时有两个帧头字节
-                                this.ComRcvTimer.Enabled = true;
-                                this.ComRcvTimer.Stop();
-                                this.ComRcvTimer.Start();
+                                MenuForm.PostToUi(this, delegate
+                                {
+                                    this.ComRcvTimer.Enabled = true;
+                                    this.ComRcvTimer.Stop();
+                                    this.ComRcvTimer.Start();
+                                });
                                 break;
                             }
                             else this.Com_fillidx = 0;
@@ -219,24 +235,30 @@ namespace DALMETRA
                         // timer or by the exception at 1024 bytes.
                         if (this.framelength == this.Com_fillidx)
                         {
-                            ComRcvTimer.Stop();
-                            ComRcvTimer.Enabled = false;
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                ComRcvTimer.Stop();
+                                ComRcvTimer.Enabled = false;
+                            });
                             // The check runs over the whole frame, including its last byte, and
                             // only a result of 0x00 is accepted.
                             tmpbyte = CRC_8.CRC8(this.Com_dataframe, this.framelength);
                             if (tmpbyte == 0x00)
                             {
+                                byte[] frame = (byte[])Com_dataframe.Clone();
                                 switch (this.framelength)
                                 {
                                     // 4 header and length bytes, then 9 payload bytes, then 1
                                     // check byte.
                                     case 14:
                                         {
-                                            // DataReceived runs off the UI thread, so the fields
-                                            // and the drawing are updated through Invoke.
-                                            this.Invoke(new EventHandler((a, b) =>
+                                            // DataReceived runs on a worker thread.
+                                            // MenuForm.PostToUi runs the delegate on the UI thread
+                                            // without waiting, so the delegate reads its own copy
+                                            // of the frame while Com_dataframe takes the next one.
+                                            MenuForm.PostToUi(this, new EventHandler((a, b) =>
                                             {
-                                                object obj = BytesTOStruct(this.Com_dataframe, typeof(_9Bytes_union), 4);
+                                                object obj = BytesTOStruct(frame, typeof(_9Bytes_union), 4);
                                                 _9Bytes_union myStruct = (_9Bytes_union)obj;
                                                 ADE9000_VOLMIN = myStruct.VOLMIN;
                                                 ADE9000_CURMIN = myStruct.CURMIN;
@@ -250,9 +272,9 @@ namespace DALMETRA
                                     // check byte.
                                     case 41:
                                         {
-                                            this.Invoke(new EventHandler((a, b) =>
+                                            MenuForm.PostToUi(this, new EventHandler((a, b) =>
                                             {
-                                                object obj = BytesTOStruct(this.Com_dataframe, typeof(_36Bytes_union), 4);
+                                                object obj = BytesTOStruct(frame, typeof(_36Bytes_union), 4);
                                                 _36Bytes_union myStruct = (_36Bytes_union)obj;
                                                 System.Drawing.Pen Ipen1 = new Pen(Color.Yellow, 1);
                                                 System.Drawing.Pen Ipen2 = new Pen(Color.Lime, 1);
