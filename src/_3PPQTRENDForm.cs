@@ -103,8 +103,18 @@ namespace DALMETRA
             InitializeComponent();
             if(!this.serialPort1.IsOpen)
             {
-                this.serialPort1.PortName = MenuForm.ComStr;
-                this.serialPort1.Open();
+                try
+                {
+                    this.serialPort1.PortName = MenuForm.ComStr;
+                    this.serialPort1.Open();
+                }
+                catch (Exception)
+                {
+                    MenuForm.ChildFormErrorFlag = true;
+                    MenuForm.MenuFormFlag = true;
+                    this.Dispose();
+                    return;
+                }
                 if(this.serialPort1.IsOpen)
                 {
                     try
