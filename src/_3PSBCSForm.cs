@@ -33,8 +33,17 @@ namespace DALMETRA
             InitializeComponent();
             if(!serialPort1.IsOpen)//ports is not opened
             {
-                serialPort1.PortName = MenuForm.ComStr;
-                serialPort1.Open();
+                try
+                {
+                    serialPort1.PortName = MenuForm.ComStr;
+                    serialPort1.Open();
+                }
+                catch(Exception Excep)
+                {
+                    MenuForm.ChildFormErrorFlag = true;
+                    MenuForm.MenuFormFlag = true;
+                    Dispose();
+                }
                 if(serialPort1.IsOpen)
                 {
                     try
@@ -173,17 +182,23 @@ namespace DALMETRA
                             // Stop then Start restarts the countdown. The timer is restarted only
                             // on header bytes, so the whole body must arrive within one interval,
                             // which defaults to 100 ms, after the second header byte.
-                            ComRcvTimer.Enabled = true;
-                            ComRcvTimer.Stop();
-                            ComRcvTimer.Start();
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                ComRcvTimer.Enabled = true;
+                                ComRcvTimer.Stop();
+                                ComRcvTimer.Start();
+                            });
                         }
                         else if(k == (Byte)(recdatacmd >> 8) && Com_fillidx == 1)
                         {
                             bFilling = true;
                             Com_dataframe[Com_fillidx++] = k;
-                            ComRcvTimer.Enabled = true;
-                            ComRcvTimer.Stop();
-                            ComRcvTimer.Start();
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                ComRcvTimer.Enabled = true;
+                                ComRcvTimer.Stop();
+                                ComRcvTimer.Start();
+                            });
                         }
                         else
                         {
@@ -205,28 +220,33 @@ namespace DALMETRA
                         // and the catch below drops the frame.
                         if(framelength == Com_fillidx)
                         {
-                            ComRcvTimer.Stop();
-                            ComRcvTimer.Enabled = false;
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                ComRcvTimer.Stop();
+                                ComRcvTimer.Enabled = false;
+                            });
                             // A frame counts as valid only when CRC8 over all framelength bytes,
                             // checksum byte included, comes out 0.
                             rds = CRC_8.CRC8(Com_dataframe, framelength);
                             if(rds == 0)
                             {
+                                byte[] frame = (byte[])Com_dataframe.Clone();
                                 switch(framelength)
                                 {
                                     // A length of 10 is 4 header bytes, a 5-byte payload and 1 CRC
                                     // byte.
                                     case 10:
                                         {
-                                            // Invoke blocks this receive thread until the UI has
-                                            // parsed Com_dataframe, so the buffer is not reset or
-                                            // refilled while it is read.
-                                            this.Invoke(new EventHandler((a, b) =>
+                                            // DataReceived runs on a worker thread.
+                                            // MenuForm.PostToUi runs the delegate on the UI thread
+                                            // without waiting, so the delegate reads its own copy
+                                            // of the frame while Com_dataframe takes the next one.
+                                            MenuForm.PostToUi(this, new EventHandler((a, b) =>
                                             {
                                                 // Marshal.SizeOf counts padding: _5Bytes_union is 8
                                                 // bytes, not 5, so the copy reads 8 bytes from
                                                 // offset 4.
-                                                object structure = BytesTOStruct(Com_dataframe, typeof(_5Bytes_union), 4);
+                                                object structure = BytesTOStruct(frame, typeof(_5Bytes_union), 4);
                                                 _5Bytes_union packet = (_5Bytes_union)structure;
                                                 ADE9000_VOLMIN = packet.VOLMIN;
                                                 wctype = packet.WCType;
@@ -258,9 +278,9 @@ namespace DALMETRA
                                     // CRC byte.
                                     case 53:
                                         {
-                                            this.Invoke(new EventHandler((a, b) =>
+                                            MenuForm.PostToUi(this, new EventHandler((a, b) =>
                                             {
-                                                object structure = BytesTOStruct(Com_dataframe, typeof(_48Bytes_union), 4);
+                                                object structure = BytesTOStruct(frame, typeof(_48Bytes_union), 4);
                                                 _48Bytes_union packet = (_48Bytes_union)structure;
                                                 // A phase at or below the voltage threshold shows a
                                                 // blank frequency. The threshold stays at 2 until a
@@ -293,9 +313,9 @@ namespace DALMETRA
                                     // byte.
                                     case 7:
                                         {
-                                            this.Invoke(new EventHandler((a, b) =>
+                                            MenuForm.PostToUi(this, new EventHandler((a, b) =>
                                             {
-                                                object structure = BytesTOStruct(Com_dataframe, typeof(_2Bytes_union), 4);
+                                                object structure = BytesTOStruct(frame, typeof(_2Bytes_union), 4);
                                                 _2Bytes_union packet = (_2Bytes_union)structure;
                                                 Reclabel.Text = packet.RecDuration.ToString() + "s";
                                             }));
