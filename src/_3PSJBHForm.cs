@@ -25,8 +25,21 @@ namespace DALMETRA
 
             if (!serialPort1.IsOpen)
             {
-                serialPort1.PortName = MenuForm.ComStr;
-                serialPort1.Open();
+                try
+                {
+                    serialPort1.PortName = MenuForm.ComStr;
+                    serialPort1.Open();
+                }
+                catch (Exception e0)
+                {
+                    // Same flags and teardown as the ConnectTimer failure path.
+                    MenuForm.ChildFormErrorFlag = true;
+                    ConnectTimer.Stop();
+                    ConnectTimer.Enabled = false;
+                    MenuForm.MenuFormFlag = true;
+                    this.Dispose();
+                    return;
+                }
                 if (serialPort1.IsOpen)
                 {
 
@@ -176,9 +189,9 @@ namespace DALMETRA
         }
         public struct _28Bytes_union
         {
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 3, ArraySubType = UnmanagedType.I2)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 3, ArraySubType = UnmanagedType.R4)]
             public float[] V;
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 4, ArraySubType = UnmanagedType.I2)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 4, ArraySubType = UnmanagedType.R4)]
             public float[] I_ma;
         }
         /// <summary>
@@ -447,6 +460,12 @@ namespace DALMETRA
                                             UdownnumericUpDown.Value = (decimal)_31Bytes.Downvol / 100;
                                             IupnumericUpDown.Value = (decimal)_31Bytes.UpCur / 1000;
 
+                                            // A value equal to the one shown raises no
+                                            // ValueChanged, so the flags are set to true here too.
+                                            UupnumericUpDown_flag = true;
+                                            UdownnumericUpDown_flag = true;
+                                            IupnumericUpDown_flag = true;
+
                                         }));
                                         break;
 
@@ -468,14 +487,17 @@ namespace DALMETRA
                                                 case 1:
                                                     UupnumericUpDown_flag = false;
                                                     UupnumericUpDown.Value = (decimal)_22Bytes.Upvol / 100;
+                                                    UupnumericUpDown_flag = true;
                                                     break;
                                                 case 2:
                                                     UdownnumericUpDown_flag = false;
                                                     UdownnumericUpDown.Value = (decimal)_22Bytes.Downvol / 100;
+                                                    UdownnumericUpDown_flag = true;
                                                     break;
                                                 case 3:
                                                     IupnumericUpDown_flag = false;
                                                     IupnumericUpDown.Value = (decimal)_22Bytes.UpCur / 1000;
+                                                    IupnumericUpDown_flag = true;
                                                     break;
                                                 case 4:
                                                     if (_22Bytes.WaveCurve_3P_U1 == 1)
