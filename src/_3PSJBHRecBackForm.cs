@@ -211,9 +211,9 @@ namespace DALMETRA
         /// </summary>
         public struct _52Bytes_union
         {
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 3, ArraySubType = UnmanagedType.I2)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 3, ArraySubType = UnmanagedType.R4)]
             public float[] V;
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 4, ArraySubType = UnmanagedType.I2)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 4, ArraySubType = UnmanagedType.R4)]
             public float[] I_ma;
 
             public UInt32 Upvol;
@@ -314,18 +314,24 @@ namespace DALMETRA
                             // ComRcvTimer is restarted only on header bytes. A frame must
                             // therefore finish within one timer interval after its second header
                             // byte, or the tick discards it.
-                            ComRcvTimer.Enabled = true;
-                            ComRcvTimer.Stop();
-                            ComRcvTimer.Start();
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                ComRcvTimer.Enabled = true;
+                                ComRcvTimer.Stop();
+                                ComRcvTimer.Start();
+                            });
                         }
 
                         else if (Data_fill == (byte)(Cmd120 >> 8) && Com_fillidx == 1)
                         {
                             bFilling = true;
                             Com_dataframe[Com_fillidx++] = Data_fill;
-                            ComRcvTimer.Enabled = true;
-                            ComRcvTimer.Stop();
-                            ComRcvTimer.Start();
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                ComRcvTimer.Enabled = true;
+                                ComRcvTimer.Stop();
+                                ComRcvTimer.Start();
+                            });
                         }
 
                         else Com_fillidx = 0;
@@ -343,14 +349,18 @@ namespace DALMETRA
                         // 233 = 4 + 228 + 1.
                         if (framelength == Com_fillidx)
                         {
-                            ComRcvTimer.Stop();
-                            ComRcvTimer.Enabled = false;
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                ComRcvTimer.Stop();
+                                ComRcvTimer.Enabled = false;
+                            });
                             // A frame is taken only when CRC_8.CRC8 over all framelength bytes,
                             // check byte included, returns 0. A failed check drops the frame
                             // without any message.
                             byte crc8 = CRC_8.CRC8(Com_dataframe, (Int16)framelength);
                             if (crc8 == 0)
                             {
+                                byte[] frame = (byte[])Com_dataframe.Clone();
                                 // The frame kind is chosen by its length alone. Any other length
                                 // that passes the check is ignored, and the parser is still reset
                                 // below.
@@ -359,14 +369,13 @@ namespace DALMETRA
                                     #region
                                     case (13):
                                         {
-                                            // DataReceived runs off the UI thread, so control
-                                            // updates go through Invoke. Invoke blocks until the
-                                            // delegate returns, so Com_dataframe cannot be
-                                            // overwritten by the next byte while the struct is
-                                            // read from it.
-                                            this.Invoke(new EventHandler(delegate
+                                            // DataReceived runs on a worker thread.
+                                            // MenuForm.PostToUi runs the delegate on the UI thread
+                                            // without waiting, so the delegate reads its own copy
+                                            // of the frame while Com_dataframe takes the next one.
+                                            MenuForm.PostToUi(this, new EventHandler(delegate
                                             {
-                                                object demodata = BytesTOStruct(Com_dataframe, typeof(_8Bytes_union), 4);
+                                                object demodata = BytesTOStruct(frame, typeof(_8Bytes_union), 4);
                                                 _8Bytes_union demodata1 = (_8Bytes_union)demodata;
 
                                                 if (MenuForm.CHINESEorENGLISH == 0)
@@ -441,9 +450,9 @@ namespace DALMETRA
                                     #region
                                     case (57):
                                         {
-                                            this.Invoke(new EventHandler(delegate
+                                            MenuForm.PostToUi(this, new EventHandler(delegate
                                             {
-                                                object demodata = BytesTOStruct(Com_dataframe, typeof(_52Bytes_union), 4);
+                                                object demodata = BytesTOStruct(frame, typeof(_52Bytes_union), 4);
                                                 _52Bytes_union demodata1 = (_52Bytes_union)demodata;
 
                                                 #region ADE9000
@@ -487,9 +496,9 @@ namespace DALMETRA
 
                                     case (233):
                                         {
-                                            this.Invoke(new EventHandler(delegate
+                                            MenuForm.PostToUi(this, new EventHandler(delegate
                                             {
-                                                object demodata = BytesTOStruct(Com_dataframe, typeof(_228Bytes_union), 4);
+                                                object demodata = BytesTOStruct(frame, typeof(_228Bytes_union), 4);
                                                 _228Bytes_union demodata1 = (_228Bytes_union)demodata;
 
 
@@ -591,8 +600,8 @@ namespace DALMETRA
             }//end try
             catch (Exception ex)
             {
-                // Any exception, including one thrown inside an Invoke delegate, drops the partial
-                // frame. Parsing then restarts at the next header byte.
+                // Any exception drops the partial frame. Parsing then restarts at the next header
+                // byte.
                 Com_fillidx = 0;
                 framelength = 0;
                 bFilling = false;
