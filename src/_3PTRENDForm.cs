@@ -24,8 +24,19 @@ namespace DALMETRA
             {
                 // The port is opened only if it is not already open. The timer and the labels
                 // below are set only after a successful open.
-                serialPort1.PortName = MenuForm.ComStr;
-                serialPort1.Open();
+                try
+                {
+                    serialPort1.PortName = MenuForm.ComStr;
+                    serialPort1.Open();
+                }
+                catch (Exception ex)
+                {
+                    MenuForm.ChildFormErrorFlag = true;
+                    ConnectTimer.Stop();       //stop connect timer
+                    ConnectTimer.Enabled = false;
+                    MenuForm.MenuFormFlag = true;
+                    this.Dispose();
+                }
                 if (serialPort1.IsOpen == true) //open success
                 {
                     try
