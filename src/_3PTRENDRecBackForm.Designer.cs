@@ -216,17 +216,23 @@ namespace DALMETRA
                         if (getByte == (byte)(FRAME_HEADER) && Com_fillidx == 0)
                         {
                             Com_dataframe[Com_fillidx++] = getByte;
-                            this.ComRcvTimer.Enabled = true;
-                            this.ComRcvTimer.Stop();
-                            this.ComRcvTimer.Start();
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                this.ComRcvTimer.Enabled = true;
+                                this.ComRcvTimer.Stop();
+                                this.ComRcvTimer.Start();
+                            });
                         }
                         else if (getByte == (byte)(FRAME_HEADER >> 8) && Com_fillidx == 1)
                         {
                             bFilling = true;
                             Com_dataframe[Com_fillidx++] = getByte;
-                            this.ComRcvTimer.Enabled = true;
-                            this.ComRcvTimer.Stop();
-                            this.ComRcvTimer.Start();
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                this.ComRcvTimer.Enabled = true;
+                                this.ComRcvTimer.Stop();
+                                this.ComRcvTimer.Start();
+                            });
                         }
                         else
                         {
@@ -244,20 +250,24 @@ namespace DALMETRA
 
                         if (framelength == Com_fillidx)   //receive the whole correct frame
                         {
-                            this.ComRcvTimer.Stop();
-                            this.ComRcvTimer.Enabled = false;
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                this.ComRcvTimer.Stop();
+                                this.ComRcvTimer.Enabled = false;
+                            });
 
                             crc = CRC_8.CRC8(Com_dataframe, framelength);
                             if (crc == 0)
                             {
+                                byte[] frame = (byte[])Com_dataframe.Clone();
                                 switch (framelength)
                                 {
                                     case 13:
-                                        this.Invoke(
+                                        MenuForm.PostToUi(this, 
                                             new EventHandler(
                                                 delegate
                                                 {
-                                                    Object RE_13 = BytesTOStruct(Com_dataframe, typeof(_3PTRENDRecBackForm._8Bytes_union), 4);
+                                                    Object RE_13 = BytesTOStruct(frame, typeof(_3PTRENDRecBackForm._8Bytes_union), 4);
                                                     _3PTRENDRecBackForm._8Bytes_union RE_13_union = (_3PTRENDRecBackForm._8Bytes_union)RE_13;
 
                                                     if (RE_13_union.Tendency_3P_U1 == 1) U1Channel.Checked = true;
@@ -301,11 +311,11 @@ namespace DALMETRA
                                         break;
 
                                     case 7:
-                                        this.Invoke(
+                                        MenuForm.PostToUi(this, 
                                             new EventHandler(
                                                 delegate
                                                 {
-                                                    Object RE_7 = BytesTOStruct(Com_dataframe, typeof(_3PTRENDRecBackForm._2Bytes_union), 4);
+                                                    Object RE_7 = BytesTOStruct(frame, typeof(_3PTRENDRecBackForm._2Bytes_union), 4);
                                                     _3PTRENDRecBackForm._2Bytes_union RE_7_union = (_3PTRENDRecBackForm._2Bytes_union)RE_7;
 
                                                     if ((RE_7_union.PlayingFrame & 0x8000) == 0)
@@ -333,11 +343,11 @@ namespace DALMETRA
                                         break;
 
                                     case 38:
-                                        this.Invoke(
+                                        MenuForm.PostToUi(this, 
                                         new EventHandler(
                                             delegate
                                             {
-                                                Object RE_7 = BytesTOStruct(Com_dataframe, typeof(_3PTRENDRecBackForm._33Bytes_union), 4);
+                                                Object RE_7 = BytesTOStruct(frame, typeof(_3PTRENDRecBackForm._33Bytes_union), 4);
                                                 _3PTRENDRecBackForm._33Bytes_union RE_7_union = (_3PTRENDRecBackForm._33Bytes_union)RE_7;
 
                                                 //VI
