@@ -570,17 +570,17 @@ namespace DALMETRA
                                                 // thdv1max = 3 draws from y 280 up to y 140.
                                                 for (int j = 0; j < 50; j++)
                                                 {
-                                                    if (U1Channel.Checked)
+                                                    if (U1Channel.Checked && thdv1max != 0)
                                                         g.DrawLine(pen1, 1 + (float)j * 20, 280, 1 + (float)j * 20, 280 - thdv1[j] / thdv1max * 280);
-                                                    if (U2Channel.Checked)
+                                                    if (U2Channel.Checked && thdv2max != 0)
                                                         g.DrawLine(pen3, 2 + (float)j * 20, 280, 2 + (float)j * 20, 280 - thdv2[j] / thdv2max * 280);
-                                                    if (U3Channel.Checked)
+                                                    if (U3Channel.Checked && thdv3max != 0)
                                                         g.DrawLine(pen5, 3 + (float)j * 20, 280, 3 + (float)j * 20, 280 - thdv3[j] / thdv3max * 280);
-                                                    if (I1Channel.Checked)
+                                                    if (I1Channel.Checked && thdi1max != 0)
                                                         g.DrawLine(pen2, 4 + (float)j * 20, 280, 4 + (float)j * 20, 280 - thdi1[j] / thdi1max * 280);
-                                                    if (I2Channel.Checked)
+                                                    if (I2Channel.Checked && thdi2max != 0)
                                                         g.DrawLine(pen4, 5 + (float)j * 20, 280, 5 + (float)j * 20, 280 - thdi2[j] / thdi2max * 280);
-                                                    if (I3Channel.Checked)
+                                                    if (I3Channel.Checked && thdi3max != 0)
                                                         g.DrawLine(pen6, 6 + (float)j * 20, 280, 6 + (float)j * 20, 280 - thdi3[j] / thdi3max * 280);
                                                 }
                                             }
