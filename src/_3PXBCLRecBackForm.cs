@@ -279,17 +279,23 @@ namespace DALMETRA
                         if (Databuff == (byte)func && Com_fillidx == 0)
                         {
                             Com_dataframe[Com_fillidx++] = Databuff;
-                            ComRcvTimer.Enabled = true;
-                            ComRcvTimer.Stop();
-                            ComRcvTimer.Start();
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                ComRcvTimer.Enabled = true;
+                                ComRcvTimer.Stop();
+                                ComRcvTimer.Start();
+                            });
                         }
                         else if (Databuff == (byte)(func >> 8) && Com_fillidx == 1)
                         {
                             bFilling = true;
                             Com_dataframe[Com_fillidx++] = Databuff;
-                            ComRcvTimer.Enabled = true;
-                            ComRcvTimer.Stop();
-                            ComRcvTimer.Start();
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                ComRcvTimer.Enabled = true;
+                                ComRcvTimer.Stop();
+                                ComRcvTimer.Start();
+                            });
                         }
                         else
                             Com_fillidx = 0;
@@ -305,8 +311,11 @@ namespace DALMETRA
                         // 1, 21 = 4 + 16 + 1, 54 = 4 + 49 + 1 and 7 = 4 + 2 + 1.
                         if (framelength == Com_fillidx)
                         {
-                            ComRcvTimer.Stop();
-                            ComRcvTimer.Enabled = false;
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                ComRcvTimer.Stop();
+                                ComRcvTimer.Enabled = false;
+                            });
 
                             calc_crc = CRC_8.CRC8(Com_dataframe, framelength);
                             // The CRC is run over the whole frame including its own CRC byte, so a
@@ -314,11 +323,12 @@ namespace DALMETRA
                             // without notice, and the parser waits for the next header.
                             if (calc_crc == 0)
                             {
+                                byte[] frame = (byte[])Com_dataframe.Clone();
                                 switch (framelength)
                                 {
-                                    case 14: this.Invoke(new EventHandler(delegate
+                                    case 14: MenuForm.PostToUi(this, new EventHandler(delegate
                                     {
-                                        _9Bytes_union ms = (_9Bytes_union)BytesTOStruct(Com_dataframe, typeof(_9Bytes_union), 4);
+                                        _9Bytes_union ms = (_9Bytes_union)BytesTOStruct(frame, typeof(_9Bytes_union), 4);
                                         ListPage = ms.THDListPage;
                                         ListItem = ms.THDListItem_3P;
                                         wctype = ms.WCType;
@@ -424,9 +434,9 @@ namespace DALMETRA
 
                                     })); break;
                                     case 21:
-                                        this.Invoke(new EventHandler(delegate
+                                        MenuForm.PostToUi(this, new EventHandler(delegate
                                         {
-                                            _16Bytes_union ms = (_16Bytes_union)BytesTOStruct(Com_dataframe, typeof(_16Bytes_union), 4);
+                                            _16Bytes_union ms = (_16Bytes_union)BytesTOStruct(frame, typeof(_16Bytes_union), 4);
                                             templabel.Text = string.Format("{0:#,##0.00}", Convert.ToDouble(ms.temperature)) + "℃";
                                             // ListItem 0..2 select the voltage channels UⅠ..UⅢ,
                                             // whose fundamental is passed on as received. ListItem
@@ -466,9 +476,9 @@ namespace DALMETRA
                                         }));
                                         break;
                                     case 54:
-                                        this.Invoke(new EventHandler(delegate
+                                        MenuForm.PostToUi(this, new EventHandler(delegate
                                         {
-                                            _49Bytes_union jtms = (_49Bytes_union)BytesTOStruct(Com_dataframe, typeof(_49Bytes_union), 4);
+                                            _49Bytes_union jtms = (_49Bytes_union)BytesTOStruct(frame, typeof(_49Bytes_union), 4);
                                             for (int k = 0; k < 2; k++)
                                             {
                                                 // PackNum n fills indices 2n and 2n+1 of each
@@ -515,17 +525,17 @@ namespace DALMETRA
                                                 for (int n = 0; n < 50; n++)
                                                 {
                                                     if (U1Channel.Checked == true)
-                                                    g.DrawLine(U1pen, (float)(1 + n * 20), (float)280, (float)(1 + n * 20), (float)(280f - thdv1[n] / thdv1max * 280f));
+                                                    g.DrawLine(U1pen, (float)(1 + n * 20), (float)280, (float)(1 + n * 20), (float)(280f - (thdv1max == 0 ? 0f : thdv1[n] / thdv1max * 280f)));
                                                     if (U2Channel.Checked == true)
-                                                    g.DrawLine(U2pen, (float)(2 + n * 20), (float)280, (float)(2 + n * 20), (float)(280f - thdv2[n] / thdv2max * 280f));
+                                                    g.DrawLine(U2pen, (float)(2 + n * 20), (float)280, (float)(2 + n * 20), (float)(280f - (thdv2max == 0 ? 0f : thdv2[n] / thdv2max * 280f)));
                                                     if (U3Channel.Checked == true)
-                                                    g.DrawLine(U3pen, (float)(3 + n * 20), (float)280, (float)(3 + n * 20), (float)(280f - thdv3[n] / thdv3max * 280f));
+                                                    g.DrawLine(U3pen, (float)(3 + n * 20), (float)280, (float)(3 + n * 20), (float)(280f - (thdv3max == 0 ? 0f : thdv3[n] / thdv3max * 280f)));
                                                     if (I1Channel.Checked == true)
-                                                    g.DrawLine(I1pen, (float)(4 + n * 20), (float)280, (float)(4 + n * 20), (float)(280f - thdi1[n] / thdi1max * 280f));
+                                                    g.DrawLine(I1pen, (float)(4 + n * 20), (float)280, (float)(4 + n * 20), (float)(280f - (thdi1max == 0 ? 0f : thdi1[n] / thdi1max * 280f)));
                                                     if (I2Channel.Checked == true)
-                                                    g.DrawLine(I2pen, (float)(5 + n * 20), (float)280, (float)(5 + n * 20), (float)(280f - thdi2[n] / thdi2max * 280f));
+                                                    g.DrawLine(I2pen, (float)(5 + n * 20), (float)280, (float)(5 + n * 20), (float)(280f - (thdi2max == 0 ? 0f : thdi2[n] / thdi2max * 280f)));
                                                     if (I3Channel.Checked == true)
-                                                    g.DrawLine(I3pen, (float)(6 + n * 20), (float)280, (float)(6 + n * 20), (float)(280f - thdi3[n] / thdi3max * 280f));
+                                                    g.DrawLine(I3pen, (float)(6 + n * 20), (float)280, (float)(6 + n * 20), (float)(280f - (thdi3max == 0 ? 0f : thdi3[n] / thdi3max * 280f)));
                                                 }
 
                                             }
@@ -575,9 +585,9 @@ namespace DALMETRA
                                         }));
                                         break;
                                     case 7:
-                                        this.Invoke(new EventHandler(delegate
+                                        MenuForm.PostToUi(this, new EventHandler(delegate
                                         {
-                                            _2Bytes_union ms = (_2Bytes_union)BytesTOStruct(Com_dataframe, typeof(_2Bytes_union), 4);
+                                            _2Bytes_union ms = (_2Bytes_union)BytesTOStruct(frame, typeof(_2Bytes_union), 4);
                                             // A 7-byte frame only moves the slider to an end: 0
                                             // puts it at the start, and any other value with bit
                                             // 15 clear puts it at 1000. Both replay buttons then
