@@ -85,8 +85,16 @@ namespace DALMETRA
             // The timer, texts and channel items are set up only inside this branch.
             if (!serialPort1.IsOpen)//串口没打开则打开串口
             {
-                serialPort1.PortName = MenuForm.ComStr;
-                serialPort1.Open();
+                try
+                {
+                    serialPort1.PortName = MenuForm.ComStr;
+                    serialPort1.Open();
+                }
+                catch (Exception)
+                {
+                    MenuForm.ChildFormErrorFlag = true;
+                    MenuForm.MenuFormFlag = true; this.Dispose();
+                }
                 if (serialPort1.IsOpen)
                 {
                     try
