@@ -175,17 +175,23 @@ namespace DALMETRA
                         if (ReadData == (byte)framehead && Com_fillidx == 0)
                         {
                             Com_dataframe[Com_fillidx++] = ReadData;
-                            ComRcvTimer.Enabled = true;
-                            ComRcvTimer.Stop();
-                            ComRcvTimer.Start();
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                ComRcvTimer.Enabled = true;
+                                ComRcvTimer.Stop();
+                                ComRcvTimer.Start();
+                            });
                         }
                         else if (ReadData == (byte)(framehead >> 8) && Com_fillidx == 1)
                         {
                             bFilling = true;//start filling data
                             Com_dataframe[Com_fillidx++] = ReadData;
-                            ComRcvTimer.Enabled = true;
-                            ComRcvTimer.Stop();
-                            ComRcvTimer.Start();
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                ComRcvTimer.Enabled = true;
+                                ComRcvTimer.Stop();
+                                ComRcvTimer.Start();
+                            });
                         }
                         else
                             Com_fillidx = 0;
@@ -198,17 +204,21 @@ namespace DALMETRA
                             framelength = (short)(Com_dataframe[2] | (Com_dataframe[3] << 8));
                         if (framelength == Com_fillidx)
                         {
-                            ComRcvTimer.Stop();
-                            ComRcvTimer.Enabled = false;
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                ComRcvTimer.Stop();
+                                ComRcvTimer.Enabled = false;
+                            });
                             crc_result = CRC_8.CRC8(Com_dataframe, framelength);
                             if (crc_result == 0)
                             {
+                                byte[] frame = (byte[])Com_dataframe.Clone();
                                 switch (framelength)
                                 {
                                     case 15://test connect
-                                        this.Invoke(new EventHandler((a, b) =>
+                                        MenuForm.PostToUi(this, new EventHandler((a, b) =>
                                         {
-                                            object _8 = BytesTOStruct(Com_dataframe, typeof(_8Bytes_union), 4);
+                                            object _8 = BytesTOStruct(frame, typeof(_8Bytes_union), 4);
                                             _8Bytes_union _8Bytes_Union = (_8Bytes_union)_8;
                                             ADE9000_VOLMIN = _8Bytes_Union.VOLMIN;
                                             ADE9000_CURMIN = _8Bytes_Union.CURMIN;
@@ -217,9 +227,9 @@ namespace DALMETRA
                                         }));
                                         break;
                                     case 29://get start and end time
-                                        this.Invoke(new EventHandler((a, b) =>
+                                        MenuForm.PostToUi(this, new EventHandler((a, b) =>
                                         {
-                                            object _24 = BytesTOStruct(Com_dataframe, typeof(_24Bytes_union), 4);
+                                            object _24 = BytesTOStruct(frame, typeof(_24Bytes_union), 4);
                                             _24Bytes_union _24Bytes_Union = (_24Bytes_union)_24;
                                             starttimelabel.Text = _24Bytes_Union.StartYear.ToString() + "-" + _24Bytes_Union.StartMonth.ToString()
                                                 + "-" + _24Bytes_Union.StartDay.ToString() + " " + _24Bytes_Union.StartHours.ToString() +
@@ -230,9 +240,9 @@ namespace DALMETRA
                                         }));
                                         break;
                                     case 17://get start time
-                                        this.Invoke(new EventHandler((a, b) =>
+                                        MenuForm.PostToUi(this, new EventHandler((a, b) =>
                                         {
-                                            object _12 = BytesTOStruct(Com_dataframe, typeof(_12Bytes_union), 4);
+                                            object _12 = BytesTOStruct(frame, typeof(_12Bytes_union), 4);
                                             _12Bytes_union _12Bytes_Union = (_12Bytes_union)_12;
                                             starttimelabel.Text = _12Bytes_Union.StartYear.ToString() + "-" + _12Bytes_Union.StartMonth.ToString()
                                                 + "-" + _12Bytes_Union.StartDay.ToString() + " " + _12Bytes_Union.StartHours.ToString() +
@@ -240,9 +250,9 @@ namespace DALMETRA
                                         }));
                                         break;
                                     case 30:
-                                            this.Invoke(new EventHandler((a, b) =>
+                                            MenuForm.PostToUi(this, new EventHandler((a, b) =>
                                             {
-                                                object _25 = BytesTOStruct(Com_dataframe, typeof(_25Bytes_union), 4);
+                                                object _25 = BytesTOStruct(frame, typeof(_25Bytes_union), 4);
                                                 _25Bytes_union _25Bytes_Union = (_25Bytes_union)_25;
                                                 MenuForm.overloadingResetData.ResetData(watth1label, _25Bytes_Union.wattf_wh, 7);
                                                 MenuForm.overloadingResetData.ResetData(watth2label, _25Bytes_Union.watta_wh, 7);
@@ -254,9 +264,9 @@ namespace DALMETRA
                                             }));
                                         break;
                                     case 25:
-                                            this.Invoke(new EventHandler((a, b) =>
+                                            MenuForm.PostToUi(this, new EventHandler((a, b) =>
                                             {
-                                                object _20 = BytesTOStruct(Com_dataframe, typeof(_20Bytes_union), 4);
+                                                object _20 = BytesTOStruct(frame, typeof(_20Bytes_union), 4);
                                                 _20Bytes_union _20Bytes_Union = (_20Bytes_union)_20;
                                                 if (_20Bytes_Union.Vf <= ADE9000_VOLMIN)
                                                     flabel1.Text = "";
@@ -269,9 +279,9 @@ namespace DALMETRA
                                             }));
                                         break;
                                     case 37:
-                                            this.Invoke(new EventHandler((a, b) =>
+                                            MenuForm.PostToUi(this, new EventHandler((a, b) =>
                                             {
-                                                object _32 = BytesTOStruct(Com_dataframe, typeof(_32Bytes_union), 4);
+                                                object _32 = BytesTOStruct(frame, typeof(_32Bytes_union), 4);
                                                 _32Bytes_union _32Bytes_Union = (_32Bytes_union)_32;
                                                 if ((_32Bytes_Union.vaa_va * 1000) <= (ADE9000_VOLMIN * ADE9000_CURMIN))
                                                     coslabel1.Text = "";

@@ -227,17 +227,23 @@ namespace DALMETRA
                                 // byte: at 115200 baud, 121 bytes take about 10.5 ms, against the
                                 // default 100 ms.
                                 Com_dataframe[Com_fillidx++] = rd_byte;
-                                ComRcvTimer.Enabled = true;
-                                ComRcvTimer.Stop();
-                                ComRcvTimer.Start();
+                                MenuForm.PostToUi(this, delegate
+                                {
+                                    ComRcvTimer.Enabled = true;
+                                    ComRcvTimer.Stop();
+                                    ComRcvTimer.Start();
+                                });
                             }
                             else if ((rd_byte == (byte)((head >> 8) & 0xFF)) && (Com_fillidx == 1))
                             {
                                 bFilling = true;
                                 Com_dataframe[Com_fillidx++] = rd_byte;
-                                ComRcvTimer.Enabled = true;
-                                ComRcvTimer.Stop();
-                                ComRcvTimer.Start();
+                                MenuForm.PostToUi(this, delegate
+                                {
+                                    ComRcvTimer.Enabled = true;
+                                    ComRcvTimer.Stop();
+                                    ComRcvTimer.Start();
+                                });
                             }
                             else
                                 Com_fillidx = 0;
@@ -256,8 +262,11 @@ namespace DALMETRA
 
                             if (framelength == Com_fillidx)                            //收完一帧
                             {
-                                ComRcvTimer.Stop();
-                                ComRcvTimer.Enabled = false;
+                                MenuForm.PostToUi(this, delegate
+                                {
+                                    ComRcvTimer.Stop();
+                                    ComRcvTimer.Enabled = false;
+                                });
 
                                 // The check runs over all framelength bytes including the trailing
                                 // check byte, and a zero result is taken as a valid frame. Only
@@ -265,26 +274,26 @@ namespace DALMETRA
                                 crc_result = CRC_8.CRC8(Com_dataframe, framelength);
                                 if (crc_result == 0)
                                 {
+                                    byte[] frame = (byte[])Com_dataframe.Clone();
                                     switch (framelength)
                                     {
                                         case 121:     //00   00   79H  00H  回读一级菜单
-                                            // Control.Invoke blocks until the delegate returns, so
-                                            // the parser cannot overwrite Com_dataframe while the
-                                            // structure is being copied out of it. It also runs
-                                            // the label updates on the UI thread, because
-                                            // DataReceived is raised on a worker thread.
-                                            this.Invoke(new EventHandler(delegate
+                                            // DataReceived runs on a worker thread.
+                                            // MenuForm.PostToUi runs the delegate on the UI thread
+                                            // without waiting, so the delegate reads its own copy
+                                            // of the frame while Com_dataframe takes the next one.
+                                            MenuForm.PostToUi(this, new EventHandler(delegate
                                             {
                                                 // Offset 4 skips the header and length bytes.
-                                                object v = BytesTOStruct(Com_dataframe, typeof(_116Bytes_union), 4);
+                                                object v = BytesTOStruct(frame, typeof(_116Bytes_union), 4);
                                                 _116Bytes_union q = (_116Bytes_union)v;
                                                 ADE9000_VOLMIN = q.VOLMIN;
                                                 ADE9000_CURMIN = q.CURMIN;
 
                                                 // Only 0 to 2 match the three items added in the
-                                                // constructor. A larger value throws, Invoke passes
-                                                // the exception back to the catch below, and the
-                                                // labels after this line keep their old values.
+                                                // constructor. A larger value throws, PostToUi drops
+                                                // the rest of the frame, and the labels after this
+                                                // line keep their old values.
                                                 comboBox1.SelectedIndex = q.Channel_1P;
 
                                                 // The frequency stays blank while the voltage is at

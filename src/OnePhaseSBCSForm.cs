@@ -201,17 +201,23 @@ namespace DALMETRA
                             // The receive timer is restarted only on the two header bytes. The
                             // rest of the frame must arrive within one timer interval, or the tick
                             // discards it.
-                            ComRcvTimer.Enabled = true;
-                            ComRcvTimer.Stop();
-                            ComRcvTimer.Start();
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                ComRcvTimer.Enabled = true;
+                                ComRcvTimer.Stop();
+                                ComRcvTimer.Start();
+                            });
                         }
                         else if ((Com_enctdta == (byte)(Com_dataheader >> 8)) && (Com_fillidx == 1))
                         {
                             bFilling = true;
                             Com_dataframe[Com_fillidx++] = Com_enctdta;
-                            ComRcvTimer.Enabled = true;
-                            ComRcvTimer.Stop();
-                            ComRcvTimer.Start();
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                ComRcvTimer.Enabled = true;
+                                ComRcvTimer.Stop();
+                                ComRcvTimer.Start();
+                            });
                         }
                         else
                             Com_fillidx = 0;
@@ -224,26 +230,30 @@ namespace DALMETRA
                             framelength = (short)(Com_dataframe[2] + (Com_dataframe[3] << 8));
                         if (framelength == Com_fillidx)
                         {
-                            ComRcvTimer.Stop();
-                            ComRcvTimer.Enabled = false;
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                ComRcvTimer.Stop();
+                                ComRcvTimer.Enabled = false;
+                            });
                             // The CRC runs over every byte of the frame, including the check byte
                             // itself, and a result of 0 means the frame is intact.
                             ckdta = DALMETRA.CRC_8.CRC8(Com_dataframe, framelength);
                             if (ckdta == 0)
                             {
+                                byte[] frame = (byte[])Com_dataframe.Clone();
                                 // Each frame length is 4 header bytes plus the struct size plus 1
                                 // check byte: 4+6+1 = 11, 4+2+1 = 7 and 4+16+1 = 21. Any other
                                 // length is received and then dropped.
                                 switch (framelength)
                                 {
                                     case 11:
-                                        // DataReceived runs on a worker thread, so the UI is
-                                        // updated through Invoke. Invoke blocks until the delegate
-                                        // returns, so Com_dataframe is parsed before the loop
-                                        // reads more bytes into it.
-                                        this.Invoke(new EventHandler(delegate
+                                        // DataReceived runs on a worker thread. MenuForm.PostToUi
+                                        // runs the delegate on the UI thread without waiting, so
+                                        // the delegate reads its own copy of the frame while
+                                        // Com_dataframe takes the next one.
+                                        MenuForm.PostToUi(this, new EventHandler(delegate
                                         {
-                                            Object OnePhase_transformValue = BytesTOStruct(Com_dataframe, typeof(_6Bytes_union),4);
+                                            Object OnePhase_transformValue = BytesTOStruct(frame, typeof(_6Bytes_union),4);
                                             _6Bytes_union OnePhase_transformToStrings = (_6Bytes_union)OnePhase_transformValue;
                                             ADE9000_VOLMIN = OnePhase_transformToStrings.VOLMIN;
                                             channel = OnePhase_transformToStrings.Channel_1P;
@@ -274,17 +284,17 @@ namespace DALMETRA
                                         }));
                                         break;
                                     case 7:
-                                        this.Invoke(new EventHandler(delegate
+                                        MenuForm.PostToUi(this, new EventHandler(delegate
                                         {  
-                                            Object OnePhase_RecDuratinValue = BytesTOStruct(Com_dataframe, typeof(_2Bytes_union), 4);
+                                            Object OnePhase_RecDuratinValue = BytesTOStruct(frame, typeof(_2Bytes_union), 4);
                                             _2Bytes_union OnePhase_RecDuratin = (_2Bytes_union)OnePhase_RecDuratinValue;
                                             Reclabel.Text = OnePhase_RecDuratin.RecDuration.ToString() + "s";
                                         }));
                                         break;
                                     case 21:
-                                        this.Invoke(new EventHandler(delegate
+                                        MenuForm.PostToUi(this, new EventHandler(delegate
                                         {
-                                            Object OnePhase_valueFormsg = BytesTOStruct(Com_dataframe,typeof(_16Bytes_union),4);
+                                            Object OnePhase_valueFormsg = BytesTOStruct(frame,typeof(_16Bytes_union),4);
                                             _16Bytes_union transformToStrings = (_16Bytes_union)OnePhase_valueFormsg;
                                             // Frequency is blanked while the RMS voltage is at or
                                             // below the threshold taken from the last 11-byte

@@ -258,17 +258,23 @@ namespace DALMETRA
                         if ((ByteReceived == (byte)(FrameHeader) && Com_fillidx == 0))
                         {
                             Com_dataframe[Com_fillidx++] = ByteReceived;
-                            ComRcvTimer.Enabled = true;
-                            ComRcvTimer.Stop();
-                            ComRcvTimer.Start();
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                ComRcvTimer.Enabled = true;
+                                ComRcvTimer.Stop();
+                                ComRcvTimer.Start();
+                            });
                         }
                         else if ((ByteReceived == (byte)(FrameHeader >> 8)) && (Com_fillidx == 1))
                         {
                             bFilling = true;
                             Com_dataframe[Com_fillidx++] = ByteReceived;
-                            ComRcvTimer.Enabled = true;
-                            ComRcvTimer.Stop();
-                            ComRcvTimer.Start();
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                ComRcvTimer.Enabled = true;
+                                ComRcvTimer.Stop();
+                                ComRcvTimer.Start();
+                            });
                         }
                         else
                             Com_fillidx = 0;
@@ -284,26 +290,30 @@ namespace DALMETRA
                         // catch below resets the parser.
                         if (framelength == Com_fillidx)
                         {
-                            ComRcvTimer.Stop();
-                            ComRcvTimer.Enabled = false;
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                ComRcvTimer.Stop();
+                                ComRcvTimer.Enabled = false;
+                            });
                             FrameCRC8 = CRC_8.CRC8(Com_dataframe, framelength);
                             // The frame is used only when CRC8 over all framelength bytes returns
                             // 0. Valid frames of any other length are dropped silently.
                             if (FrameCRC8 == 0)
                             {
+                                byte[] frame = (byte[])Com_dataframe.Clone();
                                 // Each length is 4 header bytes, the payload and 1 CRC byte: 15 =
                                 // 4+10+1, 7 = 4+2+1, 29 = 4+24+1.
                                 switch (framelength)
                                 {
                                     case 15:
                                         {
-                                            // DataReceived runs off the UI thread, so controls are
-                                            // touched through Invoke. Invoke blocks until the
-                                            // delegate finishes, so Com_dataframe is not
-                                            // overwritten while it is read.
-                                            this.Invoke(new EventHandler(delegate
+                                            // DataReceived runs on a worker thread.
+                                            // MenuForm.PostToUi runs the delegate on the UI thread
+                                            // without waiting, so the delegate reads its own copy
+                                            // of the frame while Com_dataframe takes the next one.
+                                            MenuForm.PostToUi(this, new EventHandler(delegate
                                             {
-                                                object obj = BytesTOStruct(Com_dataframe, typeof(_10Bytes_union), 4);
+                                                object obj = BytesTOStruct(frame, typeof(_10Bytes_union), 4);
                                                 _10Bytes_union _10Bytes = (_10Bytes_union)obj;
                                                 ADE9000_VOLMIN = _10Bytes.VOLMIN;
                                                 ADE9000_CURMIN = _10Bytes.CURMIN;
@@ -338,9 +348,9 @@ namespace DALMETRA
                                         }
                                     case 7:
                                         {
-                                            this.Invoke(new EventHandler(delegate
+                                            MenuForm.PostToUi(this, new EventHandler(delegate
                                             {
-                                                object obj = BytesTOStruct(Com_dataframe, typeof(_2Bytes_union), 4);
+                                                object obj = BytesTOStruct(frame, typeof(_2Bytes_union), 4);
                                                 _2Bytes_union _2Bytes = (_2Bytes_union)obj;
                                                 // Recording duration in whole seconds, 0 to 65535.
                                                 Reclabel.Text = _2Bytes.RecDuration.ToString() + "s";
@@ -351,9 +361,9 @@ namespace DALMETRA
                                         }
                                     case 29:
                                         {
-                                            this.Invoke(new EventHandler(delegate
+                                            MenuForm.PostToUi(this, new EventHandler(delegate
                                             {
-                                                object obj = BytesTOStruct(Com_dataframe, typeof(_24Bytes_union), 4);
+                                                object obj = BytesTOStruct(frame, typeof(_24Bytes_union), 4);
                                                 _24Bytes_union _24Bytes = (_24Bytes_union)obj;
                                                 // X is minus the point count: 0, -1, -2 and so on,
                                                 // so newer samples plot further left. Clearing a

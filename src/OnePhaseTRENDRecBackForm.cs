@@ -263,17 +263,23 @@ namespace DALMETRA
                         if (ch == (byte)(head & 0xFF) && Com_fillidx == 0)
                         {
                             Com_dataframe[Com_fillidx++] = ch;
-                            ComRcvTimer.Enabled = true;
-                            ComRcvTimer.Stop();
-                            ComRcvTimer.Start();
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                ComRcvTimer.Enabled = true;
+                                ComRcvTimer.Stop();
+                                ComRcvTimer.Start();
+                            });
                         }
                         else if (ch == (byte)((head >> 8) & 0xFF) && Com_fillidx == 1)
                         {
                             bFilling = true;
                             Com_dataframe[Com_fillidx++] = ch;
-                            ComRcvTimer.Enabled = true;
-                            ComRcvTimer.Stop();
-                            ComRcvTimer.Start();
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                ComRcvTimer.Enabled = true;
+                                ComRcvTimer.Stop();
+                                ComRcvTimer.Start();
+                            });
                         }
                         else Com_fillidx = 0;
                     }
@@ -288,8 +294,11 @@ namespace DALMETRA
 
                         if (framelength == Com_fillidx)
                         {
-                            ComRcvTimer.Stop();
-                            ComRcvTimer.Enabled = false;
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                ComRcvTimer.Stop();
+                                ComRcvTimer.Enabled = false;
+                            });
                             // The CRC runs over all framelength bytes, including the last one. A
                             // result of 0 marks an intact frame.
                             sum = CRC_8.CRC8(Com_dataframe, framelength);
@@ -297,6 +306,7 @@ namespace DALMETRA
                             /*校验通过*/
                             if (sum == 0)
                             {
+                                byte[] frame = (byte[])Com_dataframe.Clone();
                                 // Only the frame length tells the replies apart. 7 = 4
                                 // header/length bytes + the 2-byte _2Bytes_union + 1 CRC byte. 41
                                 // = 4 + the 36-byte _36Bytes_union + 1. Any other length is
@@ -304,15 +314,16 @@ namespace DALMETRA
                                 switch (framelength)
                                 {                                   
                                     case 7://Play(Next,Previous,Home,End)
-                                        // Invoke blocks this worker thread until the UI delegate
-                                        // returns, so Com_dataframe is read before the next byte
-                                        // can overwrite it.
-                                        this.Invoke(new EventHandler(delegate
+                                        // DataReceived runs on a worker thread. MenuForm.PostToUi
+                                        // runs the delegate on the UI thread without waiting, so
+                                        // the delegate reads its own copy of the frame while
+                                        // Com_dataframe takes the next one.
+                                        MenuForm.PostToUi(this, new EventHandler(delegate
                                         {                                            
                                             _2Bytes_union _2Bytes = new _2Bytes_union();
                                             // Offset 4 skips the two header bytes and the two
                                             // length bytes.
-                                            object objtmp = BytesTOStruct(Com_dataframe, typeof(_2Bytes_union), System.Runtime.InteropServices.Marshal.SizeOf(Com_dataframe[0]) * 4);
+                                            object objtmp = BytesTOStruct(frame, typeof(_2Bytes_union), System.Runtime.InteropServices.Marshal.SizeOf(frame[0]) * 4);
                                             _2Bytes = (_2Bytes_union)objtmp;
 
                                             /*置滚动条到数据起始处*/
@@ -332,11 +343,11 @@ namespace DALMETRA
                                         break;
 
                                     case 41://Rec02:返回测量数据
-                                        this.Invoke(new EventHandler(delegate
+                                        MenuForm.PostToUi(this, new EventHandler(delegate
                                         {                                            
 
                                             _36Bytes_union _36Bytes = new _36Bytes_union();
-                                            object objtmp = BytesTOStruct(Com_dataframe, typeof(_36Bytes_union), System.Runtime.InteropServices.Marshal.SizeOf(Com_dataframe[0]) * 4);
+                                            object objtmp = BytesTOStruct(frame, typeof(_36Bytes_union), System.Runtime.InteropServices.Marshal.SizeOf(frame[0]) * 4);
                                             _36Bytes = (_36Bytes_union)objtmp;
 
                                             /*显示数据*/
@@ -376,9 +387,8 @@ namespace DALMETRA
 
                                             // Only three channels are listed, so the index must be
                                             // 0–2, and TbasecomboBox accepts only 0–1. An
-                                            // out-of-range value throws, Invoke rethrows it on the
-                                            // worker thread, and the catch below resets the
-                                            // parser.
+                                            // out-of-range value throws, and PostToUi drops the
+                                            // rest of the frame.
                                             ChannelcomboBox.SelectedIndex = (int)(_36Bytes.WaveFormCh_1P);
                                             TbasecomboBox.SelectedIndex = (int)(_36Bytes.TrendTimeUnit);                                                                                        
                                         }));

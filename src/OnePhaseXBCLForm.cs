@@ -181,9 +181,12 @@ namespace DALMETRA
                                 // defaults to 100 ms. At 115200 baud with the default 8N1 framing
                                 // that is about 11520 bytes/s, so a 25-byte frame takes about 2.2
                                 // ms.
-                                this.ComRcvTimer.Enabled = true;
-                                this.ComRcvTimer.Stop();//关闭
-                                this.ComRcvTimer.Start(); //开启
+                                MenuForm.PostToUi(this, delegate
+                                {
+                                    this.ComRcvTimer.Enabled = true;
+                                    this.ComRcvTimer.Stop();//关闭
+                                    this.ComRcvTimer.Start(); //开启
+                                });
                             }
                             //接收数据帧：帧头2
                             else if (com_data == (byte)(ReceiveCMD >> 8) && Com_fillidx == 1)//接着上一次的字节识别
@@ -191,9 +194,12 @@ namespace DALMETRA
                                 this.bFilling = true;  //开启接收数据帧
                                 this.Com_dataframe[this.Com_fillidx++] = com_data;
                                 //启动计时器
-                                this.ComRcvTimer.Enabled = true;
-                                this.ComRcvTimer.Stop();
-                                this.ComRcvTimer.Start();
+                                MenuForm.PostToUi(this, delegate
+                                {
+                                    this.ComRcvTimer.Enabled = true;
+                                    this.ComRcvTimer.Stop();
+                                    this.ComRcvTimer.Start();
+                                });
                             }
                             else
                                 this.Com_fillidx = 0;
@@ -213,8 +219,11 @@ namespace DALMETRA
                             //如果接受数据量(指针）等于数据量
                             if (framelength == Com_fillidx)
                             {
-                                ComRcvTimer.Stop();
-                                this.ComRcvTimer.Enabled = false;//关闭计时
+                                MenuForm.PostToUi(this, delegate
+                                {
+                                    ComRcvTimer.Stop();
+                                    this.ComRcvTimer.Enabled = false;//关闭计时
+                                });
 
                                 //CRC-8校验
                                 iReceiveCRC8 = CRC_8.CRC8(this.Com_dataframe, (int)this.framelength);
@@ -223,22 +232,23 @@ namespace DALMETRA
                                 // or whose length matches no case, are dropped without notice.
                                 if (iReceiveCRC8 == 0)
                                 {  //设置标志位
+                                    byte[] frame = (byte[])Com_dataframe.Clone();
                                     //根据收到数据量控制响应函数
                                     switch (framelength)
                                     {
                                         // 15 = 4 + the 10-byte _10Bytes_union + 1 CRC.
                                         case 15:
-                                            // DataReceived runs on a worker thread, so UI work is
-                                            // marshalled. Invoke blocks until the UI thread has
-                                            // decoded Com_dataframe, so the buffer is not refilled
-                                            // or reset while it is being read.
-                                            this.Invoke(new EventHandler
+                                            // DataReceived runs on a worker thread.
+                                            // MenuForm.PostToUi runs the delegate on the UI thread
+                                            // without waiting, so the delegate reads its own copy
+                                            // of the frame while Com_dataframe takes the next one.
+                                            MenuForm.PostToUi(this, new EventHandler
                                                     (
                                                         delegate (Object a, EventArgs b)
                                                         {
                                                             //数据类型转换(截取4-15长度）存于Data_1，类型为1
                                                             object obj = BytesTOStruct(
-                                                                                        this.Com_dataframe,
+                                                                                        frame,
                                                                                         typeof(_10Bytes_union),
                                                                                         4);
                                                             //_10Bytes_union类存储数据
@@ -338,13 +348,13 @@ namespace DALMETRA
 
                                         // 7 = 4 + the 2-byte _2Bytes_union + 1 CRC.
                                         case 7:
-                                            this.Invoke(new EventHandler
+                                            MenuForm.PostToUi(this, new EventHandler
                                                     (
                                                         delegate (Object a, EventArgs b)
                                                         {
                                                             //数据类型转换(截取4-7长度）存于Data_2，类型为2
                                                             object obj = BytesTOStruct(
-                                                                                        this.Com_dataframe,
+                                                                                        frame,
                                                                                         typeof(_2Bytes_union),
                                                                                         4);
                                                             //_2Bytes_union类存储数据
@@ -357,13 +367,13 @@ namespace DALMETRA
                               
                                         // 25 = 4 + the 20-byte _20Bytes_union + 1 CRC.
                                         case 25:
-                                            this.Invoke(new EventHandler
+                                            MenuForm.PostToUi(this, new EventHandler
                                                     (
                                                         delegate (Object a, EventArgs b)
                                                         {
                                                             //数据类型转换(截取4-25长度）存于Data_3，类型为3
                                                             object obj = BytesTOStruct(
-                                                                                        this.Com_dataframe,
+                                                                                        frame,
                                                                                         typeof(_20Bytes_union),
                                                                                         4);
                                                             //_20Bytes_union类存储数据
@@ -383,13 +393,13 @@ namespace DALMETRA
 
                                         // 14 = 4 + the 9-byte _9Bytes_union + 1 CRC.
                                         case 14:
-                                            this.Invoke(new EventHandler
+                                            MenuForm.PostToUi(this, new EventHandler
                                                     (
                                                         delegate (Object a, EventArgs b)
                                                         {
                                                             //数据类型转换(截取4-14长度）存于Data_4，类型为4
                                                             object obj = BytesTOStruct(
-                                                                                        this.Com_dataframe,
+                                                                                        frame,
                                                                                         typeof(_9Bytes_union),
                                                                                         4);
                                                             //_9Bytes_union类存储数据

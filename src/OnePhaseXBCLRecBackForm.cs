@@ -11,8 +11,8 @@ namespace DALMETRA
 {
     /// <summary>
     /// Replay form for one recording. Frames from the instrument arrive on the serial thread and
-    /// update controls through Invoke. Button clicks and the seek bar send commands back over the
-    /// same port.
+    /// update controls through MenuForm.PostToUi. Button clicks and the seek bar send commands back
+    /// over the same port.
     /// </summary>
     public class OnePhaseXBCLRecBackForm : Form
     {
@@ -288,9 +288,12 @@ namespace DALMETRA
                             // before the frame is complete, the partial frame is thrown away. Its
                             // Interval is not set, so it keeps the Windows Forms default of 100
                             // ms.
-                            ComRcvTimer.Enabled = true;
-                            ComRcvTimer.Stop();
-                            ComRcvTimer.Start();
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                ComRcvTimer.Enabled = true;
+                                ComRcvTimer.Stop();
+                                ComRcvTimer.Start();
+                            });
                         }
                         else if ((rx == (Byte)(frame_header >> 8)) && (Com_fillidx == 1))
                         {
@@ -299,9 +302,12 @@ namespace DALMETRA
                             // stands, that second byte is 0x00.
                             bFilling = true;
                             Com_dataframe[Com_fillidx++] = rx;
-                            ComRcvTimer.Enabled = true;
-                            ComRcvTimer.Stop();
-                            ComRcvTimer.Start();
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                ComRcvTimer.Enabled = true;
+                                ComRcvTimer.Stop();
+                                ComRcvTimer.Start();
+                            });
                         }
                         else Com_fillidx = 0;
 
@@ -316,14 +322,18 @@ namespace DALMETRA
                         if (Com_fillidx == 4) framelength = (short)(((Com_dataframe[2] << 0) & 0xFF) + ((Com_dataframe[3] << 8) & 0xFF00));
                         if (framelength == Com_fillidx)
                         {
-                            ComRcvTimer.Stop();
-                            ComRcvTimer.Enabled = false;
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                ComRcvTimer.Stop();
+                                ComRcvTimer.Enabled = false;
+                            });
                             // The frame is accepted only when CRC8 over every byte, the trailing
                             // CRC byte included, comes out 0. A frame that fails is dropped
                             // without notice by the reset below.
                             CRC8 = CRC_8.CRC8(Com_dataframe, framelength);
                             if (CRC8 == 0)
                             {
+                                byte[] frame = (byte[])Com_dataframe.Clone();
                                 // Frame kinds are told apart only by total length: 31 for
                                 // _25Bytes_union, 7 for _2Bytes_union, 6 for _1Bytes_union and 14
                                 // for _9Bytes_union. The payload is always read from offset 4, so
@@ -331,12 +341,13 @@ namespace DALMETRA
                                 switch (framelength)
                                 {
                                     case 25 + 6:
-                                        // Invoke blocks this serial thread until the UI delegate
-                                        // has finished, so Com_dataframe is decoded before the
-                                        // parser can reuse it for the next frame.
-                                        this.Invoke(new EventHandler(delegate (Object a, EventArgs b)
+                                        // DataReceived runs on a worker thread. MenuForm.PostToUi
+                                        // runs the delegate on the UI thread without waiting, so
+                                        // the delegate reads its own copy of the frame while
+                                        // Com_dataframe takes the next one.
+                                        MenuForm.PostToUi(this, new EventHandler(delegate (Object a, EventArgs b)
                                         {
-                                            object msg = BytesTOStruct(Com_dataframe, typeof(_25Bytes_union), 4);
+                                            object msg = BytesTOStruct(frame, typeof(_25Bytes_union), 4);
                                             _25Bytes_union bytestruct = (_25Bytes_union)msg;
                                             Channel = bytestruct.Channel_1P;
                                             // Channel_1P values 0 to 2 select CH1 to CH3; any
@@ -394,9 +405,9 @@ namespace DALMETRA
                                         }));
                                         break;
                                     case 2 + 5:
-                                        this.Invoke(new EventHandler(delegate (Object a, EventArgs b)
+                                        MenuForm.PostToUi(this, new EventHandler(delegate (Object a, EventArgs b)
                                         {
-                                            object msg = BytesTOStruct(Com_dataframe, typeof(_2Bytes_union), 4);
+                                            object msg = BytesTOStruct(frame, typeof(_2Bytes_union), 4);
                                             _2Bytes_union bytestruct = (_2Bytes_union)msg;
                                             // Bit 15 set leaves the seek bar alone. Otherwise
                                             // frame 0 snaps it to the start and any other value
@@ -420,9 +431,9 @@ namespace DALMETRA
                                         }));
                                         break;
                                     case 1 + 5:
-                                        this.Invoke(new EventHandler(delegate (Object a, EventArgs b)
+                                        MenuForm.PostToUi(this, new EventHandler(delegate (Object a, EventArgs b)
                                         {
-                                            object msg = BytesTOStruct(Com_dataframe, typeof(_1Bytes_union), 4);
+                                            object msg = BytesTOStruct(frame, typeof(_1Bytes_union), 4);
                                             _1Bytes_union bytestruct = (_1Bytes_union)msg;
                                             ListPage = bytestruct.THDListPage;
                                             foreach (Control control in this.Controls)
@@ -487,9 +498,9 @@ namespace DALMETRA
                                         }));
                                         break;
                                     case 9 + 5:
-                                        this.Invoke(new EventHandler(delegate (Object a, EventArgs b)
+                                        MenuForm.PostToUi(this, new EventHandler(delegate (Object a, EventArgs b)
                                         {
-                                            object msg = BytesTOStruct(Com_dataframe, typeof(_9Bytes_union), 4);
+                                            object msg = BytesTOStruct(frame, typeof(_9Bytes_union), 4);
                                             _9Bytes_union bytestruct = (_9Bytes_union)msg;
                                             // PackNum is the order, 2 to 51, as in the list below;
                                             // order 2 goes to index 0 and order 51 to index 49.
@@ -562,8 +573,8 @@ namespace DALMETRA
             catch (Exception)
             {
                 // Any exception while reading or decoding drops the partial frame and leaves the
-                // parser waiting for a new header. This includes an exception that Invoke rethrows
-                // from a UI delegate, and a declared length beyond the buffer.
+                // parser waiting for a new header. This includes a declared length beyond the
+                // buffer.
                 Com_fillidx = 0;
                 framelength = 0;
                 bFilling = false;

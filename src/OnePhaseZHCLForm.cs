@@ -243,9 +243,12 @@ namespace DALMETRA
                             // The timer is restarted only on header bytes and keeps the default
                             // 100 ms interval. The rest of the frame must arrive within it; at
                             // 115200 baud, 45 bytes of 10 bits take about 4 ms.
-                            ComRcvTimer.Enabled = true;
-                            ComRcvTimer.Stop();
-                            ComRcvTimer.Start();
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                ComRcvTimer.Enabled = true;
+                                ComRcvTimer.Stop();
+                                ComRcvTimer.Start();
+                            });
                         }
                         //step2 . 同步帧头
 
@@ -253,9 +256,12 @@ namespace DALMETRA
                         {
                             bFilling = true;
                             Com_dataframe[Com_fillidx++] = Com_tempChar;
-                            ComRcvTimer.Enabled = true;
-                            ComRcvTimer.Stop();
-                            ComRcvTimer.Start();
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                ComRcvTimer.Enabled = true;
+                                ComRcvTimer.Stop();
+                                ComRcvTimer.Start();
+                            });
                         }
 
                         else Com_fillidx = 0;
@@ -273,8 +279,11 @@ namespace DALMETRA
                         // end of the buffer.
                         if (framelength == Com_fillidx)
                         {
-                            ComRcvTimer.Stop();
-                            ComRcvTimer.Enabled = false;
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                ComRcvTimer.Stop();
+                                ComRcvTimer.Enabled = false;
+                            });
 
                             // A result of 0 accepts the frame. A failed check drops it without
                             // notice, and the parser state is still reset below.
@@ -282,19 +291,21 @@ namespace DALMETRA
                             if (0 == checkstatus)
                             {
 
+                                byte[] frame = (byte[])Com_dataframe.Clone();
                                 // Each size is 4 header and length bytes, the payload struct, then
                                 // one more byte: 15 = 4+10+1, 45 = 4+40+1, 7 = 4+2+1, 37 = 4+32+1.
                                 // Any other length is checked and then dropped.
                                 switch (framelength)
                                 {
                                     case 15:
-                                        // Invoke blocks the receive thread until the UI thread has
-                                        // decoded the frame, so Com_dataframe cannot be refilled
-                                        // by the next frame while it is being read.
-                                        this.Invoke((EventHandler)((a, b) =>
+                                        // DataReceived runs on a worker thread. MenuForm.PostToUi
+                                        // runs the delegate on the UI thread without waiting, so
+                                        // the delegate reads its own copy of the frame while
+                                        // Com_dataframe takes the next one.
+                                        MenuForm.PostToUi(this, (EventHandler)((a, b) =>
                                         {
                                             // Offset 4 skips the header and length bytes.
-                                            object ob = BytesTOStruct(Com_dataframe, typeof(_10Bytes_union), 4);
+                                            object ob = BytesTOStruct(frame, typeof(_10Bytes_union), 4);
                                             _10Bytes_union uu = (_10Bytes_union)ob;
                                             ADE9000_VOLMIN = (double)uu.VOLMIN;
                                             ADE9000_CURMIN = (double)uu.CURMIN;
@@ -332,9 +343,9 @@ namespace DALMETRA
                                         break;
 
                                     case 45:
-                                        this.Invoke((EventHandler)((a, b) =>
+                                        MenuForm.PostToUi(this, (EventHandler)((a, b) =>
                                         {
-                                            object ob = BytesTOStruct(Com_dataframe, typeof(_40Bytes_union), 4);
+                                            object ob = BytesTOStruct(frame, typeof(_40Bytes_union), 4);
                                             _40Bytes_union hb = (_40Bytes_union)ob;
                                             
 
@@ -373,9 +384,9 @@ namespace DALMETRA
                                         }));
                                         break;
                                     case 7:
-                                        this.Invoke((EventHandler)((a, b) =>
+                                        MenuForm.PostToUi(this, (EventHandler)((a, b) =>
                                         {
-                                            object ob = BytesTOStruct(Com_dataframe, typeof(_2Bytes_union), 4);
+                                            object ob = BytesTOStruct(frame, typeof(_2Bytes_union), 4);
                                             _2Bytes_union sb = (_2Bytes_union)ob;
                                             Reclabel.Text= sb.RecDuration.ToString()+"s";
 
@@ -383,9 +394,9 @@ namespace DALMETRA
                                         }));
                                         break;
                                     case 37:
-                                        this.Invoke((EventHandler)((a, b) =>
+                                        MenuForm.PostToUi(this, (EventHandler)((a, b) =>
                                         {
-                                            object ob = BytesTOStruct(Com_dataframe, typeof(_32Bytes_union), 4);
+                                            object ob = BytesTOStruct(frame, typeof(_32Bytes_union), 4);
                                             _32Bytes_union bb = (_32Bytes_union)ob;
                                             
                                           // The raw _ma threshold makes the product a thousandth

@@ -86,8 +86,11 @@ namespace DALMETRA
                         if (c == 0x69 && Com_fillidx == 0)
                         {
                             Com_dataframe[Com_fillidx++] = c;
-                            ComRcvTimer.Stop();
-                            ComRcvTimer.Start();
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                ComRcvTimer.Stop();
+                                ComRcvTimer.Start();
+                            });
                         }
                         else if (c == 0x00 && Com_fillidx == 1)
                         {
@@ -100,11 +103,14 @@ namespace DALMETRA
                     Com_dataframe[Com_fillidx++] = c;
                     if (Com_fillidx == 4) framelength = (short)(Com_dataframe[2] | (Com_dataframe[3] << 8));
                     if (framelength != Com_fillidx) continue;
-                    ComRcvTimer.Stop();
+                    MenuForm.PostToUi(this, delegate
+                    {
+                        ComRcvTimer.Stop();
+                    });
                     if (framelength == 136 && CRC_8.CRC8(Com_dataframe, framelength) == 0)
                     {
                         RecclrForm._131Bytes_union data = (RecclrForm._131Bytes_union)RecclrForm.BytesTOStruct(Com_dataframe, typeof(RecclrForm._131Bytes_union), 4);
-                        this.Invoke(new EventHandler(delegate { ShowPage(data); }));
+                        MenuForm.PostToUi(this, new EventHandler(delegate { ShowPage(data); }));
                     }
                     Com_fillidx = 0;
                     framelength = 0;

@@ -389,9 +389,9 @@ namespace DALMETRA
         }
 
         /// <summary>
-        /// Runs on a serial-port thread, so every control access goes through Invoke. Invoke blocks
-        /// this loop until the UI work is done, so Com_dataframe is not overwritten while a handler
-        /// reads it.
+        /// Runs on a serial-port thread, so every control access goes through MenuForm.PostToUi,
+        /// which does not wait: each delegate reads its own copy of the frame while Com_dataframe
+        /// takes the next one.
         /// </summary>
         private void serialPort1_DataReceived(object sender, System.IO.Ports.SerialDataReceivedEventArgs e)
         {
@@ -421,18 +421,24 @@ namespace DALMETRA
                             if (dat == (byte)(framehead[kk]) && Com_fillidx == 0) //地址0为0X8D、0X8E、0X8F或0X90
                             {
                                 Com_dataframe[Com_fillidx++] = dat;
-                                ComRcvTimer.Enabled = true;
-                                ComRcvTimer.Stop();
-                                ComRcvTimer.Start();
+                                MenuForm.PostToUi(this, delegate
+                                {
+                                    ComRcvTimer.Enabled = true;
+                                    ComRcvTimer.Stop();
+                                    ComRcvTimer.Start();
+                                });
                                 break;
                             }
                             else if (dat == (byte)(framehead[kk] >> 8) && Com_fillidx == 1) //地址1为0X00
                             {
                                 bFilling = true;
                                 Com_dataframe[Com_fillidx++] = dat;
-                                ComRcvTimer.Enabled = true;
-                                ComRcvTimer.Stop();
-                                ComRcvTimer.Start();
+                                MenuForm.PostToUi(this, delegate
+                                {
+                                    ComRcvTimer.Enabled = true;
+                                    ComRcvTimer.Stop();
+                                    ComRcvTimer.Start();
+                                });
                                 break;
                             }
                             else
@@ -449,8 +455,11 @@ namespace DALMETRA
                             framelength = (short)(Com_dataframe[2] | (Com_dataframe[3] << 8));
                         if (framelength == Com_fillidx)
                         {
-                            ComRcvTimer.Stop();
-                            ComRcvTimer.Enabled = false;
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                ComRcvTimer.Stop();
+                                ComRcvTimer.Enabled = false;
+                            });
 
                             // The CRC runs over the whole frame, including its trailing byte, and
                             // a result of 0 is taken as a match. A frame that fails is dropped
@@ -459,14 +468,15 @@ namespace DALMETRA
 
                             if (db == 0)
                             {
+                                byte[] frame = (byte[])Com_dataframe.Clone();
                                 // The frame type is told only by its total length; any other
                                 // length is ignored.
                                 switch (framelength)
                                 {
                                     case 15://vectorgraph
-                                        this.Invoke((EventHandler)((a, b) =>
+                                        MenuForm.PostToUi(this, (EventHandler)((a, b) =>
                                         {
-                                            object _10objm = BytesTOStruct(Com_dataframe, typeof(_10Bytes_union), 4);
+                                            object _10objm = BytesTOStruct(frame, typeof(_10Bytes_union), 4);
                                             _10Bytes_union _10ultm = (_10Bytes_union)_10objm;
                                             ADE9000_VOLMIN = _10ultm.VOLMIN;
                                             ADE9000_CURMIN = _10ultm.CURMIN;
@@ -539,9 +549,9 @@ namespace DALMETRA
                                         );
                                         break;
                                     case 7://REC
-                                        this.Invoke((EventHandler)((a, b) =>
+                                        MenuForm.PostToUi(this, (EventHandler)((a, b) =>
                                         {
-                                            object _2objm = BytesTOStruct(Com_dataframe, typeof(_2Bytes_union), 4);
+                                            object _2objm = BytesTOStruct(frame, typeof(_2Bytes_union), 4);
                                             _2Bytes_union _2ultm = (_2Bytes_union)_2objm;
                                             Reclabel.Text = _2ultm.RecDuration.ToString() + "s";//recduration
                                         })
@@ -552,9 +562,9 @@ namespace DALMETRA
                                     // uses DrawVector_3P3W2CT.
                                     case 109:
                                     case 107://value
-                                        this.Invoke((EventHandler)((a, b) =>
+                                        MenuForm.PostToUi(this, (EventHandler)((a, b) =>
                                         {
-                                            object _102objm = BytesTOStruct(Com_dataframe, typeof(_102Bytes_union), 4);
+                                            object _102objm = BytesTOStruct(frame, typeof(_102Bytes_union), 4);
                                             _102Bytes_union _102ultm = (_102Bytes_union)_102objm;
                                             float[] phase = new float[6];
 
@@ -629,7 +639,7 @@ namespace DALMETRA
                                                 // V, and in the 2CT case I_ma, are passed by ref, so
                                                 // the drawing routine may replace them before the
                                                 // checks and displays below read them.
-                                                if (framelength == 107)
+                                                if ((frame[2] | (frame[3] << 8)) == 107)
                                                 {
                                                     phase = MenuForm.DrawVector_3P3W3CT(VectorpictureBox, ref _102ultm.V, _102ultm.I_ma, _102ultm.angles, clkwise, 25, 25, 100);
                                                 }
@@ -737,9 +747,9 @@ namespace DALMETRA
                                         );
                                         break;
                                     case 25://total pqs
-                                        this.Invoke((EventHandler)((a, b) =>
+                                        MenuForm.PostToUi(this, (EventHandler)((a, b) =>
                                         {
-                                            object _20objm = BytesTOStruct(Com_dataframe, typeof(_20Bytes_union), 4);
+                                            object _20objm = BytesTOStruct(frame, typeof(_20Bytes_union), 4);
                                             _20Bytes_union _20ultm = (_20Bytes_union)_20objm;
 
                                             // Power factor and sinθ are hidden when S*1000 is at

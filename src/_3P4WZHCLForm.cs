@@ -1302,7 +1302,10 @@ namespace DALMETRA
                                 // must therefore arrive within one interval of the second header
                                 // byte; no Interval is set, so that is the Timer default of 100
                                 // ms.
-                                ComRcvTimer.Enabled = true; ComRcvTimer.Stop(); ComRcvTimer.Start();
+                                MenuForm.PostToUi(this, delegate
+                                {
+                                    ComRcvTimer.Enabled = true; ComRcvTimer.Stop(); ComRcvTimer.Start();
+                                });
                                 break;
                             }
                             // Every entry in headerSequence is below 0x100, so its high byte is 0.
@@ -1314,7 +1317,10 @@ namespace DALMETRA
                             {
                                 bFilling = true; // full header matched
                                 Com_dataframe[Com_fillidx++] = data;
-                                ComRcvTimer.Enabled = true; ComRcvTimer.Stop(); ComRcvTimer.Start();
+                                MenuForm.PostToUi(this, delegate
+                                {
+                                    ComRcvTimer.Enabled = true; ComRcvTimer.Stop(); ComRcvTimer.Start();
+                                });
                                 break;
                             }
                             Com_fillidx = 0; // reset if no match
@@ -1337,23 +1343,27 @@ namespace DALMETRA
                         // resets the receiver.
                         if (framelength == Com_fillidx)
                         {
-                            ComRcvTimer.Stop(); ComRcvTimer.Enabled = false;
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                ComRcvTimer.Stop(); ComRcvTimer.Enabled = false;
+                            });
                             byte crc = CRC_8.CRC8(Com_dataframe, framelength);
                             // A result of 0 over the whole frame, trailing byte included, is taken
                             // as valid. Valid frames with any length other than the four cases
                             // below are dropped.
                             if (crc == 0)
                             {
+                                byte[] frame = (byte[])Com_dataframe.Clone();
                                 switch (framelength)
                                 {
                                     case 15:
-                                        // Invoke blocks this receive thread until the UI thread
-                                        // has decoded the frame. Until then, nothing can write the
-                                        // next frame into Com_dataframe, and the reset after the
-                                        // switch waits for the decode to finish.
-                                        Invoke(new EventHandler((s, a) =>
+                                        // DataReceived runs on a worker thread. MenuForm.PostToUi
+                                        // runs the delegate on the UI thread without waiting, so
+                                        // the delegate reads its own copy of the frame while
+                                        // Com_dataframe takes the next one.
+                                        MenuForm.PostToUi(this, new EventHandler((s, a) =>
                                         {
-                                            object pf = BytesTOStruct(Com_dataframe, typeof(_10Bytes_union), 4);
+                                            object pf = BytesTOStruct(frame, typeof(_10Bytes_union), 4);
                                             _10Bytes_union pm = (_10Bytes_union)pf;
                                             ADE9000_VOLMIN = pm.VOLMIN;
                                             ADE9000_CURMIN = pm.CURMIN;
@@ -1384,18 +1394,18 @@ namespace DALMETRA
                                         break;
 
                                     case 7:
-                                        Invoke(new EventHandler((s, a) =>
+                                        MenuForm.PostToUi(this, new EventHandler((s, a) =>
                                         {
-                                            object pf = BytesTOStruct(Com_dataframe, typeof(_2Bytes_union), 4);
+                                            object pf = BytesTOStruct(frame, typeof(_2Bytes_union), 4);
                                             _2Bytes_union pm = (_2Bytes_union)pf;
                                             Reclabel.Text = pm.RecDuration + "s";
                                         }));
                                         break;
 
                                     case 115:
-                                        Invoke(new EventHandler((s, a) =>
+                                        MenuForm.PostToUi(this, new EventHandler((s, a) =>
                                         {
-                                            object pf = BytesTOStruct(Com_dataframe, typeof(_110Bytes_union), 4);
+                                            object pf = BytesTOStruct(frame, typeof(_110Bytes_union), 4);
                                             _110Bytes_union pm = (_110Bytes_union)pf;
                                             // angle labels
                                             if (pm.V[0] <= ADE9000_VOLMIN || pm.I_ma[0] <= ADE9000_CURMIN) UI1label.Text = ""; else UI1label.Text = Convert.ToDouble(pm.angles[3]).ToString("#,##0.000") + "°";
@@ -1444,9 +1454,9 @@ namespace DALMETRA
                                         break;
 
                                     case 65:
-                                        Invoke(new EventHandler((s, a) =>
+                                        MenuForm.PostToUi(this, new EventHandler((s, a) =>
                                         {
-                                            object pf = BytesTOStruct(Com_dataframe, typeof(_60Bytes_union), 4);
+                                            object pf = BytesTOStruct(frame, typeof(_60Bytes_union), 4);
                                             _60Bytes_union pm = (_60Bytes_union)pf;
                                             // Apparent power is scaled by 1000 to compare with
                                             // VOLMIN times CURMIN. With the defaults 2.0 and 8.0
@@ -1483,7 +1493,6 @@ namespace DALMETRA
             catch (Exception)
             {
                 // Any exception from reading or decoding lands here and drops the partial frame.
-                // That includes exceptions thrown inside an Invoke callback.
                 Com_fillidx = 0;
                 framelength = 0;
                 bFilling = false;

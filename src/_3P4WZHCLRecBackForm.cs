@@ -260,9 +260,12 @@ private void serialPort1_DataReceived(object sender, SerialDataReceivedEventArgs
                                 // on payload bytes. Its interval (100 ms by default, since the
                                 // designer sets none) must therefore cover a whole frame. At
                                 // 115200 baud, 178 bytes take about 15 ms.
-                                ComRcvTimer.Enabled = true;//用于解决共用一个下位机通讯通道时，意外断掉的情况
-                                ComRcvTimer.Stop();
-                                ComRcvTimer.Start();
+                                MenuForm.PostToUi(this, delegate
+                                {
+                                    ComRcvTimer.Enabled = true;//用于解决共用一个下位机通讯通道时，意外断掉的情况
+                                    ComRcvTimer.Stop();
+                                    ComRcvTimer.Start();
+                                });
 
                                 break;
                             }
@@ -271,9 +274,12 @@ private void serialPort1_DataReceived(object sender, SerialDataReceivedEventArgs
                                 bFilling = true;
                                 Com_dataframe[Com_fillidx++] = fillonebyte;
 
-                                ComRcvTimer.Enabled = true;//用于解决共用一个下位机通讯通道时，意外断掉的情况
-                                ComRcvTimer.Stop();
-                                ComRcvTimer.Start();
+                                MenuForm.PostToUi(this, delegate
+                                {
+                                    ComRcvTimer.Enabled = true;//用于解决共用一个下位机通讯通道时，意外断掉的情况
+                                    ComRcvTimer.Stop();
+                                    ComRcvTimer.Start();
+                                });
 
                                 break;
                             }
@@ -301,8 +307,11 @@ private void serialPort1_DataReceived(object sender, SerialDataReceivedEventArgs
                         // exception.
                         if (framelength == Com_fillidx)
                         {
-                            ComRcvTimer.Stop();
-                            ComRcvTimer.Enabled = false;
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                ComRcvTimer.Stop();
+                                ComRcvTimer.Enabled = false;
+                            });
 
                             // The check byte is part of the run, and a frame is accepted only when
                             // the result over all framelength bytes is zero.
@@ -311,21 +320,23 @@ private void serialPort1_DataReceived(object sender, SerialDataReceivedEventArgs
 
                             if (checksum == 0x00)
                             {
+                                byte[] frame = (byte[])Com_dataframe.Clone();
                                 switch (framelength)
                                 {
                                     // 178 = 4 header bytes + 173 payload bytes + 1 check byte.
                                     case 178:
 
-                                        // Invoke blocks this thread until the UI work ends.
-                                        // Com_dataframe is therefore not refilled by the next
-                                        // frame while it is still being read.
-                                        Invoke(new EventHandler(delegate {
+                                        // DataReceived runs on a worker thread. MenuForm.PostToUi
+                                        // runs the delegate on the UI thread without waiting, so
+                                        // the delegate reads its own copy of the frame while
+                                        // Com_dataframe takes the next one.
+                                        MenuForm.PostToUi(this, new EventHandler(delegate {
 
                                             // Marshal.SizeOf pads this struct from 173 to 176
                                             // bytes. The copy reaches 3 bytes past the payload
-                                            // into trailing padding, so Com_dataframe must stay at
+                                            // into trailing padding, so frame must stay at
                                             // least 180 bytes long.
-                                            object objframe2 = BytesTOStruct(Com_dataframe, typeof(_173Bytes_union), 4);
+                                            object objframe2 = BytesTOStruct(frame, typeof(_173Bytes_union), 4);
 
                                             _173Bytes_union respframe2 = (_173Bytes_union)objframe2;
 
@@ -565,8 +576,7 @@ private void serialPort1_DataReceived(object sender, SerialDataReceivedEventArgs
                                             // Otherwise the position is PlayingFrame / (Frames −
                                             // 1) × 1000, so frame 49 of 99 gives 500. The result
                                             // must land in 0..1000: trackBar1.Value throws outside
-                                            // that range, and the exception reaches the catch
-                                            // below through Invoke.
+                                            // that range, and PostToUi drops the rest of the frame.
                                             if ((respframe2.PlayingFrame & 0x8000) == 0 && (respframe2.Frames & 0x8000) == 0)
                                                 trackBar1.Value = (int)Math.Round((float)(respframe2.PlayingFrame & 0x7FFF) / (float)((respframe2.Frames & 0x7FFF) - 1) * 1000);
 
@@ -580,9 +590,9 @@ private void serialPort1_DataReceived(object sender, SerialDataReceivedEventArgs
                                         break;
                                     // 7 = 4 header bytes + 2 payload bytes + 1 check byte.
                                     case 7:
-                                        Invoke(new EventHandler(delegate {
+                                        MenuForm.PostToUi(this, new EventHandler(delegate {
 
-                                            object objframe1 = BytesTOStruct(Com_dataframe, typeof(_2Bytes_union), 4);
+                                            object objframe1 = BytesTOStruct(frame, typeof(_2Bytes_union), 4);
 
                                             _2Bytes_union respframe1 = (_2Bytes_union)objframe1;
 
@@ -633,8 +643,8 @@ private void serialPort1_DataReceived(object sender, SerialDataReceivedEventArgs
             }
             catch (Exception exception)
             {
-                // An exception in the frame handler, or from the UI work rethrown by Invoke, drops
-                // the partial frame and restarts header search.
+                // An exception in the frame handler drops the partial frame and restarts header
+                // search.
                 Com_fillidx = 0;
                 framelength = 0;
                 bFilling = false;

@@ -227,12 +227,15 @@ namespace DALMETRA
                                 Com_dataframe[Com_fillidx++] = cmdHeadL;
                                 // Bytes time out detecting start
                                 //f使能计时器实时监控串口数据接收
-                                ComRcvTimer.Enabled = true;
-                                // Restarting here gives the rest of the frame one ComRcvTimer
-                                // interval, the default 100 ms since none is set. Payload bytes do
-                                // not restart it.
-                                ComRcvTimer.Stop();                            // Reset the Receiving timer
-                                ComRcvTimer.Start();
+                                MenuForm.PostToUi(this, delegate
+                                {
+                                    ComRcvTimer.Enabled = true;
+                                    // Restarting here gives the rest of the frame one ComRcvTimer
+                                    // interval, the default 100 ms since none is set. Payload bytes do
+                                    // not restart it.
+                                    ComRcvTimer.Stop();                            // Reset the Receiving timer
+                                    ComRcvTimer.Start();
+                                });
                                 break;
                             }
                             else if ((cmdHeadL == (byte)((fillcmdtype[i]) >> 8)) && (Com_fillidx == 1)) //second head
@@ -240,9 +243,12 @@ namespace DALMETRA
                                 bFilling = true;
                                 Com_dataframe[Com_fillidx++] = cmdHeadL;    
                                 // Bytes time out detecting start
-                                ComRcvTimer.Enabled = true;
-                                ComRcvTimer.Stop();                            // Reset the Receiving timer
-                                ComRcvTimer.Start();
+                                MenuForm.PostToUi(this, delegate
+                                {
+                                    ComRcvTimer.Enabled = true;
+                                    ComRcvTimer.Stop();                            // Reset the Receiving timer
+                                    ComRcvTimer.Start();
+                                });
                                 break;
                             }
                             else
@@ -268,8 +274,11 @@ namespace DALMETRA
                         if((framelength) == (Com_fillidx))
                         {
                             //Rec time out detecting disable
-                            ComRcvTimer.Stop();
-                            ComRcvTimer.Enabled = false;
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                ComRcvTimer.Stop();
+                                ComRcvTimer.Enabled = false;
+                            });
 
                             // The frame is accepted only when CRC8 over all framelength bytes
                             // gives 0. A failed check or an unknown length drops the frame, and
@@ -278,21 +287,21 @@ namespace DALMETRA
                            
                             if (ch == 0)
                             {                             
+                                byte[] frame = (byte[])Com_dataframe.Clone();
                                 // Each length is 4 bytes of header and length, then the payload
                                 // struct, then one last byte: 15 = 4 + 10 + 1, 7 = 4 + 2 + 1, 67 =
                                 // 4 + 62 + 1, 81 = 4 + 76 + 1.
                                 switch (framelength)//Com_fillidx
                                 {
                                     case 15:
-                                        // DataReceived runs off the UI thread, so controls are
-                                        // touched through Invoke. Invoke waits for the delegate,
-                                        // so Com_dataframe is not overwritten or reset while it is
-                                        // being read. An asynchronous call would lose that
-                                        // guarantee.
-                                        this.Invoke(new EventHandler(delegate
+                                        // DataReceived runs on a worker thread. MenuForm.PostToUi
+                                        // runs the delegate on the UI thread without waiting, so
+                                        // the delegate reads its own copy of the frame while
+                                        // Com_dataframe takes the next one.
+                                        MenuForm.PostToUi(this, new EventHandler(delegate
                                         {
                                             //设置数据上下限
-                                            object RcvData = BytesTOStruct(Com_dataframe, typeof(_10Bytes_union), 4);
+                                            object RcvData = BytesTOStruct(frame, typeof(_10Bytes_union), 4);
                                             _10Bytes_union SRcvData = (_10Bytes_union)RcvData;
                                             ADE9000_VOLMIN = SRcvData.VOLMIN;      //****根据接收到信号额定电压最小值修改变量值   
                                             ADE9000_CURMIN = SRcvData.CURMIN;      //****根据接收到信号额定电流最小值修改变量值 
@@ -376,17 +385,17 @@ namespace DALMETRA
                                         }));
                                         break;
                                     case 7://录制时间-定时录制                                                        
-                                        this.Invoke(new EventHandler(delegate
+                                        MenuForm.PostToUi(this, new EventHandler(delegate
                                         {
-                                            object RcvData = BytesTOStruct(Com_dataframe, typeof(_2Bytes_union), 4);
+                                            object RcvData = BytesTOStruct(frame, typeof(_2Bytes_union), 4);
                                             _2Bytes_union SRcvData = (_2Bytes_union)RcvData;
                                             this.Reclabel.Text = SRcvData.RecDuration + "s";                              //****更改录制时间   
                                         }));
                                         break;
                                     case 67://*/0x43        0xB1
-                                        this.Invoke(new EventHandler(delegate
+                                        MenuForm.PostToUi(this, new EventHandler(delegate
                                         {
-                                            object RcvData = BytesTOStruct(Com_dataframe, typeof(_62Bytes_union), 4);
+                                            object RcvData = BytesTOStruct(frame, typeof(_62Bytes_union), 4);
                                             _62Bytes_union SRcvData = (_62Bytes_union)RcvData;
                                             //通过电压结果判断相序
                                             //赋予临时变量，使得最后数据有效
@@ -434,10 +443,10 @@ namespace DALMETRA
                                         }));
                                         break;
                                     case 81://*/0x51        0xB4   
-                                        this.Invoke(new EventHandler(delegate
+                                        MenuForm.PostToUi(this, new EventHandler(delegate
                                         {
                                             //读取不平衡度数据，存储到内存变量中，在界面显示。最后间接存储到数据表中
-                                            object RcvData = BytesTOStruct(Com_dataframe, typeof(_76Bytes_union), 4);
+                                            object RcvData = BytesTOStruct(frame, typeof(_76Bytes_union), 4);
                                             _76Bytes_union SRcvData = (_76Bytes_union)RcvData;
                                             //判断如果电压值不正常，则电压不平衡度就显示为空
                                             if (Vtmp[0] <= ADE9000_VOLMIN || Vtmp[1] <= ADE9000_VOLMIN || Vtmp[2] <= ADE9000_VOLMIN)

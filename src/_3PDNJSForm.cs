@@ -212,21 +212,27 @@ namespace DALMETRA
                         if (com_Data == (byte)prefixA55AH && this.Com_fillidx == 0)
                         {
                             this.Com_dataframe[Com_fillidx++] = com_Data;
-                            this.ComRcvTimer.Enabled = true;
-                            // The timer is restarted only on the two header bytes, not on payload
-                            // bytes. The rest of the frame must therefore arrive within one
-                            // ComRcvTimer interval of the second header byte, or ComRcvTimer_Tick
-                            // discards it.
-                            this.ComRcvTimer.Stop();   //先停止再启动，防止数据来得比较慢定时器失去效果。
-                            this.ComRcvTimer.Start();
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                this.ComRcvTimer.Enabled = true;
+                                // The timer is restarted only on the two header bytes, not on payload
+                                // bytes. The rest of the frame must therefore arrive within one
+                                // ComRcvTimer interval of the second header byte, or ComRcvTimer_Tick
+                                // discards it.
+                                this.ComRcvTimer.Stop();   //先停止再启动，防止数据来得比较慢定时器失去效果。
+                                this.ComRcvTimer.Start();
+                            });
                         }
                         else if (com_Data == (byte)(prefixA55AH >> 8) && this.Com_fillidx == 1)
                         {
                             bFilling = true;
                             this.Com_dataframe[Com_fillidx++] = com_Data;
-                            this.ComRcvTimer.Enabled = true;
-                            this.ComRcvTimer.Stop();   //先停止再启动，防止数据来得比较慢定时器失去效果。
-                            this.ComRcvTimer.Start();
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                this.ComRcvTimer.Enabled = true;
+                                this.ComRcvTimer.Stop();   //先停止再启动，防止数据来得比较慢定时器失去效果。
+                                this.ComRcvTimer.Start();
+                            });
                         }
                         else
                             this.Com_fillidx = 0;
@@ -245,14 +251,18 @@ namespace DALMETRA
                         // declared length.
                         if (this.framelength == Com_fillidx)
                         {
-                            this.ComRcvTimer.Stop();
-                            this.ComRcvTimer.Enabled = false;
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                this.ComRcvTimer.Stop();
+                                this.ComRcvTimer.Enabled = false;
+                            });
                             CRC = CRC_8.CRC8(this.Com_dataframe, this.framelength);
                             // The CRC runs over the whole frame including its last byte, and a
                             // result of 0 is taken as a valid frame. Frames that fail are dropped
                             // without notice, because the state is reset below either way.
                             if (CRC == 0)//进行数据帧解析
                             {
+                                byte[] frame = (byte[])Com_dataframe.Clone();
                                 // The total length alone picks the payload layout, and the payload
                                 // always starts at offset 4. 0xF is 15 (4 + 10 + 1), 0x1D is 29 (4
                                 // + 24 + 1), 0x11 is 17 (4 + 12 + 1), 0x35 is 53 (4 + 48 + 1),
@@ -261,14 +271,13 @@ namespace DALMETRA
                                 switch (this.framelength)
                                 {
                                     case 0xF://10Byte数据帧
-                                        // DataReceived runs on a worker thread, so label updates
-                                        // must go through Invoke. Invoke blocks until the delegate
-                                        // finishes, so Com_dataframe is not overwritten while the
-                                        // delegate reads it. An asynchronous call here would need
-                                        // a copy of the buffer.
-                                        this.Invoke((EventHandler)delegate
+                                        // DataReceived runs on a worker thread. MenuForm.PostToUi
+                                        // runs the delegate on the UI thread without waiting, so
+                                        // the delegate reads its own copy of the frame while
+                                        // Com_dataframe takes the next one.
+                                        MenuForm.PostToUi(this, (EventHandler)delegate
                                         {
-                                            Object obj = BytesTOStruct(Com_dataframe, typeof(_10Bytes_union), 4);
+                                            Object obj = BytesTOStruct(frame, typeof(_10Bytes_union), 4);
                                             _10Bytes_union _10Bytes = (_10Bytes_union)obj;
                                             // These thresholds replace the defaults of 2 and 8.
                                             // They gate the frequency and power factor display in
@@ -318,9 +327,9 @@ namespace DALMETRA
                                         });
                                         break;
                                     case 0x1D://24Byte数据帧 
-                                        this.Invoke((EventHandler)delegate
+                                        MenuForm.PostToUi(this, (EventHandler)delegate
                                         {
-                                            Object obj = BytesTOStruct(Com_dataframe, typeof(_24Bytes_union), 4);
+                                            Object obj = BytesTOStruct(frame, typeof(_24Bytes_union), 4);
                                             _24Bytes_union _24Bytes = (_24Bytes_union)obj;
                                             // Fields are joined without zero padding, so hours 9,
                                             // minutes 5 and seconds 7 show as "9:5:7".
@@ -332,17 +341,17 @@ namespace DALMETRA
                                     // This frame carries only the start time, so the end time
                                     // label keeps its last text.
                                     case 0x11:
-                                        this.Invoke((EventHandler)delegate
+                                        MenuForm.PostToUi(this, (EventHandler)delegate
                                         {
-                                            Object obj = BytesTOStruct(Com_dataframe, typeof(_12Bytes_union), 4);
+                                            Object obj = BytesTOStruct(frame, typeof(_12Bytes_union), 4);
                                             _12Bytes_union _12Bytes = (_12Bytes_union)obj;
                                             this.starttimelabel.Text = _12Bytes.StartYear.ToString() + "-" + _12Bytes.StartMonth.ToString() + "-" + _12Bytes.StartDay.ToString() + " " + _12Bytes.StartHours.ToString() + ":" + _12Bytes.StartMinutes.ToString() + ":" + _12Bytes.StartSeconds.ToString();
                                         });
                                         break;
                                     case 0x35://48Byte数据帧
-                                        Invoke((EventHandler)delegate
+                                        MenuForm.PostToUi(this, (EventHandler)delegate
                                         {
-                                            Object obj = BytesTOStruct(Com_dataframe, typeof(_48Bytes_union), 4);
+                                            Object obj = BytesTOStruct(frame, typeof(_48Bytes_union), 4);
                                             _48Bytes_union _48Bytes = (_48Bytes_union)obj;
                                             // Phase II energies are shown only for WCType 2. The
                                             // totals below are shown for every wiring type.
@@ -378,9 +387,9 @@ namespace DALMETRA
                                         });
                                         break;
                                     case 0x29://36Byte数据帧
-                                        this.Invoke((EventHandler)delegate
+                                        MenuForm.PostToUi(this, (EventHandler)delegate
                                         {
-                                            Object obj = BytesTOStruct(Com_dataframe, typeof(_36Bytes_union), 4);
+                                            Object obj = BytesTOStruct(frame, typeof(_36Bytes_union), 4);
                                             _36Bytes_union _36Bytes = (_36Bytes_union)obj;
                                             // Frequency is blanked while that phase's voltage is
                                             // at or below VOLMIN. With the default of 2, a reading
@@ -410,9 +419,9 @@ namespace DALMETRA
                                         });
                                         break;
                                     case 0x41://60Byte数据帧
-                                        this.Invoke((EventHandler)delegate
+                                        MenuForm.PostToUi(this, (EventHandler)delegate
                                         {
-                                            Object obj = BytesTOStruct(Com_dataframe, typeof(_60Bytes_union), 4);
+                                            Object obj = BytesTOStruct(frame, typeof(_60Bytes_union), 4);
                                             _60Bytes_union _60Bytes = (_60Bytes_union)obj;
                                             // Power factor is blanked unless the apparent power
                                             // times 1000 exceeds VOLMIN × CURMIN. With the

@@ -240,9 +240,9 @@ namespace DALMETRA
 
         private void serialPort1_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
-            // Only the bytes counted here are read in this call; bytes arriving later raise
-            // another DataReceived event. The handler runs on a thread-pool thread, which is why
-            // every control update goes through Invoke.
+            // Only the bytes counted here are read in this call; bytes arriving later raise another
+            // DataReceived event. The handler runs on a thread-pool thread, which is why every
+            // control update goes through MenuForm.PostToUi.
             int Bytenums = serialPort1.BytesToRead;
 
             byte rcvbyte;
@@ -280,9 +280,12 @@ namespace DALMETRA
                                 // ComRcvTimer keeps the default 100 ms interval. It is restarted
                                 // only on the two header bytes, so it limits the time from the
                                 // frame start to its last byte, not the gap between bytes.
-                                ComRcvTimer.Enabled = true;
-                                ComRcvTimer.Stop();
-                                ComRcvTimer.Start();
+                                MenuForm.PostToUi(this, delegate
+                                {
+                                    ComRcvTimer.Enabled = true;
+                                    ComRcvTimer.Stop();
+                                    ComRcvTimer.Start();
+                                });
 
                                 break;
                             }
@@ -295,9 +298,12 @@ namespace DALMETRA
 
                                 Com_dataframe[Com_fillidx++] = rcvbyte;
 
-                                ComRcvTimer.Enabled = true;
-                                ComRcvTimer.Stop();
-                                ComRcvTimer.Start();
+                                MenuForm.PostToUi(this, delegate
+                                {
+                                    ComRcvTimer.Enabled = true;
+                                    ComRcvTimer.Stop();
+                                    ComRcvTimer.Start();
+                                });
 
                                 break;
                             }
@@ -323,8 +329,11 @@ namespace DALMETRA
                         // the parser.
                         if (framelength == Com_fillidx)
                         {
-                            ComRcvTimer.Stop();
-                            ComRcvTimer.Enabled = false;
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                ComRcvTimer.Stop();
+                                ComRcvTimer.Enabled = false;
+                            });
 
                             // The check runs over the whole frame, its last byte included. Only a
                             // zero result is accepted; any other frame is discarded without
@@ -333,6 +342,7 @@ namespace DALMETRA
 
                             if (returninfo == 0)
                             {
+                                byte[] frame = (byte[])Com_dataframe.Clone();
                                 // Each length selects one payload layout, read from offset 4. A
                                 // length of 15 carries the 10-byte settings, 7 the 2-byte
                                 // recording time, and 131 the 126-byte measurement block. A frame
@@ -340,11 +350,11 @@ namespace DALMETRA
                                 switch (framelength)
                                 {
                                     case 15:
-                                        Invoke(new EventHandler(delegate
+                                        MenuForm.PostToUi(this, new EventHandler(delegate
                                         {
                                             _10Bytes_union temp_union;
                                             object obj;
-                                            obj = (object)BytesTOStruct(Com_dataframe, typeof(_10Bytes_union), 4);
+                                            obj = (object)BytesTOStruct(frame, typeof(_10Bytes_union), 4);
                                             temp_union = (_10Bytes_union)obj;
 
                                             // VOLMIN is compared with V as received, and CURMIN
@@ -453,11 +463,11 @@ namespace DALMETRA
                                         }));
                                         break;
 									case 7:
-										Invoke(new EventHandler(delegate
+										MenuForm.PostToUi(this, new EventHandler(delegate
 										{
 											_2Bytes_union temp_union;
 											object obj;
-											obj = (object)BytesTOStruct(Com_dataframe, typeof(_2Bytes_union), 4);
+											obj = (object)BytesTOStruct(frame, typeof(_2Bytes_union), 4);
 											temp_union = (_2Bytes_union)obj;
 
 											Reclabel.Text = temp_union.RecDuration.ToString() + "s";
@@ -468,11 +478,11 @@ namespace DALMETRA
 
 
                                     case 131:
-                                        Invoke(new EventHandler(delegate
+                                        MenuForm.PostToUi(this, new EventHandler(delegate
                                         {
                                             _126Bytes_union temp_union;
                                             object obj;
-                                            obj = (object)BytesTOStruct(Com_dataframe, typeof(_126Bytes_union), 4);
+                                            obj = (object)BytesTOStruct(frame, typeof(_126Bytes_union), 4);
                                             temp_union = (_126Bytes_union)obj;
 
                                             float[] angleg = new float[6];
@@ -936,10 +946,8 @@ namespace DALMETRA
                                 }
                             }
 
-                            // Invoke blocks until the UI delegate has finished, so the payload has
-                            // already been copied out of Com_dataframe before the parser state is
-                            // cleared here. With an asynchronous call, the next frame could
-                            // overwrite the buffer while it is still being read.
+                            // Each UI delegate reads its own copy of the frame, so the parser state
+                            // is cleared here while the UI thread may still be decoding it.
                             Com_fillidx = 0;
                             framelength = 0;
                             bFilling = false;

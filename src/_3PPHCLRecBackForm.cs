@@ -256,9 +256,12 @@ namespace DALMETRA
                             if (C == (byte)Com_head[j] && Com_fillidx == 0)
                             {
                                 Com_dataframe[Com_fillidx++] = C;
-                                ComRcvTimer.Enabled = true;
-                                ComRcvTimer.Stop();
-                                ComRcvTimer.Start();
+                                MenuForm.PostToUi(this, delegate
+                                {
+                                    ComRcvTimer.Enabled = true;
+                                    ComRcvTimer.Stop();
+                                    ComRcvTimer.Start();
+                                });
                                 break;
                             }
                             else if (C == (byte)(Com_head[j] >> 8) && Com_fillidx == 1)
@@ -268,9 +271,12 @@ namespace DALMETRA
                                 // resets the index to 0.
                                 bFilling = true;
                                 Com_dataframe[Com_fillidx++] = C;
-                                ComRcvTimer.Enabled = true;
-                                ComRcvTimer.Stop();
-                                ComRcvTimer.Start();
+                                MenuForm.PostToUi(this, delegate
+                                {
+                                    ComRcvTimer.Enabled = true;
+                                    ComRcvTimer.Stop();
+                                    ComRcvTimer.Start();
+                                });
                                 break;
                             }
                             else
@@ -292,26 +298,31 @@ namespace DALMETRA
                         // frame early.
                         if (framelength == Com_fillidx)
                         {
-                            ComRcvTimer.Stop();
-                            ComRcvTimer.Enabled = false;
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                ComRcvTimer.Stop();
+                                ComRcvTimer.Enabled = false;
+                            });
                             // The CRC runs over the whole frame, including its last byte. A result
                             // of 0 is taken as a match, and any other result drops the frame
                             // silently.
                             ireachable = CRC_8.CRC8(Com_dataframe, framelength);
                             if (ireachable == 0)
                             {
+                                byte[] frame = (byte[])Com_dataframe.Clone();
                                 // Frames are told apart only by total length: 8 for wiring type
                                 // and dial, 7 for playback state, 143 for a measurement. A frame
                                 // with any other length is dropped.
                                 switch (framelength)
                                 {
                                     case 8:
-                                        // Invoke blocks until the UI thread is done, so
-                                        // Com_dataframe cannot be reset or refilled while the
-                                        // lambda reads it. BeginInvoke would break that.
-                                        this.Invoke(new EventHandler((a, b) =>
+                                        // DataReceived runs on a worker thread. MenuForm.PostToUi
+                                        // runs the delegate on the UI thread without waiting, so
+                                        // the delegate reads its own copy of the frame while
+                                        // Com_dataframe takes the next one.
+                                        MenuForm.PostToUi(this, new EventHandler((a, b) =>
                                         {
-                                            _3Bytes_union strc = (_3Bytes_union)BytesTOStruct(Com_dataframe, typeof(_3Bytes_union), 4);
+                                            _3Bytes_union strc = (_3Bytes_union)BytesTOStruct(frame, typeof(_3Bytes_union), 4);
                                             // Both values are kept for the 143-byte frames that
                                             // follow. clkwise picks the drawing direction and the
                                             // angle sign, and wctype picks the wiring layout.
@@ -414,9 +425,9 @@ namespace DALMETRA
 
                                         break;
                                     case 7:
-                                        this.Invoke(new EventHandler((a, b) =>
+                                        MenuForm.PostToUi(this, new EventHandler((a, b) =>
                                         {
-                                            _2Bytes_union strc = (_2Bytes_union)BytesTOStruct(Com_dataframe, typeof(_2Bytes_union), 4);
+                                            _2Bytes_union strc = (_2Bytes_union)BytesTOStruct(frame, typeof(_2Bytes_union), 4);
                                             // With bit 15 clear, an index of 0 puts the slider at
                                             // the start, and any other index puts it at the end
                                             // (1000). With bit 15 set the slider stays put.
@@ -439,9 +450,9 @@ namespace DALMETRA
                                         }));
                                         break;
                                     case 143:
-                                        this.Invoke(new EventHandler((a, b) =>
+                                        MenuForm.PostToUi(this, new EventHandler((a, b) =>
                                         {
-                                            _138Bytes_union strc = (_138Bytes_union)BytesTOStruct(Com_dataframe, typeof(_138Bytes_union), 4);
+                                            _138Bytes_union strc = (_138Bytes_union)BytesTOStruct(frame, typeof(_138Bytes_union), 4);
                                             float[] EMevalues = new float[6];
                                             // Thresholds are taken from each frame first, so every
                                             // test below uses this frame's limits.
@@ -849,8 +860,8 @@ namespace DALMETRA
                                             // The slider is set only when neither flag bit is set.
                                             // It maps the index onto 0..1000, so index 50 of 101
                                             // frames gives 50 / 100 × 1000 = 500. A result outside
-                                            // 0..1000 makes TrackBar throw, and Invoke passes that
-                                            // exception back to the catch below.
+                                            // 0..1000 makes TrackBar throw, and PostToUi drops the
+                                            // rest of the frame.
                                             if ((strc.PlayingFrame & 0x8000) == 0 && (strc.Frames & 0x8000) == 0)
                                                 trackBar1.Value = (int)Math.Round((float)(strc.PlayingFrame & 0x7fff) / (float)((strc.Frames & 0x7fff) - 1) * 1000.0f);
                                             
@@ -869,8 +880,7 @@ namespace DALMETRA
             }
             catch (Exception )
             {
-                // Any exception, including ones passed back from Invoke, drops the partial frame
-                // and the remaining bytes of this pass.
+                // Any exception drops the partial frame and the remaining bytes of this pass.
                 Com_fillidx = 0;
                 framelength = 0;
                 bFilling = false;

@@ -254,17 +254,23 @@ namespace DALMETRA
                         if ((rchar == (Com0_rcmd & 0xff)) && (this.Com_fillidx == 0))
                         {
                             this.Com_dataframe[this.Com_fillidx++] = rchar;
-                            this.ComRcvTimer.Enabled = true;
-                            this.ComRcvTimer.Stop();
-                            this.ComRcvTimer.Start();
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                this.ComRcvTimer.Enabled = true;
+                                this.ComRcvTimer.Stop();
+                                this.ComRcvTimer.Start();
+                            });
                         }
                         else if ((rchar == ((Com0_rcmd >> 8) & 0xff)) && (this.Com_fillidx == 1))
                         {
                             this.bFilling = true;
                             this.Com_dataframe[this.Com_fillidx++] = rchar;
-                            this.ComRcvTimer.Enabled = true;
-                            this.ComRcvTimer.Stop();
-                            this.ComRcvTimer.Start();
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                this.ComRcvTimer.Enabled = true;
+                                this.ComRcvTimer.Stop();
+                                this.ComRcvTimer.Start();
+                            });
                         }
                         else
                         {
@@ -285,8 +291,11 @@ namespace DALMETRA
                         // the length is known.
                         if (this.framelength == this.Com_fillidx)//frame receive complete
                         {
-                            this.ComRcvTimer.Stop();
-                            this.ComRcvTimer.Enabled = false;
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                this.ComRcvTimer.Stop();
+                                this.ComRcvTimer.Enabled = false;
+                            });
 
                             // The CRC runs over all framelength bytes, including the trailing CRC
                             // byte, and the frame is accepted only when the result is zero. A
@@ -294,19 +303,21 @@ namespace DALMETRA
                             ex = CRC_8.CRC8(this.Com_dataframe, this.framelength);
                             if (ex == 0x00)
                             {
+                                byte[] frame = (byte[])Com_dataframe.Clone();
                                 // Frames are told apart by length alone. A valid frame of any
                                 // other length is ignored.
                                 switch (this.framelength)
                                 {
                                     case 22:
-                                        // Invoke is synchronous, so the delegate reads
-                                        // Com_dataframe before this loop goes on to overwrite it
-                                        // with the next frame.
-                                        this.Invoke(new EventHandler(delegate
+                                        // DataReceived runs on a worker thread. MenuForm.PostToUi
+                                        // runs the delegate on the UI thread without waiting, so
+                                        // the delegate reads its own copy of the frame while
+                                        // Com_dataframe takes the next one.
+                                        MenuForm.PostToUi(this, new EventHandler(delegate
                                         {
                                             Object obj;
                                             _17Bytes_union _17Bytes;
-                                            obj = BytesTOStruct(Com_dataframe, typeof(_17Bytes_union), 4);
+                                            obj = BytesTOStruct(frame, typeof(_17Bytes_union), 4);
                                             _17Bytes = (_17Bytes_union)obj;
 
                                             ADE9000_VOLMIN = _17Bytes.VOLMIN;
@@ -385,12 +396,12 @@ namespace DALMETRA
                                         break;
                                     case 7://2 Bytes
                                         {
-                                            this.Invoke(new EventHandler(delegate
+                                            MenuForm.PostToUi(this, new EventHandler(delegate
                                             {
                                                 _2Bytes_union _2Bytes;
                                                 Object obj;
 
-                                                obj = BytesTOStruct(Com_dataframe, typeof(_2Bytes_union), 4);
+                                                obj = BytesTOStruct(frame, typeof(_2Bytes_union), 4);
                                                 _2Bytes = (_2Bytes_union)obj;
                                                 Reclabel.Text = _2Bytes.RecDuration.ToString() + "s";
 
@@ -399,12 +410,12 @@ namespace DALMETRA
                                         break;
                                     case 33://28 Bytes
                                         {
-                                            this.Invoke(new EventHandler(delegate
+                                            MenuForm.PostToUi(this, new EventHandler(delegate
                                             {
                                                 _28Bytes_union _28Bytes;
                                                 Object obj;
 
-                                                obj = BytesTOStruct(Com_dataframe, typeof(_28Bytes_union), 4);
+                                                obj = BytesTOStruct(frame, typeof(_28Bytes_union), 4);
                                                 _28Bytes = (_28Bytes_union)obj;
                                                 // Each new point gets X = -(points already in its
                                                 // own series): the first is 0, the third -2. A

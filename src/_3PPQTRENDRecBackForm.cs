@@ -240,17 +240,23 @@ namespace DALMETRA
                             // This restarts the timeout at each header byte. A frame must finish
                             // within one ComRcvTimer interval of its second byte, or the tick
                             // discards it.
-                            this.ComRcvTimer.Enabled = true;
-                            this.ComRcvTimer.Stop();
-                            this.ComRcvTimer.Start();
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                this.ComRcvTimer.Enabled = true;
+                                this.ComRcvTimer.Stop();
+                                this.ComRcvTimer.Start();
+                            });
                         }
                         else if (b == (byte)(num2 >> 8) && this.Com_fillidx == 1)
                         {
                             this.bFilling = true;
                             this.Com_dataframe[(int)(this.Com_fillidx++)] = b;
-                            this.ComRcvTimer.Enabled = true;
-                            this.ComRcvTimer.Stop();
-                            this.ComRcvTimer.Start();
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                this.ComRcvTimer.Enabled = true;
+                                this.ComRcvTimer.Stop();
+                                this.ComRcvTimer.Start();
+                            });
                         }
                         else
                         {
@@ -277,22 +283,27 @@ namespace DALMETRA
                         // exception raised at the end of the 1024-byte buffer.
                         if (this.framelength == this.Com_fillidx)
                         {
-                            this.ComRcvTimer.Stop();
-                            this.ComRcvTimer.Enabled = false;
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                this.ComRcvTimer.Stop();
+                                this.ComRcvTimer.Enabled = false;
+                            });
                             // A frame is accepted only when CRC8 over all framelength bytes yields
                             // 0. Otherwise it is dropped without notice and the parser restarts.
                             b2 = CRC_8.CRC8(this.Com_dataframe, (int)this.framelength);
                             if (b2 == 0)
                             {
+                                byte[] frame = (byte[])Com_dataframe.Clone();
                                 switch (this.framelength)
                                 {
                                     case 0xE:			//录制分析机开始录制时主机发送的帧
-                                        // Invoke blocks until the UI thread has run this handler,
-                                        // so Com_dataframe still holds this frame while it is
-                                        // parsed. The parser is reset only after Invoke returns.
-                                        this.Invoke(new EventHandler((ob, a) =>
+                                        // DataReceived runs on a worker thread. MenuForm.PostToUi
+                                        // runs the delegate on the UI thread without waiting, so
+                                        // the delegate reads its own copy of the frame while
+                                        // Com_dataframe takes the next one.
+                                        MenuForm.PostToUi(this, new EventHandler((ob, a) =>
                                             {
-                                                object obj2 = BytesTOStruct(this.Com_dataframe, typeof(_9Bytes_union), 4);
+                                                object obj2 = BytesTOStruct(frame, typeof(_9Bytes_union), 4);
                                                 _9Bytes_union _9Bytes_union = (_9Bytes_union)obj2;
                                                 // Only P1..Q3 are set from this frame. SChannel
                                                 // keeps whatever state it had.
@@ -382,9 +393,9 @@ namespace DALMETRA
                                         break;
                                     //播放阶段发送进度
                                     case 0x7:
-                                        this.Invoke(new EventHandler((ob, a) =>
+                                        MenuForm.PostToUi(this, new EventHandler((ob, a) =>
                                         {
-                                            object obj = BytesTOStruct(this.Com_dataframe, typeof(_2Bytes_union), 4);
+                                            object obj = BytesTOStruct(frame, typeof(_2Bytes_union), 4);
                                             _2Bytes_union _2Bytes_union = (_2Bytes_union)obj;
                                             // If bit 15 is set the slider is left alone. Otherwise
                                             // a zero frame puts it at the start and any other
@@ -409,9 +420,9 @@ namespace DALMETRA
                                         break;
                                     //播放阶段的从机数据帧
                                     case 37:
-                                        this.Invoke(new EventHandler((ob, a) =>
+                                        MenuForm.PostToUi(this, new EventHandler((ob, a) =>
                                             {
-                                                object obj = BytesTOStruct(this.Com_dataframe, typeof(_32Bytes_union), 4);
+                                                object obj = BytesTOStruct(frame, typeof(_32Bytes_union), 4);
                                                 _32Bytes_union _32Bytes_union = (_32Bytes_union)obj;
                                                 if (this.P1Channel.Checked)
                                                 {
@@ -478,8 +489,8 @@ namespace DALMETRA
                                                         // This scales frame 0..Frames-1 onto the 0..1000
                                                         // slider. For example, frame 49 of 100 gives 49 / 99
                                                         // * 1000 = 494.9, rounded to 495. A result outside
-                                                        // 0..1000 makes TrackBar throw. Invoke rethrows that
-                                                        // here, and the catch resets the parser.
+                                                        // 0..1000 makes TrackBar throw, and PostToUi drops
+                                                        // the rest of the frame.
                                                         this.trackBar1.Value = (int)Math.Round((float)((float)(_32Bytes_union.PlayingFrame & 32767) / (float)((_32Bytes_union.Frames & 32767) - 1) * 1000f));
                                                     }
                                                 }

@@ -211,17 +211,23 @@ namespace DALMETRA
                                 // Each matched header byte restarts ComRcvTimer. If the rest of
                                 // the frame does not arrive before it ticks, the partial frame is
                                 // discarded.
-                                ComRcvTimer.Enabled = true;
-                                ComRcvTimer.Stop();
-                                ComRcvTimer.Start();
+                                MenuForm.PostToUi(this, delegate
+                                {
+                                    ComRcvTimer.Enabled = true;
+                                    ComRcvTimer.Stop();
+                                    ComRcvTimer.Start();
+                                });
                             }
                             else if (comchar == (byte)(opcc >> 8) && Com_fillidx == 1)
                             {
                                 bFilling = true;
                                 Com_dataframe[Com_fillidx++] = comchar;
-                                ComRcvTimer.Enabled = true;
-                                ComRcvTimer.Stop();
-                                ComRcvTimer.Start();
+                                MenuForm.PostToUi(this, delegate
+                                {
+                                    ComRcvTimer.Enabled = true;
+                                    ComRcvTimer.Stop();
+                                    ComRcvTimer.Start();
+                                });
                             }
                             else
                                 Com_fillidx = 0;
@@ -241,8 +247,11 @@ namespace DALMETRA
 
                             if (framelength == Com_fillidx)
                             {
-                                ComRcvTimer.Stop();
-                                ComRcvTimer.Enabled = false;
+                                MenuForm.PostToUi(this, delegate
+                                {
+                                    ComRcvTimer.Stop();
+                                    ComRcvTimer.Enabled = false;
+                                });
 
                                 byte ck = CRC_8.CRC8(Com_dataframe, framelength);
                                 // A frame is used only when CRC_8.CRC8 over all framelength bytes
@@ -250,17 +259,20 @@ namespace DALMETRA
                                 // frame is dropped whole.
                                 if (ck == 0)
                                 {
+                                    byte[] frame = (byte[])Com_dataframe.Clone();
                                     switch (framelength)
                                     {
                                         // 61 = 4 header and length bytes + 56 payload bytes
                                         // (_56Bytes_union) + 1 trailing byte. The payload is read
                                         // from offset 4.
                                         case 61:
-                                            // DataReceived runs off the UI thread, so every
-                                            // control update goes through Invoke.
-                                            this.Invoke(new EventHandler(delegate
+                                            // DataReceived runs on a worker thread.
+                                            // MenuForm.PostToUi runs the delegate on the UI thread
+                                            // without waiting, so the delegate reads its own copy
+                                            // of the frame while Com_dataframe takes the next one.
+                                            MenuForm.PostToUi(this, new EventHandler(delegate
                                             {
-                                                object framedata = BytesTOStruct(Com_dataframe, typeof(_56Bytes_union), 4);
+                                                object framedata = BytesTOStruct(frame, typeof(_56Bytes_union), 4);
                                                 _56Bytes_union strvol = (_56Bytes_union)framedata;
 
                                                 ADE9000_VOLMIN = strvol.VOLMIN;
@@ -319,9 +331,9 @@ namespace DALMETRA
                                         // other index puts it at the end. Both play buttons are
                                         // always reset to black here.
                                         case 7:
-                                            this.Invoke(new EventHandler(delegate
+                                            MenuForm.PostToUi(this, new EventHandler(delegate
                                             {
-                                                object framedata = BytesTOStruct(Com_dataframe, typeof(_2Bytes_union), 4);
+                                                object framedata = BytesTOStruct(frame, typeof(_2Bytes_union), 4);
                                                 _2Bytes_union str = (_2Bytes_union)framedata;
                                                 if ((str.PlayingFrame & 0x8000) == 0)
                                                 {
@@ -342,9 +354,9 @@ namespace DALMETRA
                                         // type sets the title suffix. Unknown types keep the
                                         // current title, but they are still stored in wctype.
                                         case 6:
-                                            this.Invoke(new EventHandler(delegate
+                                            MenuForm.PostToUi(this, new EventHandler(delegate
                                             {
-                                                object framedata = BytesTOStruct(Com_dataframe, typeof(_1Bytes_union), 4);
+                                                object framedata = BytesTOStruct(frame, typeof(_1Bytes_union), 4);
                                                 _1Bytes_union str = (_1Bytes_union)framedata;
                                                 wctype = str.WCType;
                                                 switch (str.WCType)

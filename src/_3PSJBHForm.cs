@@ -298,17 +298,23 @@ namespace DALMETRA
                             // Stop then Start restarts the countdown. It is restarted only on the
                             // header bytes, so the rest of the frame must arrive within one
                             // interval of the header, or ComRcvTimer_Tick throws it away.
-                            ComRcvTimer.Enabled = true;
-                            ComRcvTimer.Stop();
-                            ComRcvTimer.Start();
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                ComRcvTimer.Enabled = true;
+                                ComRcvTimer.Stop();
+                                ComRcvTimer.Start();
+                            });
                         }
                         else if ((ucRxByte == (byte)(pcToMstHead >> 8)) && (this.Com_fillidx == 1))
                         {
                             this.bFilling = true;
                             this.Com_dataframe[this.Com_fillidx++] = ucRxByte;
-                            ComRcvTimer.Enabled = true;
-                            ComRcvTimer.Stop();
-                            ComRcvTimer.Start();
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                ComRcvTimer.Enabled = true;
+                                ComRcvTimer.Stop();
+                                ComRcvTimer.Start();
+                            });
                         }
                         else
                             this.Com_fillidx = 0;
@@ -325,8 +331,11 @@ namespace DALMETRA
                         // 31 + 1.
                         if (this.framelength == this.Com_fillidx)
                         {
-                            this.ComRcvTimer.Stop();
-                            this.ComRcvTimer.Enabled = false;
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                this.ComRcvTimer.Stop();
+                                this.ComRcvTimer.Enabled = false;
+                            });
                             // CRC8 runs over the whole frame, including its trailing check byte.
                             // The frame is used only when the result is 0; otherwise it is dropped
                             // without notice and the parser resets below.
@@ -338,20 +347,21 @@ namespace DALMETRA
                                 _28Bytes_union _28Bytes;
                                 _116Bytes_union _116Bytes;
 
+                                byte[] frame = (byte[])Com_dataframe.Clone();
                                 switch (this.framelength)
                                 {
                                     // 36 = 4 + 31 + 1: a full settings snapshot in _31Bytes_union.
                                     case 36:
 
-                                        // DataReceived runs on a thread-pool thread, so control
-                                        // updates go through Invoke. Invoke waits for the delegate
-                                        // to finish, so Com_dataframe is fully parsed before the
-                                        // indices are reset below and new bytes overwrite it.
-                                        this.Invoke(new EventHandler(delegate
+                                        // DataReceived runs on a worker thread. MenuForm.PostToUi
+                                        // runs the delegate on the UI thread without waiting, so
+                                        // the delegate reads its own copy of the frame while
+                                        // Com_dataframe takes the next one.
+                                        MenuForm.PostToUi(this, new EventHandler(delegate
                                         {
                                             // The payload begins at offset 4, after the two header
                                             // bytes and the two length bytes.
-                                            object _31Bytes_Obj = BytesTOStruct(Com_dataframe, typeof(_31Bytes_union), 4);
+                                            object _31Bytes_Obj = BytesTOStruct(frame, typeof(_31Bytes_union), 4);
                                             _31Bytes = (_31Bytes_union)_31Bytes_Obj;
 
                                             ADE9000_VOLMIN = _31Bytes.VOLMIN;
@@ -473,9 +483,9 @@ namespace DALMETRA
                                     // whichpara says which field is valid.
                                     case 27:
 
-                                        this.Invoke(new EventHandler(delegate
+                                        MenuForm.PostToUi(this, new EventHandler(delegate
                                         {
-                                            object _22Bytes_Obj = BytesTOStruct(Com_dataframe, typeof(_22Bytes_union), 4);
+                                            object _22Bytes_Obj = BytesTOStruct(frame, typeof(_22Bytes_union), 4);
                                             _22Bytes = (_22Bytes_union)_22Bytes_Obj;
 
                                             // Values outside 1 to 12 change nothing. Items 1 to 3
@@ -596,9 +606,9 @@ namespace DALMETRA
                                     // 33 = 4 + 28 + 1: RMS readings.
                                     case 33:
 
-                                        this.Invoke(new EventHandler(delegate
+                                        MenuForm.PostToUi(this, new EventHandler(delegate
                                         {
-                                            object _28Bytes_Obj = BytesTOStruct(Com_dataframe, typeof(_28Bytes_union), 4);
+                                            object _28Bytes_Obj = BytesTOStruct(frame, typeof(_28Bytes_union), 4);
                                             _28Bytes = (_28Bytes_union)_28Bytes_Obj;
 
                                             // I_ma carries milliamps, and dividing by 1000 gives
@@ -619,9 +629,9 @@ namespace DALMETRA
                                         break;
                                     // 121 = 4 + 116 + 1: waveform samples.
                                     case 121:
-                                        this.Invoke(new EventHandler(delegate
+                                        MenuForm.PostToUi(this, new EventHandler(delegate
                                         {
-                                            object _116Bytes_Obj = BytesTOStruct(Com_dataframe, typeof(_116Bytes_union), 4);
+                                            object _116Bytes_Obj = BytesTOStruct(frame, typeof(_116Bytes_union), 4);
                                             _116Bytes = (_116Bytes_union)_116Bytes_Obj;
 
                                             // Each point array holds 8 samples per channel;
@@ -734,7 +744,7 @@ namespace DALMETRA
             catch (Exception ex)
             {
                 // Any failure while reading or parsing drops the current frame and restarts the
-                // header search. This includes exceptions rethrown from the Invoke delegates.
+                // header search.
                 this.Com_fillidx = 0;
                 this.framelength = 0;
                 this.bFilling = false;

@@ -161,9 +161,12 @@ namespace DALMETRA
                             Com_dataframe[Com_fillidx++] = Com_readbuff;
 
                             //every byte received reset timer
-                            ComRcvTimer.Enabled = true;
-                            ComRcvTimer.Stop();
-                            ComRcvTimer.Start();
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                ComRcvTimer.Enabled = true;
+                                ComRcvTimer.Stop();
+                                ComRcvTimer.Start();
+                            });
                         }
                         else if ((Com_readbuff == (byte)(FrameTagW >> 8)) && (Com_fillidx == 1))
                         {
@@ -171,9 +174,12 @@ namespace DALMETRA
                             Com_dataframe[Com_fillidx++] = Com_readbuff;
 
                             //every byte received reset timer
-                            ComRcvTimer.Enabled = true;
-                            ComRcvTimer.Stop();
-                            ComRcvTimer.Start();
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                ComRcvTimer.Enabled = true;
+                                ComRcvTimer.Stop();
+                                ComRcvTimer.Start();
+                            });
                         }
                         else
                         {
@@ -196,26 +202,30 @@ namespace DALMETRA
                         }
                         if (framelength == Com_fillidx)
                         {
-                            ComRcvTimer.Stop();
-                            ComRcvTimer.Enabled = false;
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                ComRcvTimer.Stop();
+                                ComRcvTimer.Enabled = false;
+                            });
                             CRCValue = CRC_8.CRC8(Com_dataframe, framelength);
                             // A frame is accepted only when CRC8 over all framelength bytes gives
                             // 0. Otherwise it is dropped and the parser resets below.
                             if (CRCValue == 0)
                             {
+                                byte[] frame = (byte[])Com_dataframe.Clone();
                                 // The frame length selects the payload: 4 header bytes, then the
                                 // struct, then one CRC byte. So 22 = 4 + 17 + 1, 7 = 4 + 2 + 1 and
                                 // 33 = 4 + 28 + 1.
                                 switch (framelength)
                                 {
                                     case 22://setup param
-                                        // DataReceived runs off the UI thread, so control updates
-                                        // go through Invoke. Invoke blocks until the delegate
-                                        // finishes, so Com_dataframe is read before the next byte
-                                        // can overwrite it.
-                                        this.Invoke(new EventHandler(delegate
+                                        // DataReceived runs on a worker thread. MenuForm.PostToUi
+                                        // runs the delegate on the UI thread without waiting, so
+                                        // the delegate reads its own copy of the frame while
+                                        // Com_dataframe takes the next one.
+                                        MenuForm.PostToUi(this, new EventHandler(delegate
                                         {
-                                            object pbytes = BytesTOStruct(Com_dataframe, typeof(_17Bytes_union), 4);//byte[] convert to struct
+                                            object pbytes = BytesTOStruct(frame, typeof(_17Bytes_union), 4);//byte[] convert to struct
                                             _17Bytes_union rpbytes = (_17Bytes_union)pbytes;
                                             ADE9000_VOLMIN = rpbytes.VOLMIN;
                                             ADE9000_CURMIN = rpbytes.CURMIN;
@@ -272,17 +282,17 @@ namespace DALMETRA
                                         }));
                                         break;
                                     case 7://REC time
-                                        this.Invoke(new EventHandler(delegate
+                                        MenuForm.PostToUi(this, new EventHandler(delegate
                                         {
-                                            object pbytes = BytesTOStruct(Com_dataframe, typeof(_2Bytes_union), 4);//byte[] convert to struct
+                                            object pbytes = BytesTOStruct(frame, typeof(_2Bytes_union), 4);//byte[] convert to struct
                                             _2Bytes_union rpbytes = (_2Bytes_union)pbytes;
                                             Reclabel.Text = rpbytes.RecDuration.ToString() + "s";
                                         }));
                                         break;
                                     case 33://tendency 3P param
-                                        this.Invoke(new EventHandler(delegate
+                                        MenuForm.PostToUi(this, new EventHandler(delegate
                                         {
-                                            object pbytes = BytesTOStruct(Com_dataframe, typeof(_28Bytes_union), 4);//byte[] convert to struct
+                                            object pbytes = BytesTOStruct(frame, typeof(_28Bytes_union), 4);//byte[] convert to struct
                                             _28Bytes_union rpbytes = (_28Bytes_union)pbytes;
 
                                             // Each new point takes x = minus the number of points

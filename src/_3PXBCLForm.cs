@@ -272,8 +272,8 @@ namespace DALMETRA
         }
 
         /// <summary>
-        /// Runs on a serial-port worker thread, so every control access goes through Invoke. n is
-        /// taken once; bytes arriving later raise another event.
+        /// Runs on a serial-port worker thread, so every control access goes through
+        /// MenuForm.PostToUi. n is taken once; bytes arriving later raise another event.
         /// </summary>
         private void serialPort1_DataReceived(object sender, System.IO.Ports.SerialDataReceivedEventArgs e)
         {
@@ -298,9 +298,12 @@ namespace DALMETRA
                         if (Com_temp == (byte)((framehead) & 0xff) && Com_fillidx == 0)//帧头校正
                         {
                             Com_dataframe[Com_fillidx++] = Com_temp;
-                            ComRcvTimer.Enabled = true;
-                            ComRcvTimer.Stop(); //用于设定两个字节之间的最大允许延时，如果超过此设定值，则认为通讯错误
-                            ComRcvTimer.Start();
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                ComRcvTimer.Enabled = true;
+                                ComRcvTimer.Stop(); //用于设定两个字节之间的最大允许延时，如果超过此设定值，则认为通讯错误
+                                ComRcvTimer.Start();
+                            });
                         }
                         else if (Com_temp == (byte)((framehead >> 8) & 0xff) && Com_fillidx == 1)
                         {
@@ -310,9 +313,12 @@ namespace DALMETRA
                             // gap between data bytes.
                             bFilling = true; //开始录入数据到缓冲区
                             Com_dataframe[Com_fillidx++] = Com_temp;
-                            ComRcvTimer.Enabled = true;
-                            ComRcvTimer.Stop(); //用于设定两个字节之间的最大允许延时，如果超过此设定值，则认为通讯错误
-                            ComRcvTimer.Start();
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                ComRcvTimer.Enabled = true;
+                                ComRcvTimer.Stop(); //用于设定两个字节之间的最大允许延时，如果超过此设定值，则认为通讯错误
+                                ComRcvTimer.Start();
+                            });
                         }
                         else
                         {
@@ -328,14 +334,18 @@ namespace DALMETRA
                         if (Com_fillidx == 4) framelength = (short)(Com_dataframe[2] + (Com_dataframe[3] << 8));
                         if (framelength == Com_fillidx)
                         {  //一帧数据接收完毕
-                            ComRcvTimer.Stop();
-                            ComRcvTimer.Enabled = false;
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                ComRcvTimer.Stop();
+                                ComRcvTimer.Enabled = false;
+                            });
                             // Runs over every byte of the frame, including the trailing CRC byte.
                             // Only a result of 0 is accepted; any other frame is dropped without
                             // notice.
                             crc_value = CRC_8.CRC8(Com_dataframe, framelength);     //crc校验   
                             if (crc_value == 0)
                             {
+                                byte[] frame = (byte[])Com_dataframe.Clone();
                                 // Frame kinds are told apart only by total length: 4 leading
                                 // bytes, then the payload, then 1 CRC byte. So 22 = 4 + 17 + 1, 7
                                 // = 4 + 2 + 1, 57 = 4 + 52 + 1 and 30 = 4 + 25 + 1. A new payload
@@ -343,14 +353,13 @@ namespace DALMETRA
                                 switch (framelength)
                                 {
                                     case 22: //满足三相谐波界面上限刷新条件并刷入三相谐波相关状态
-                                        // Invoke blocks until the delegate has run on the UI
-                                        // thread. So Com_dataframe is parsed before the counters
-                                        // are reset below and before the next byte is read into
-                                        // the same buffer. A posted, non-blocking call would read
-                                        // a buffer already being reused.
-                                        Invoke(new EventHandler(delegate (Object a, EventArgs b)
+                                        // DataReceived runs on a worker thread. MenuForm.PostToUi
+                                        // runs the delegate on the UI thread without waiting, so
+                                        // the delegate reads its own copy of the frame while
+                                        // Com_dataframe takes the next one.
+                                        MenuForm.PostToUi(this, new EventHandler(delegate (Object a, EventArgs b)
                                         {
-                                            object obj = BytesTOStruct(Com_dataframe, typeof(_17Bytes_union), 4);
+                                            object obj = BytesTOStruct(frame, typeof(_17Bytes_union), 4);
                                             _17Bytes_union union = (_17Bytes_union)obj;
 
                                             ADE9000_VOLMIN = union.VOLMIN;
@@ -467,17 +476,17 @@ namespace DALMETRA
                                         }));
                                         break;
                                     case 7: //REC时常
-                                        Invoke(new EventHandler(delegate (Object a, EventArgs b)
+                                        MenuForm.PostToUi(this, new EventHandler(delegate (Object a, EventArgs b)
                                         {
-                                            object obj = BytesTOStruct(Com_dataframe, typeof(_2Bytes_union), 4);
+                                            object obj = BytesTOStruct(frame, typeof(_2Bytes_union), 4);
                                             _2Bytes_union union = (_2Bytes_union)obj;
                                             Reclabel.Text = union.RecDuration.ToString() + "s";
                                         }));
                                         break;
                                     case 57: //满足三相谐波页面状态：基波/THD/温度
-                                        Invoke(new EventHandler(delegate (Object a, EventArgs b)
+                                        MenuForm.PostToUi(this, new EventHandler(delegate (Object a, EventArgs b)
                                         {
-                                            object obj = BytesTOStruct(Com_dataframe, typeof(_52Bytes_union), 4);
+                                            object obj = BytesTOStruct(frame, typeof(_52Bytes_union), 4);
                                             _52Bytes_union union = (_52Bytes_union)obj;
 
                                             templabel.Text = string.Format("{0:#,##0.00}", Convert.ToDouble(union.temperature)) + "℃";
@@ -516,9 +525,9 @@ namespace DALMETRA
                                         }));
                                         break;
                                     case 30: //满足谐波页面次数数据更新并更新显示
-                                        Invoke(new EventHandler(delegate (Object a, EventArgs b)
+                                        MenuForm.PostToUi(this, new EventHandler(delegate (Object a, EventArgs b)
                                         {
-                                            object obj = BytesTOStruct(Com_dataframe, typeof(_25Bytes_union), 4);
+                                            object obj = BytesTOStruct(frame, typeof(_25Bytes_union), 4);
                                             _25Bytes_union union = (_25Bytes_union)obj;
                                             // PackNum is the harmonic order, 2 to 51, stored at
                                             // index order - 2 (order 2 gives 0, order 51 gives
@@ -644,9 +653,8 @@ namespace DALMETRA
             }
             catch (Exception ignored)
             {
-                // Any failure drops the partial frame, including one thrown inside an Invoke
-                // delegate. Bytes of this batch not yet read stay in the port and come with the
-                // next event.
+                // Any failure drops the partial frame. Bytes of this batch not yet read stay in the
+                // port and come with the next event.
                 Com_fillidx = 0; framelength = 0; bFilling = false;
             }
         }

@@ -182,21 +182,27 @@ namespace DALMETRA
                         if ((b == (byte)addrmask) && (Com_fillidx == 0))
                         {
                             Com_dataframe[Com_fillidx++] = b;
-                            ComRcvTimer.Enabled = true;
-                            ComRcvTimer.Stop();
-                            // The timer restarts only on the two start bytes. The rest of the
-                            // frame must arrive within one interval, or ComRcvTimer_Tick discards
-                            // it. The interval is not set in the designer, so it is the Timer
-                            // default.
-                            ComRcvTimer.Start();
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                ComRcvTimer.Enabled = true;
+                                ComRcvTimer.Stop();
+                                // The timer restarts only on the two start bytes. The rest of the
+                                // frame must arrive within one interval, or ComRcvTimer_Tick discards
+                                // it. The interval is not set in the designer, so it is the Timer
+                                // default.
+                                ComRcvTimer.Start();
+                            });
                         }
                         else if ((b == (byte)(addrmask >> 8)) && (Com_fillidx == 1))
                         {
                             this.bFilling = true;
                             Com_dataframe[Com_fillidx++] = b;
-                            ComRcvTimer.Enabled = true;
-                            ComRcvTimer.Stop();
-                            ComRcvTimer.Start();
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                ComRcvTimer.Enabled = true;
+                                ComRcvTimer.Stop();
+                                ComRcvTimer.Start();
+                            });
                         }
                         else Com_fillidx = 0;
                     }
@@ -213,13 +219,17 @@ namespace DALMETRA
                         //判断是否收满数据帧
                         if (framelength == Com_fillidx)
                         {
-                            ComRcvTimer.Stop();
-                            ComRcvTimer.Enabled = false;
+                            MenuForm.PostToUi(this, delegate
+                            {
+                                ComRcvTimer.Stop();
+                                ComRcvTimer.Enabled = false;
+                            });
                             //CRC校验
                             byte sum = CRC_8.CRC8(Com_dataframe, framelength);
 
                             if (sum == 0)//CRC正确
                             {
+                                byte[] frame = (byte[])Com_dataframe.Clone();
                                 // Payload length is framelength minus 5. A 15-byte frame carries
                                 // the 10-byte settings block, 7 carries 2 bytes and 21 carries 16
                                 // bytes. Any other length that passes the CRC is dropped.
@@ -227,13 +237,13 @@ namespace DALMETRA
                                 {
                                     case 15:
                                         {
-                                            // DataReceived runs off the UI thread, so controls are
-                                            // touched through Invoke. Invoke waits for the
-                                            // delegate to finish, so Com_dataframe is read before
-                                            // the reset below and before the next byte is stored.
-                                            this.Invoke(new EventHandler(delegate // 参数设置
+                                            // DataReceived runs on a worker thread.
+                                            // MenuForm.PostToUi runs the delegate on the UI thread
+                                            // without waiting, so the delegate reads its own copy
+                                            // of the frame while Com_dataframe takes the next one.
+                                            MenuForm.PostToUi(this, new EventHandler(delegate // 参数设置
                                             {
-                                                object obj = BytesTOStruct(Com_dataframe, typeof(_10Bytes_union), 4);
+                                                object obj = BytesTOStruct(frame, typeof(_10Bytes_union), 4);
                                                 _10Bytes_union tmprms = (_10Bytes_union)obj;
                                                 ADE9000_VOLMIN = tmprms.VOLMIN;
                                                 ADE9000_CURMIN = tmprms.CURMIN;
@@ -291,9 +301,9 @@ namespace DALMETRA
                                         }
                                     case 7:
                                         {
-                                            this.Invoke(new EventHandler(delegate
+                                            MenuForm.PostToUi(this, new EventHandler(delegate
                                             {
-                                                object obj = BytesTOStruct(Com_dataframe, typeof(_2Bytes_union), 4);
+                                                object obj = BytesTOStruct(frame, typeof(_2Bytes_union), 4);
                                                 _2Bytes_union tmprms = (_2Bytes_union)obj;
                                                 Reclabel.Text = tmprms.RecDuration.ToString() + "s";
                                             }));
@@ -301,9 +311,9 @@ namespace DALMETRA
                                         }
                                     case 21:
                                         {
-                                            this.Invoke(new EventHandler(delegate
+                                            MenuForm.PostToUi(this, new EventHandler(delegate
                                             {
-                                                object obj = BytesTOStruct(Com_dataframe, typeof(_16Bytes_union), 4);
+                                                object obj = BytesTOStruct(frame, typeof(_16Bytes_union), 4);
 
                                                 _16Bytes_union tmprms = (_16Bytes_union)obj;
 
