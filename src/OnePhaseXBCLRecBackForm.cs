@@ -525,8 +525,8 @@ namespace DALMETRA
                                                     // barpictureBox. A value half the maximum draws from
                                                     // y 280 up to y 140. Voltage bars sit at 4 + 20k,
                                                     // and current bars 3 px to the right.
-                                                    g.DrawLine(pen_v, 4 + k * 20, 280, 4 + k * 20, 280 - thdvper[k] / thdvpermax * 280);
-                                                    g.DrawLine(pen_i, 7 + k * 20, 280, 7 + k * 20, 280 - thdiper[k] / thdipermax * 280);
+                                                    g.DrawLine(pen_v, 4 + k * 20, 280, 4 + k * 20, 280 - (thdvpermax != 0 ? thdvper[k] / thdvpermax : 0) * 280);
+                                                    g.DrawLine(pen_i, 7 + k * 20, 280, 7 + k * 20, 280 - (thdipermax != 0 ? thdiper[k] / thdipermax : 0) * 280);
                                                 }
                                             }
                                             // Only packets on the current page update the list:
