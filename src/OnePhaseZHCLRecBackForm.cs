@@ -379,15 +379,15 @@ namespace DALMETRA
                                             // in V·mA. Apparent power in VA is scaled by 1000 to
                                             // match. With the defaults, 2 V × 8 mA = 16, so the
                                             // power factor is blank at or below 0.016 VA.
-                                            if ((measuredata.vaa_va * 1000) <= (ADE9000_VOLMIN * ADE9000_CURMIN))  //画面显示上，功率因数下标为1的都换成a，下标为2的都换成f
+                                            if ((measuredata.vaf_va * 1000) <= (ADE9000_VOLMIN * ADE9000_CURMIN))
                                                 coslabel1.Text = "";
                                             else
-                                                coslabel1.Text = String.Format("{0:#,##0.000}", Convert.ToDouble(measuredata.pf));
+                                                coslabel1.Text = String.Format("{0:#,##0.000}", Convert.ToDouble(measuredata.fpf));
 
-                                            if ((measuredata.vaf_va * 1000) <= (ADE9000_VOLMIN * ADE9000_CURMIN))
+                                            if ((measuredata.vaa_va * 1000) <= (ADE9000_VOLMIN * ADE9000_CURMIN))
                                                 coslabel2.Text = "";
                                             else
-                                                coslabel2.Text = String.Format("{0:#,##0.000}", Convert.ToDouble(measuredata.fpf));
+                                                coslabel2.Text = String.Format("{0:#,##0.000}", Convert.ToDouble(measuredata.pf));
 
                                             MenuForm.overloadingResetData.ResetData(P1label, measuredata.wattf_w, 3);
                                             MenuForm.overloadingResetData.ResetData(P2label, measuredata.watta_w, 3);
