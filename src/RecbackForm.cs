@@ -180,10 +180,17 @@ namespace DALMETRA
             MenuForm.ClickBtnCmd(0xF10E, (ushort)row, serialPort1);
             ConnectTimer.Stop();
             serialPort1.Close();
-            Form playback = open();
+            Form playback = null;
+            try { playback = open(); }
+            catch (Exception) { MenuForm.ChildFormErrorFlag = true; }
+            // A playback screen that could not open the port closes the list, and the menu tells of it.
+            if (playback == null || playback.IsDisposed)
+            {
+                Close();
+                return;
+            }
             Hide();
-            if (!playback.IsDisposed)
-                playback.Show();
+            playback.Show();
         }
 
         private void FlagTimer_Tick(object sender, EventArgs e)
