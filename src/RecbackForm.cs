@@ -177,13 +177,17 @@ namespace DALMETRA
             namestr1 = names[0]; namestr2 = names[1]; namestr3 = names[2]; namestr4 = names[3]; namestr5 = names[4];
             timestr1 = rowTimes[0]; timestr2 = rowTimes[1]; timestr3 = rowTimes[2]; timestr4 = rowTimes[3]; timestr5 = rowTimes[4];
             pressbuttonNO = row;
-            MenuForm.ClickBtnCmd(0xF10E, (ushort)row, serialPort1);
-            ConnectTimer.Stop();
-            serialPort1.Close();
             Form playback = null;
-            try { playback = open(); }
+            try
+            {
+                MenuForm.ClickBtnCmd(0xF10E, (ushort)row, serialPort1);
+                ConnectTimer.Stop();
+                serialPort1.Close();
+                playback = open();
+            }
             catch (Exception) { MenuForm.ChildFormErrorFlag = true; }
-            // A playback screen that could not open the port closes the list, and the menu tells of it.
+            // A lost link, or a playback screen that could not open the port, closes the list, and the
+            // menu tells of it.
             if (playback == null || playback.IsDisposed)
             {
                 Close();
