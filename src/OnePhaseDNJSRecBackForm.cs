@@ -143,7 +143,7 @@ namespace DALMETRA
         private void OnePhaseDNJSRecBackForm_FormClosing(object sender, FormClosingEventArgs e)                            //窗口关闭事件
         {
             //.返回上级菜单
-            this.Invoke(new EventHandler(hd));//子线程调用还需线程调用
+            this.Invoke(new EventHandler(BackToRecordList));//子线程调用还需线程调用
         }
 
         /// <summary>
@@ -373,7 +373,7 @@ namespace DALMETRA
         /// <summary>
         /// The timer is stopped and the form disposed whether or not the return command was sent.
         /// </summary>
-        private void hd(object a, EventArgs b)                          //发送返回上级菜单命令
+        private void BackToRecordList(object a, EventArgs b)                          //发送返回上级菜单命令
         {
             try
             {

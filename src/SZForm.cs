@@ -192,9 +192,9 @@ namespace DALMETRA
 
         private void SZForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Invoke runs ke synchronously, so the back command is sent before the form finishes
+            // Invoke runs BackToMenu synchronously, so the back command is sent before the form finishes
             // closing.
-            base.Invoke(new EventHandler(this.ke));
+            base.Invoke(new EventHandler(this.BackToMenu));
         }
 
 		/// <summary>
@@ -882,7 +882,7 @@ namespace DALMETRA
 
         }
 
-		private void ke(object a, EventArgs b)
+		private void BackToMenu(object a, EventArgs b)
 		{
 			try
 			{

@@ -1245,20 +1245,20 @@ namespace DALMETRA
         {
             try
             {
-                // Each click toggles recording. The device is told first, then cw or cx relabels
+                // Each click toggles recording. The device is told first, then ShowRecording or ShowNotRecording relabels
                 // the button and locks or unlocks the controls. Click runs on the UI thread, so
                 // this Invoke runs synchronously.
                 if (recflag == 0)
                 {
                     recflag = 1; // start recording
                     MenuForm.ClickBtnCmd(0x604B, recflag, serialPort1);
-                    Invoke(new EventHandler(cw));
+                    Invoke(new EventHandler(ShowRecording));
                 }
                 else
                 {
                     recflag = 0; // stop recording
                     MenuForm.ClickBtnCmd(0x604B, recflag, serialPort1);
-                    Invoke(new EventHandler(cx));
+                    Invoke(new EventHandler(ShowNotRecording));
                 }
             }
             catch (Exception ex)
@@ -1538,8 +1538,8 @@ namespace DALMETRA
         }
         private void _3P4WZHCLForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Runs dc synchronously on the UI thread.
-            Invoke(new EventHandler(dc));
+            // Runs BackToMenu synchronously on the UI thread.
+            Invoke(new EventHandler(BackToMenu));
         }
         private void clockwise12_CheckedChanged(object sender, EventArgs e)
         {
@@ -1613,19 +1613,19 @@ namespace DALMETRA
         #endregion
 
         #region UI Update Helpers
-        private void cw(object a, EventArgs b)
+        private void ShowRecording(object a, EventArgs b)
         {
             if (MenuForm.CHINESEorENGLISH == 0) REC.Text = "录制中"; else REC.Text = "Recing";
-            // Orientation and wave selection cannot be changed while recording; cx re-enables
+            // Orientation and wave selection cannot be changed while recording; ShowNotRecording re-enables
             // them.
             clockwise12.Enabled = false; clockwise3.Enabled = false; anticlockwise12.Enabled = false; anticlockwise3.Enabled = false; jibutton.Enabled = false; quanbutton.Enabled = false;
         }
-        private void cx(object a, EventArgs b)
+        private void ShowNotRecording(object a, EventArgs b)
         {
             if (MenuForm.CHINESEorENGLISH == 0) REC.Text = "未录制"; else REC.Text = "Rec";
             clockwise12.Enabled = true; clockwise3.Enabled = true; anticlockwise12.Enabled = true; anticlockwise3.Enabled = true; jibutton.Enabled = true; quanbutton.Enabled = true;
         }
-        private void dc(object a, EventArgs b)
+        private void BackToMenu(object a, EventArgs b)
         {
             try { MenuForm.BackCmd(serialPort1); }
             catch (Exception)

@@ -693,14 +693,14 @@ private void serialPort1_DataReceived(object sender, SerialDataReceivedEventArgs
 
         private void _3P4WZHCLRecBackForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            Invoke(new EventHandler(bf));
+            Invoke(new EventHandler(BackToRecordList));
         }
 
         /// <summary>
         /// The back command goes out first. RecbackForm.RecBackFormFlag is set only if it did not
         /// throw, while the timer stops and the form is disposed either way.
         /// </summary>
-        private void bf(object sender, EventArgs e)
+        private void BackToRecordList(object sender, EventArgs e)
         {
             try
             {

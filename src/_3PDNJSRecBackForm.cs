@@ -438,13 +438,13 @@ namespace DALMETRA
         }
         private void _3PDNJSRecBackForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            this.Invoke(new EventHandler(cn));
+            this.Invoke(new EventHandler(BackToRecordList));
         }       
         /// <summary>
         /// BackCmd is sent before the timers stop. RecbackForm.RecBackFormFlag is set only when the
         /// send does not throw.
         /// </summary>
-        private void cn(object a, EventArgs b)
+        private void BackToRecordList(object a, EventArgs b)
         {
             try
             {

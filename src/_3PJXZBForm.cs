@@ -167,9 +167,9 @@ namespace DALMETRA
 
         private void _3PJXZBForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // FormClosing already runs on the UI thread, so co runs at once, before the form goes
+            // FormClosing already runs on the UI thread, so BackToMenu runs at once, before the form goes
             // away.
-            this.Invoke(new EventHandler(co));
+            this.Invoke(new EventHandler(BackToMenu));
 
         }
 
@@ -512,7 +512,7 @@ namespace DALMETRA
 
         #endregion
 
-        private void co(object a, EventArgs b)    //点击退出按钮
+        private void BackToMenu(object a, EventArgs b)    //点击退出按钮
         {
             try
             {

@@ -215,12 +215,12 @@ namespace DALMETRA
             public ushort Frames;
         };
         /// <summary>
-        /// Invoke from the UI thread runs dl synchronously, so BackCmd is sent before the form goes
+        /// Invoke from the UI thread runs BackToRecordList synchronously, so BackCmd is sent before the form goes
         /// away.
         /// </summary>
         private void _3PPHCLRecBackForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            this.Invoke(new EventHandler(dl));
+            this.Invoke(new EventHandler(BackToRecordList));
         }
 
         /// <summary>
@@ -973,7 +973,7 @@ namespace DALMETRA
         /// Sends BackCmd and flags RecbackForm to reopen. If the send fails, the error flag is set
         /// instead, and the timer is stopped and the form disposed either way.
         /// </summary>
-        private void dl(object a, EventArgs b)
+        private void BackToRecordList(object a, EventArgs b)
         {
 
             try

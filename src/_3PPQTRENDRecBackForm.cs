@@ -517,11 +517,11 @@ namespace DALMETRA
         }
 
         /// <summary>
-        /// Invoke from the form's own thread runs dy at once, before the form closes.
+        /// Invoke from the form's own thread runs BackToRecordList at once, before the form closes.
         /// </summary>
         private void _3PPQTRENDRecBackForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            this.Invoke(new EventHandler(this.dy));
+            this.Invoke(new EventHandler(this.BackToRecordList));
         }
 
         /// <summary>
@@ -978,7 +978,7 @@ namespace DALMETRA
         /// This tells the device to leave replay. The timer stops and the form disposes even when
         /// that send throws.
         /// </summary>
-        private void dy(object a, EventArgs b)
+        private void BackToRecordList(object a, EventArgs b)
         {
             try
             {

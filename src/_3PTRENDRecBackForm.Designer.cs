@@ -421,10 +421,10 @@ namespace DALMETRA
         private void _3PTRENDRecBackForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             this.Invoke(
-                        new EventHandler(fb));
+                        new EventHandler(BackToRecordList));
         }
 
-        private void fb(object sender, EventArgs e)
+        private void BackToRecordList(object sender, EventArgs e)
         {
             try
             {
