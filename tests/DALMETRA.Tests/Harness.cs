@@ -114,6 +114,21 @@ namespace DALMETRA.Tests
         }
 
         /// <summary>
+        /// Does what the user does, then pumps until done holds and a box came; returns the box's
+        /// caption and text (null if none came), closing it.
+        /// </summary>
+        public static string MessageAfter(Action act, Func<bool> done, int milliseconds = 5000)
+        {
+            string shown = null;
+            using (Expect(box => { shown = Message(box); box.Close(); return true; }))
+            {
+                act();
+                Pump(() => done() && shown != null, milliseconds);
+            }
+            return shown;
+        }
+
+        /// <summary>
         /// A timer on the test's thread: it ticks inside a box's own message loop too, where nobody
         /// would press the box, and closes what the answer does not take.
         /// </summary>

@@ -33,12 +33,8 @@ namespace DALMETRA.Tests
             {
                 MenuForm menu = Ui.Connect(link);
                 _3PSBCSForm screen = Ui.Open<_3PSBCSForm>(menu, "Three-phase Flicker");
-                string shown = null;
-                using (Ui.Expect(box => { shown = Ui.Message(box); box.Close(); return true; }))
-                {
-                    link.Unplug();
-                    Assert.True(Ui.Pump(() => screen.IsDisposed && shown != null, 6000));
-                }
+                string shown = Ui.MessageAfter(link.Unplug, () => screen.IsDisposed, 6000);
+                Assert.True(screen.IsDisposed);
                 Assert.Equal(": Communication with the meter failed", shown);
                 Assert.True(menu.Visible);
                 menu.Close();

@@ -41,13 +41,8 @@ namespace DALMETRA.Tests
                 MenuForm menu = Ui.Connect(link);
                 RecbackForm list = Ui.Open<RecbackForm>(menu, "Record Playback");
                 Button[] rows = Rows(list, 5, "1P_Tenden", "1P_PQTend", "3P4W_Tend", "3P4W_PQTe", "3P3W_Tend");
-                string shown = null;
-                using (Ui.Expect(box => { shown = Ui.Message(box); box.Close(); return true; }))
-                {
-                    link.Unplug();
-                    rows[0].PerformClick();
-                    Assert.True(Ui.Pump(() => list.IsDisposed && shown != null));
-                }
+                string shown = Ui.MessageAfter(() => { link.Unplug(); rows[0].PerformClick(); }, () => list.IsDisposed);
+                Assert.True(list.IsDisposed);
                 Assert.Equal(": Communication with the meter failed", shown);
                 Assert.True(menu.Visible);
                 menu.Close();

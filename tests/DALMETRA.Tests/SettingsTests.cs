@@ -58,7 +58,7 @@ namespace DALMETRA.Tests
                 Assert.True(Ui.Pump(() => clamp.Text == "100AAC"));
                 Assert.Equal(5, clamp.Items.Count);
                 Assert.Equal("60Hz", Ui.Field<ComboBox>(screen, "frequencycomboBox").Text);
-                Assert.Equal("Version: Meter stand-in V1.00", MessageAfter(Ui.Field<Button>(screen, "VersionButton")));
+                Assert.Equal("Version: Meter stand-in V1.00", Ui.MessageAfter(Ui.Field<Button>(screen, "VersionButton").PerformClick, () => true));
                 Ui.Commit(Ui.Field<ComboBox>(screen, "shutdowncomboBox"), 2);
                 Ui.Commit(clamp, 4);
                 Ui.Commit(Ui.Field<ComboBox>(screen, "frequencycomboBox"), 0);
@@ -235,18 +235,6 @@ namespace DALMETRA.Tests
                 File.Delete(port);
                 File.Delete(end);
             }
-        }
-
-        /// <summary>Presses the button and returns the caption and text of the message box that follows, closing it.</summary>
-        static string MessageAfter(Button button)
-        {
-            string shown = null;
-            using (Ui.Expect(box => { shown = Ui.Message(box); box.Close(); return true; }))
-            {
-                button.PerformClick();
-                Ui.Pump(() => shown != null);
-            }
-            return shown;
         }
     }
 }
