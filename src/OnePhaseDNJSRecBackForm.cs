@@ -315,15 +315,15 @@ namespace DALMETRA
                                                 // multiplied together. With 2 and 8 this is 16, so
                                                 // the power factor is blank unless S exceeds 0.016
                                                 // VA.
-                                                if (q.vaa_va * 1000 <= ADE9000_VOLMIN * ADE9000_CURMIN)
+                                                if (q.vaf_va * 1000 <= ADE9000_VOLMIN * ADE9000_CURMIN)
                                                     coslabel1.Text = "";
                                                 else
-                                                    coslabel1.Text = string.Format("{0:#,##0.000}", Convert.ToDouble(q.pf));
+                                                    coslabel1.Text = string.Format("{0:#,##0.000}", Convert.ToDouble(q.fpf));
 
-                                                if (q.vaf_va * 1000 <= ADE9000_VOLMIN * ADE9000_CURMIN)
+                                                if (q.vaa_va * 1000 <= ADE9000_VOLMIN * ADE9000_CURMIN)
                                                     coslabel2.Text = "";
                                                 else
-                                                    coslabel2.Text = string.Format("{0:#,##0.000}", Convert.ToDouble(q.fpf));
+                                                    coslabel2.Text = string.Format("{0:#,##0.000}", Convert.ToDouble(q.pf));
 
 
                                                 MenuForm.overloadingResetData.ResetData(P1label, q.wattf_w, 3);
